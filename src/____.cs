@@ -1,4 +1,3 @@
-using MyBaseDAO;
 
 namespace Common
 {

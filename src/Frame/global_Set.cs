@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Frame.Database;
+
+namespace Frame
+{
+    /// <summary>
+    /// Global settings: the local ones from Setting.ini (where the database is) and the
+    /// server-side ones from the settings table SysSetting (名称, 值).
+    /// </summary>
+    public static class global_Set
+    {
+        public static string sIniServer = "127.0.0.1";
+        public static string sIniPort = "5432";
+        public static string sIniDataBase = "";
+        public static string sIniUser = "";
+        public static string sIniPassword = "";
+
+        /// <summary>Registration kind; nothing here sets it.</summary>
+        public static object reg_type;
+
+        private static Dictionary<string, string> _serverSettings = new Dictionary<string, string>();
+
+        public static void LoadAll_LocalSetting()
+        {
+            sIniServer = IniSetting.Read("Database", "Server", "127.0.0.1");
+            sIniPort = IniSetting.Read("Database", "Port", "5432");
+            sIniDataBase = IniSetting.Read("Database", "Database", "");
+            sIniUser = IniSetting.Read("Database", "User", "");
+            sIniPassword = IniSetting.Read("Database", "Password", "");
+        }
+
+        public static void SaveAll_LocalSetting()
+        {
+            IniSetting.Write("Database", "Server", sIniServer);
+            IniSetting.Write("Database", "Port", sIniPort);
+            IniSetting.Write("Database", "Database", sIniDataBase);
+            IniSetting.Write("Database", "User", sIniUser);
+            IniSetting.Write("Database", "Password", sIniPassword);
+        }
+
+        /// <summary>Reads the settings table of the connected database.</summary>
+        public static bool LoadAll_ServerSetting()
+        {
+            try
+            {
+                DataSet ds = base_db.dbFunction.ExecuteDataSet("select 名称, 值 from SysSetting");
+                Dictionary<string, string> settings = new Dictionary<string, string>();
+                foreach (DataRow row in ds.Tables[0].Rows)
+                {
+                    settings[row["名称"].ToString()] = row["值"].ToString();
+                }
+                _serverSettings = settings;
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>One server-side setting, or the default when the table doesn't hold it.</summary>
+        public static string ServerSetting(string name, string defaultValue)
+        {
+            string value;
+            return _serverSettings.TryGetValue(name, out value) ? value : defaultValue;
+        }
+    }
+}
