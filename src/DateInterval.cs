@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Farm;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;

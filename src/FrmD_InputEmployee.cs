@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Frame.Class;
 using Frame;
 using Frame.Database;
 using Parameters;

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Frame;
-using Model;
-using DBUtility;
-using DataAccess;
 using RightManage;
 
 namespace Common

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Frame;
 using DevComponents.DotNetBar;
 using Frame.MyControls;
-using Frame.Class;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using grproLib;

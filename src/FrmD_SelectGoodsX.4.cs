@@ -6,9 +6,7 @@ using System.Drawing;
 using Frame;
 using Parameters;
 using RightManage;
-using KSAL信息接收日志;
 using DevComponents.DotNetBar;
-using CK3Client.SellFunction.前台业务类;
 
 namespace Common
 {

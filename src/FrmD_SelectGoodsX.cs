@@ -4,11 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
-using MyDataGridView;
 using System.Reflection;
-using Frame.Class;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 using Frame.MyControls;
 
 namespace Common

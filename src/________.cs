@@ -1,5 +1,4 @@
 using System;
-using BelmeTia.RightManage;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
