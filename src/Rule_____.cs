@@ -184,7 +184,9 @@ namespace Common
                         return "请设置ComClass_BuyGoods_顾客的编号";
                     break;
                 case enum_选择商品类型.销售出库:
-                    return "请设置当前仓库编号";
+                    if (this._int_仓库ID < 1)
+                        return "请设置当前仓库编号";
+                    break;
                 default: break;
             }
             return "";

@@ -60,6 +60,18 @@ namespace Frame
             }
         }
 
+        /// <summary>Whether stock may go negative (setting Allow产生负库存 = 1).</summary>
+        public static bool Allow产生负库存
+        {
+            get { return ServerSetting("Allow产生负库存", "0") == "1"; }
+        }
+
+        /// <summary>Whether virtual stock is shown at all (setting is_显示虚拟库存 = 1).</summary>
+        public static bool is_显示虚拟库存
+        {
+            get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
+        }
+
         /// <summary>One server-side setting, or the default when the table doesn't hold it.</summary>
         public static string ServerSetting(string name, string defaultValue)
         {
