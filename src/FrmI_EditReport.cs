@@ -349,6 +349,253 @@ namespace Common
             }
         }  
 
+        // The edit, layout, report and insert-section items hand their action to the designer by
+        // name; the element inserts above go through PrepareInsertControl instead.
+        private void cancelMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Undo");
+        }
+
+        private void repeatMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Redo");
+        }
+
+        private void cutMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Cut");
+        }
+
+        private void copyMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Copy");
+        }
+
+        private void plasterMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Paste");
+        }
+
+        private void deleteMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Delete");
+        }
+
+        private void selectAllMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SelectAll");
+        }
+
+        private void autoResizetMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AutoSize");
+        }
+
+        private void buildFieldMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("BuildFields");
+        }
+
+        private void buildColumnMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("BuildColumns");
+        }
+
+        private void layoutWindowLeftMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("DockWindowsLeft");
+        }
+
+        private void layoutWindowRightMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("DockWindowsRight");
+        }
+
+        private void pageSetMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("PageSetup");
+        }
+
+        private void parameterCollectionMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Parameters");
+        }
+
+        private void databaseQueryMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("DataQuery");
+        }
+
+        private void fieldCollectionMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Fields");
+        }
+
+        private void groupCollectionMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Groups");
+        }
+
+        private void columnCollectionMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("Columns");
+        }
+
+        private void columnTitleLayoutMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("ColumnTitleLayout");
+        }
+
+        private void pageHeaderMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertPageHeader");
+        }
+
+        private void pageFooterMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertPageFooter");
+        }
+
+        private void reportHeaderMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertReportHeader");
+        }
+
+        private void reportFooterMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertReportFooter");
+        }
+
+        private void detailGridMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertDetailGrid");
+        }
+
+        private void gourpMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertGroup");
+        }
+
+        private void columnMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertColumn");
+        }
+
+        private void FieldMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertField");
+        }
+
+        private void parameterMenuItem1_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("InsertParameter");
+        }
+
+        private void alignLeftMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignLeft");
+        }
+
+        private void alignCenterMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignCenter");
+        }
+
+        private void alignRightMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignRight");
+        }
+
+        private void alignTopMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignTop");
+        }
+
+        private void alignMiddleMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignMiddle");
+        }
+
+        private void alignBottomMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignBottom");
+        }
+
+        private void alignGridMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("AlignToGrid");
+        }
+
+        private void sameWidthMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SameWidth");
+        }
+
+        private void sameHightMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SameHeight");
+        }
+
+        private void sameBothMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SameBoth");
+        }
+
+        private void sameGridMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SizeToGrid");
+        }
+
+        private void lSpaceEquallyMenu_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("HSpaceMakeEqual");
+        }
+
+        private void lSpaceIncraseMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("HSpaceIncrease");
+        }
+
+        private void lSpaceDecreaseMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("HSpaceDecrease");
+        }
+
+        private void lSpaceRemoveMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("HSpaceRemove");
+        }
+
+        private void vSpaceEquallyMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("VSpaceMakeEqual");
+        }
+
+        private void vSpaceIncreaseMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("VSpaceIncrease");
+        }
+
+        private void vSpaceDecreaseMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("VSpaceDecrease");
+        }
+
+        private void vSpaceRemoveMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("VSpaceRemove");
+        }
+
+        private void bringToFrontMenu_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("BringToFront");
+        }
+
+        private void sendToBackMenuItem_Click(object sender, EventArgs e)
+        {
+            axGRDesigner.DoAction("SendToBack");
+        }
+
         protected override void Dispose(bool disposing)
         {
             // Only managed components are released here; the designer control is released by the
