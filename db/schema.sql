@@ -16,3 +16,15 @@ CREATE TABLE doc_small_items (
     序号 int NOT NULL DEFAULT 0,
     备注 varchar(200) NOT NULL DEFAULT ''
 );
+
+-- Functions that the SQL Server statements of the prints call (see stubs/SqlServer/TSql.cs).
+CREATE FUNCTION charindex(find text, within text) RETURNS int
+    LANGUAGE sql IMMUTABLE AS $$ SELECT strpos(within, find) $$;
+CREATE FUNCTION tsql_concat(a text, b text) RETURNS text
+    LANGUAGE sql IMMUTABLE AS $$ SELECT a || b $$;
+CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = tsql_concat);
+-- FORMAT(number, '0.00'): the number with as many decimals as the pattern has after its point.
+CREATE FUNCTION format(value numeric, pattern text) RETURNS text
+    LANGUAGE sql IMMUTABLE AS $$
+    SELECT round(value, coalesce(length(split_part(pattern, '.', 2)), 0))::text $$;
+CREATE COLLATION chinese_prc_cs_ai FROM "C";
