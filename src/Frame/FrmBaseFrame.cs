@@ -12,6 +12,7 @@ namespace Frame
         protected internal DevComponents.DotNetBar.LabelX lb_Caption;
         protected internal DevComponents.DotNetBar.PanelEx panel_Close;
         protected internal DevComponents.DotNetBar.ButtonX btn_Close;
+        protected internal DevComponents.DotNetBar.ButtonX btn_导航;
 
         public FrmBaseFrame()
         {
@@ -19,6 +20,7 @@ namespace Frame
             this.lb_Caption = new DevComponents.DotNetBar.LabelX();
             this.panel_Close = new DevComponents.DotNetBar.PanelEx();
             this.btn_Close = new DevComponents.DotNetBar.ButtonX();
+            this.btn_导航 = new DevComponents.DotNetBar.ButtonX();
             this.panel_Top.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -30,6 +32,12 @@ namespace Frame
             this.btn_Close.Size = new Size(93, 29);
             this.btn_Close.Text = "关闭";
             this.btn_Close.Visible = false;
+            // 
+            // btn_导航
+            // 
+            this.btn_导航.Name = "btn_导航";
+            this.btn_导航.Size = new Size(29, 29);
+            this.btn_导航.Visible = false;
             // 
             // panel_Close
             // 
@@ -49,6 +57,7 @@ namespace Frame
             // 
             this.panel_Top.Controls.Add(this.lb_Caption);
             this.panel_Top.Controls.Add(this.panel_Close);
+            this.panel_Top.Controls.Add(this.btn_导航);
             this.panel_Top.Dock = DockStyle.Top;
             this.panel_Top.Name = "panel_Top";
             this.panel_Top.Size = new Size(400, 37);

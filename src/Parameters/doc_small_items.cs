@@ -47,5 +47,10 @@ namespace Parameters
         {
             return Mapper.Update(o);
         }
+
+        public static bool Delete(int MainID)
+        {
+            return Mapper.Delete(typeof(o_doc_small_items), MainID);
+        }
     }
 }
