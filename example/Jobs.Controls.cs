@@ -42,6 +42,8 @@ namespace Example
             DateInterval bar = new DateInterval();
             if (args.Length > 0) bar._CurrentDate = Convert.ToDateTime(args[0]);
             bar.ValueChanged += delegate { Console.WriteLine("ValueChanged " + bar._strBeginDate + " .. " + bar._strEndDate); };
+            // Lays the bar out again once its fonts are scaled, so its fixed size fits the pickers.
+            bar.Load += delegate { bar._IsHorizontal = true; };
             ShowOnForm(bar);
             Console.WriteLine("from=" + bar._BeginDate + " to=" + bar._EndDate);
         }
@@ -70,9 +72,9 @@ namespace Example
             using (Form form = new Form())
             {
                 form.Text = control.GetType().Name;
-                form.ClientSize = new System.Drawing.Size(Math.Max(control.Width, 200) + 40, control.Height + 60);
                 control.Location = new System.Drawing.Point(20, 20);
                 form.Controls.Add(control);
+                form.Shown += delegate { form.ClientSize = new System.Drawing.Size(Math.Max(control.Right, 200) + 20, control.Bottom + 40); };
                 form.ShowDialog();
             }
         }

@@ -1,6 +1,3 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Frame
 {
     /// <summary>Asks for one line of text: returnText holds it before and after; OK keeps it.</summary>

@@ -10,7 +10,7 @@ using DevComponents.DotNetBar;
 
 namespace DevComponents.Editors
 {
-    public enum eDateTimePickerFormat { Long, Custom }
+    public enum eDateTimePickerFormat { Custom, Long }
 
     /// <summary>An item of a combo box: its text (what the combo shows and ToString gives) and image.</summary>
     public class ComboItem
@@ -124,6 +124,7 @@ namespace DevComponents.Editors.DateTimeAdv
             BackgroundStyle = new ElementStyle();
             ButtonDropDown = new InputButtonSettings();
             MonthCalendar = new MonthCalendarItem();
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             ShowFormat();
         }
 
@@ -177,6 +178,15 @@ namespace DevComponents.Editors.DateTimeAdv
         {
             SetFilled();
             base.OnCloseUp(eventargs);
+        }
+
+        /// <summary>
+        /// The mouse leaves the input only when it is off the input (Mono also reports a leave
+        /// when the input appears under the mouse).
+        /// </summary>
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            if (!ClientRectangle.Contains(PointToClient(Cursor.Position))) base.OnMouseLeave(e);
         }
 
         private void SetFilled()
