@@ -16,3 +16,61 @@ CREATE TABLE doc_small_items (
     序号 int NOT NULL DEFAULT 0,
     备注 varchar(200) NOT NULL DEFAULT ''
 );
+
+-- Employees (员工). The same table as the employee data's section; IF NOT EXISTS lets both stand.
+CREATE TABLE IF NOT EXISTS Employee (
+    员工ID serial PRIMARY KEY,
+    姓名 varchar(50) NOT NULL DEFAULT '',
+    性别 varchar(10) NOT NULL DEFAULT '',
+    职务 varchar(50) NOT NULL DEFAULT '',
+    身份证号 varchar(30) NOT NULL DEFAULT '',
+    联系电话 varchar(50) NOT NULL DEFAULT '',
+    住址 varchar(200) NOT NULL DEFAULT '',
+    备注 varchar(200) NOT NULL DEFAULT '',
+    出生日期 timestamp NULL,
+    采购管理权 int NOT NULL DEFAULT 0,
+    销售管理权 int NOT NULL DEFAULT 0,
+    库存管理权 int NOT NULL DEFAULT 0,
+    提成比例 numeric(18,4) NOT NULL DEFAULT 0,
+    门店ID int NOT NULL DEFAULT 0
+);
+
+-- Payroll (Common_工资): an employee's age and years of service, refreshed by db_Worker from
+-- 出生日期 and 入职日期 before a pay set is computed.
+ALTER TABLE Employee
+    ADD COLUMN IF NOT EXISTS 入职日期 timestamp NULL,
+    ADD COLUMN IF NOT EXISTS 年龄 int NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS 工龄 int NOT NULL DEFAULT 0;
+
+-- Pay sets (工资帐套).
+CREATE TABLE SalaryGroup (
+    工资帐套ID serial PRIMARY KEY,
+    名称 varchar(50) NOT NULL DEFAULT '',
+    sg_IDChild int NOT NULL DEFAULT 0
+);
+
+-- The pay items of a pay set, computed in 顺序号 order. 项目类型 '0' is an item entered by hand;
+-- the others are computed from 计算公式 over employee fields and earlier items.
+CREATE TABLE SalaryGroup_Items (
+    ID serial PRIMARY KEY,
+    工资帐套ID int NOT NULL,
+    顺序号 int NOT NULL DEFAULT 0,
+    工资项目 varchar(20) NOT NULL DEFAULT '',
+    项目类型 varchar(10) NOT NULL DEFAULT '0',
+    计算公式 varchar(500) NOT NULL DEFAULT ''
+);
+
+-- A month's pay of one employee in one pay set, with one numeric column per pay item named as
+-- the item (工资项目), added by db_Salary_Detail when the set is computed or checked.
+CREATE TABLE info_Sal (
+    ID serial PRIMARY KEY,
+    sal_序号 int NOT NULL DEFAULT 0,
+    sal_员工ID int NOT NULL,
+    sal_工资账套ID int NOT NULL,
+    sal_电码 varchar(50) NOT NULL DEFAULT '',
+    sal_部门 varchar(50) NOT NULL DEFAULT '',
+    sal_姓名 varchar(50) NOT NULL DEFAULT '',
+    sal_岗位 varchar(50) NOT NULL DEFAULT '',
+    sal_年 int NOT NULL,
+    sal_月 int NOT NULL
+);
