@@ -45,15 +45,17 @@ ALTER TABLE Employee
 -- Pay sets (工资帐套).
 CREATE TABLE SalaryGroup (
     工资帐套ID serial PRIMARY KEY,
-    名称 varchar(50) NOT NULL DEFAULT '',
-    sg_IDChild int NOT NULL DEFAULT 0
+    名称 varchar(50) NOT NULL DEFAULT ''
 );
 
 -- The pay items of a pay set, computed in 顺序号 order. 项目类型 '0' is an item entered by hand;
--- the others are computed from 计算公式 over employee fields and earlier items.
+-- the others are computed from 计算公式 over employee fields and earlier items. The printed sheet
+-- names the set sgs_ID and shows the items whose si_发生 is true.
 CREATE TABLE SalaryGroup_Items (
     ID serial PRIMARY KEY,
     工资帐套ID int NOT NULL,
+    sgs_ID int GENERATED ALWAYS AS (工资帐套ID) STORED,
+    si_发生 boolean NOT NULL DEFAULT true,
     顺序号 int NOT NULL DEFAULT 0,
     工资项目 varchar(20) NOT NULL DEFAULT '',
     项目类型 varchar(10) NOT NULL DEFAULT '0',

@@ -19,11 +19,19 @@ namespace Parameters
     [Table("SalaryGroup_Items")]
     public class o_GroupSalary_Items : o_SalaryGroup_Items
     {
+        /// <summary>Whether the item is a column of the printed sheet.</summary>
+        public bool si_发生 = true;
+        public string si_名称 { get { return 工资项目; } }
     }
 
     public class os_SalaryGroup_Items
     {
         public o_GroupSalary_Items[] objs;
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 
     public static class biz_SalaryGroup_Items
@@ -35,6 +43,16 @@ namespace Parameters
             if (!strCond.ToLower().Contains("order by")) strCond += " order by 顺序号, ID";
             o_GroupSalary_Items[] objs = Mapper.Select<o_GroupSalary_Items>(strCond);
             return objs.Length == 0 ? null : new os_SalaryGroup_Items { objs = objs };
+        }
+    }
+
+    /// <summary>The printing code's access to the pay items.</summary>
+    public static class DB_GroupSalary_Items
+    {
+        /// <summary>The items matching the " and …" condition in 顺序号 order, an empty set when none; its one caller passes "" and 0 for the other arguments.</summary>
+        public static os_SalaryGroup_Items Query_Models(string strFields, string strAndCond, int nTop)
+        {
+            return new os_SalaryGroup_Items { objs = Mapper.Select<o_GroupSalary_Items>(strAndCond + " order by 顺序号, ID") };
         }
     }
 }
