@@ -38,8 +38,6 @@ CREATE TABLE CustomerType (
 
 -- Employees (FrmD_InputEmployee, db_Worker, the combos of EnumContentType.EmployeeName).
 CREATE TABLE Employee (
--- Employees (员工). The same table as the employee data's section; IF NOT EXISTS lets both stand.
-CREATE TABLE IF NOT EXISTS Employee (
     员工ID serial PRIMARY KEY,
     姓名 varchar(50) NOT NULL DEFAULT '',
     性别 varchar(10) NOT NULL DEFAULT '',
@@ -73,6 +71,8 @@ CREATE TABLE Finance_ZiChan (
     是否付款方式 int NOT NULL DEFAULT 0,
     是否快递 int NOT NULL DEFAULT 0,
     是否系统类型 int NOT NULL DEFAULT 0
+);
+
 -- Payroll (Common_工资): an employee's age and years of service, refreshed by db_Worker from
 -- 出生日期 and 入职日期 before a pay set is computed.
 ALTER TABLE Employee
