@@ -6,6 +6,12 @@ namespace Common
 {
     public partial class Frm_Print_工资单 : Frm_PrintBase
     {
+        public Frm_Print_工资单(string reportName, string caption, printType type)
+            : base(reportName, caption, type)
+        {
+            InitializeComponent();
+        }
+
         private void Frm_Print_工资单_Load(object sender, EventArgs e)
         {
             refresh_样式();
