@@ -64,8 +64,6 @@ namespace Frame
             {
                 case enum_字符输入控制.禁止输入非数字:
                     return char.IsDigit(c);
-                case enum_字符输入控制.数字运算符:
-                    return char.IsDigit(c) || "+-*/.()".IndexOf(c) >= 0;
                 case enum_字符输入控制.大小写英文字母和数字和字符:
                     return c >= ' ' && c <= '~';
                 default:
