@@ -61,3 +61,68 @@ CREATE TABLE Finance_ZiChan (
     是否快递 int NOT NULL DEFAULT 0,
     是否系统类型 int NOT NULL DEFAULT 0
 );
+
+-- People and places (issue 8): the current operator's rights, sales tickets as FrmD_InputEmployee's
+-- SQL names them, warehouses, the current-record table, suppliers, stock serial numbers.
+CREATE TABLE OperatorRight (
+    ID serial PRIMARY KEY,
+    模块 varchar(50) NOT NULL DEFAULT '',
+    权限 varchar(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE Piao_Out (
+    PiaoOutID serial PRIMARY KEY,
+    PiaoNo varchar(50) NOT NULL DEFAULT '',
+    SalID int NOT NULL DEFAULT 0,
+    BillID varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Address varchar(200) NOT NULL DEFAULT '',
+    Phone varchar(50) NOT NULL DEFAULT '',
+    BankAccount varchar(100) NOT NULL DEFAULT '',
+    RecDate timestamp NULL,
+    Money numeric(18,4) NOT NULL DEFAULT 0,
+    员工姓名 varchar(50) NOT NULL DEFAULT '',
+    营业日期 timestamp NULL
+);
+
+CREATE TABLE Lib (
+    仓库ID serial PRIMARY KEY,
+    仓库名称 varchar(100) NOT NULL DEFAULT '',
+    图片编号 varchar(50) NOT NULL DEFAULT '',
+    备注 varchar(200) NOT NULL DEFAULT '',
+    门店ID int NOT NULL DEFAULT 0,
+    已停用 int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE NowLib (
+    ID serial PRIMARY KEY,
+    操作机器名 varchar(50) NOT NULL DEFAULT '',
+    当前编号 int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Supplier (
+    供应商ID serial PRIMARY KEY,
+    供应商名称 varchar(100) NOT NULL DEFAULT '',
+    拼音码 varchar(50) NOT NULL DEFAULT '',
+    地址 varchar(200) NOT NULL DEFAULT '',
+    联系人 varchar(50) NOT NULL DEFAULT '',
+    联系电话 varchar(50) NOT NULL DEFAULT '',
+    联系电话2 varchar(50) NOT NULL DEFAULT '',
+    传真 varchar(50) NOT NULL DEFAULT '',
+    供应商备注 varchar(200) NOT NULL DEFAULT '',
+    供应商分类 varchar(50) NOT NULL DEFAULT '',
+    税号 varchar(50) NOT NULL DEFAULT '',
+    帐号 varchar(100) NOT NULL DEFAULT '',
+    期初应付额 numeric(18,4) NOT NULL DEFAULT 0,
+    应付额 numeric(18,4) NOT NULL DEFAULT 0,
+    预付款 numeric(18,4) NOT NULL DEFAULT 0,
+    b_已停用 int NOT NULL DEFAULT 0,
+    b_默认供应商 int NOT NULL DEFAULT 0,
+    DefaultPayTypeID int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE NowLib_Serial (
+    序列号 varchar(100) PRIMARY KEY,
+    商品ID int NOT NULL DEFAULT 0,
+    备注 varchar(200) NOT NULL DEFAULT ''
+);

@@ -36,5 +36,22 @@ namespace Parameters
             o_Employee[] objs = Mapper.Select<o_Employee>(strCond);
             return objs.Length == 0 ? null : new os_Employee { objs = objs };
         }
+
+        /// <summary>The employee with that ID, or null.</summary>
+        public static o_Employee Query_oByID(string str员工ID)
+        {
+            o_Employee o = new o_Employee();
+            return Mapper.Load(o, str员工ID) ? o : null;
+        }
+
+        public static bool Add(o_Employee o)
+        {
+            return Mapper.Insert(o) > 0;
+        }
+
+        public static bool Modify(o_Employee o)
+        {
+            return Mapper.Update(o);
+        }
     }
 }

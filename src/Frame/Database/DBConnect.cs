@@ -22,7 +22,8 @@ namespace Frame.Database
                 NpgsqlConnectionStringBuilder b = new NpgsqlConnectionStringBuilder();
                 b.Host = sIniServer;
                 b.Port = int.Parse(sIniPort);
-                b.Database = sIniDataBase;
+                // SQL Server's system database master is PostgreSQL's maintenance database postgres.
+                b.Database = sIniDataBase == "master" ? "postgres" : sIniDataBase;
                 b.Username = sIniUser;
                 b.Password = sIniPassword;
                 return b.ConnectionString;
