@@ -267,11 +267,11 @@ namespace Common
                     {
                         string sql = "update Piao_Out set 员工姓名='" + _oEmployee.姓名.Replace("'", "''")
                             + "' where 员工姓名='" + o_原员工.姓名.Replace("'", "''") + "' ";
-                        if (str_票名称处理方式 == "仅今日起")
+                        if (str_票名称处理方式 == "仅处理本月")
                         {
-                            // "仅今日起" limits the rename to tickets whose business date is today or
-                            // later, compared as a yyyy-MM-dd string.
-                            sql = sql + " and 营业日期>='" + DateTime.Now.ToString("yyyy-MM-dd") + "' ";
+                            // "仅处理本月" limits the rename to tickets whose business date is in this
+                            // month or later, compared as a yyyy-MM-dd string.
+                            sql = sql + " and 营业日期>='" + DateTime.Now.ToString("yyyy-MM-01") + "' ";
                         }
                         base_db.dbFunction.ExecuteSQL(sql);
                     }

@@ -10,7 +10,7 @@ namespace Common
     {
         public string _strOperatorType;
         public o_Lib _oLib;
-        string _strObjectName = "供应商资料";
+        string _strObjectName = "仓库资料";
 
         string str_仓库ID;//id
 

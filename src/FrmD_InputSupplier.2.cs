@@ -171,5 +171,43 @@ namespace Common
 
             cb_默认付款方式.Set_Text(_oSupplier.DefaultPayTypeID);
         }
+
+        /// <summary>
+        /// Writes the fields into a new o_Supplier and updates the supplier (Update) or adds it
+        /// (any other type); on success _oSupplier is the saved record. The payable and the
+        /// prepayment are kept as they were.
+        /// </summary>
+        private bool Save()
+        {
+            o_Supplier o = new o_Supplier();
+            if (_strOperatorType == i_StringResource.Update)
+            {
+                o.ID_供应商 = int.Parse(ID_供应商);
+                o.应付额 = _oSupplier.应付额;
+                o.预付款 = _oSupplier.预付款;
+            }
+            o.拼音码 = txt_拼音码.Text;
+            o.供应商名称 = txt_名称.Text;
+            o.地址 = txt_地址.Text;
+            o.联系人 = txt_联系人.Text;
+            o.电话 = txt_联系电话.Text;
+            o.联系电话2 = txt_联系电话2.Text;
+            o.传真 = txt_传真.Text;
+            o.期初应付额 = DataType.strToDecimal(txt_期初应付额.Text);
+            o.供应商备注 = txt_供应商备注.Text;
+            o.b_已停用 = chk_已停用.Checked ? 1 : 0;
+            o.b_默认供应商 = chk_默认供应商.Checked ? 1 : 0;
+            o.ClsID = txt_供应商分类.Text;
+            o.税号 = txt_税号.Text;
+            o.帐号 = txt_帐号.Text;
+            o.DefaultPayTypeID = DataType.strToInt(Convert.ToString(cb_默认付款方式.getComboxSelectValue()));
+
+            bool ok = _strOperatorType == i_StringResource.Update ? biz_Supplier.Modify(o) : biz_Supplier.Add(o);
+            if (ok)
+            {
+                _oSupplier = o;
+            }
+            return ok;
+        }
     }
 }

@@ -68,10 +68,6 @@ namespace Common
 
         #endregion
 
-        public FrmD_InputSupplier()
-        {
-        }
-
        
         public string _strOperatorType;
 
