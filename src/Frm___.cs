@@ -65,8 +65,6 @@ namespace Common
                 // Reads the grid column whose DataPropertyName is "name" from the list returned by
                 // SQLDatabaseList.
                 strValue = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
-                global_Set.sIniDataBase = strValue;
-                global_Set.SaveAll_LocalSetting();
                 _conMsg.sIniDataBase = strValue;
             }
             else
@@ -74,10 +72,12 @@ namespace Common
                 return;
             }
 
-            // Both steps must succeed to keep the dialog's result; on failure Cancel makes
+            // Both steps must succeed before the choice is kept and saved; on failure Cancel makes
             // FormClosing reconnect to the database saved before.
             if (Check_Connect() && global_Set.LoadAll_ServerSetting())
             {
+                global_Set.sIniDataBase = strValue;
+                global_Set.SaveAll_LocalSetting();
                 return;
             }
             this.DialogResult = DialogResult.Cancel;

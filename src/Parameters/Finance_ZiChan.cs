@@ -32,9 +32,16 @@ namespace Parameters
             return objs.Length == 0 ? null : new os_Finance_ZiChan { objs = objs };
         }
 
-        /// <summary>Adds a category; a failure of the database is thrown to the caller.</summary>
+        /// <summary>
+        /// Adds a category; an empty order (0) becomes the largest order plus one. A failure of the
+        /// database is thrown to the caller.
+        /// </summary>
         public static void Do_资产分类_新增(string 名称, int 是否付款方式, int 是否收款方式, int 是否快递, string 备注, string 图片, int 是否系统类型, int 序号)
         {
+            if (序号 == 0)
+            {
+                序号 = Convert.ToInt32(Frame.Database.base_db.dbFunction.ExecuteScalar("select coalesce(max(序号), 0) + 1 from Finance_ZiChan"));
+            }
             Mapper.Insert(new o_Finance_ZiChan { 名称 = 名称, 是否付款方式 = 是否付款方式, 是否收款方式 = 是否收款方式, 是否快递 = 是否快递,
                 备注 = 备注, 图片 = 图片, 是否系统类型 = 是否系统类型, 序号 = 序号 });
         }
