@@ -32,6 +32,7 @@ namespace Common
             if (txt_序列号.Text == "")
             {
                 MessageBox.Show("【序列号】必须填写！");
+                this.DialogResult = DialogResult.None;
                 return;
             }
             Serial.序列号 = txt_序列号.Text;
