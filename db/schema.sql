@@ -61,3 +61,47 @@ CREATE TABLE Finance_ZiChan (
     是否快递 int NOT NULL DEFAULT 0,
     是否系统类型 int NOT NULL DEFAULT 0
 );
+
+-- Customers (FrmD_InputCustomer), as its SQL names the table.
+CREATE TABLE CD_Customer (
+    顾客ID serial PRIMARY KEY,
+    顾客名称 varchar(60) NOT NULL DEFAULT '',
+    拼音码 varchar(60) NOT NULL DEFAULT '',
+    顾客条码 varchar(20) NOT NULL DEFAULT '',
+    证件号码 varchar(30) NOT NULL DEFAULT '',
+    固定电话 varchar(50) NOT NULL DEFAULT '',
+    顾客地址 varchar(200) NOT NULL DEFAULT '',
+    顾客备注 varchar(200) NOT NULL DEFAULT '',
+    TreeNumber varchar(50) NOT NULL DEFAULT '',
+    选定价格 varchar(20) NOT NULL DEFAULT '',
+    传真 varchar(50) NOT NULL DEFAULT '',
+    Email varchar(100) NOT NULL DEFAULT '',
+    QQ varchar(30) NOT NULL DEFAULT '',
+    联系电话2 varchar(50) NOT NULL DEFAULT '',
+    联系人 varchar(50) NOT NULL DEFAULT '',
+    顾客类型 int NOT NULL DEFAULT 0,
+    是否积分 int NOT NULL DEFAULT 0,
+    是否允许欠款 int NOT NULL DEFAULT 0,
+    默认顾客 int NOT NULL DEFAULT 0,
+    已停用 int NOT NULL DEFAULT 0,
+    默认业务员 int NOT NULL DEFAULT 0,
+    默认付款方式 int NOT NULL DEFAULT 0,
+    生日 timestamp NULL,
+    开户日期 timestamp NULL,
+    期初应收额 numeric(18,2) NOT NULL DEFAULT 0,
+    欠款限额 numeric(18,2) NOT NULL DEFAULT 0,
+    应收余额 numeric(18,2) NOT NULL DEFAULT 0,
+    欠款金额 numeric(18,2) NOT NULL DEFAULT 0,
+    预收款 numeric(18,2) NOT NULL DEFAULT 0,
+    累计积分 numeric(18,2) NOT NULL DEFAULT 0,
+    累计消费金额 numeric(18,2) NOT NULL DEFAULT 0
+);
+
+-- Business-partner categories (往来单位分类, FrmD_CustomerTree); 分类编号 is the parent's code and two digits.
+CREATE TABLE CustomerTree (
+    分类ID serial PRIMARY KEY,
+    上级ID int NOT NULL DEFAULT 0,
+    名称 varchar(100) NOT NULL DEFAULT '',
+    分类编号 varchar(50) NOT NULL DEFAULT '',
+    序号 int NOT NULL DEFAULT 0
+);

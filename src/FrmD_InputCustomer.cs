@@ -16,7 +16,7 @@ namespace Common
     public partial class FrmD_InputCustomer : FrmBaseDialog
     {
         /// <summary>
-        /// 双击表格行时的只读状态(对应Add_Do,Modi_Do)
+        /// 打开方式(MyOpType: AddView新增, ModifyView修改, Copy复制, Query/Delete只读)
         /// </summary>
         public string _strOperatorType;
         /// <summary>
@@ -43,6 +43,10 @@ namespace Common
         /// 是否拥有顾客类型编辑权
         /// </summary>
         private bool _IsHave_顾客类型编辑权;
+        /// <summary>
+        /// 类别管理方式(服务器设置): 客户分类 shows the price levels, anything else the customer types
+        /// </summary>
+        private string _str类别管理方式 = global_Set.ServerSetting("类别管理方式", "");
 
         private System.ComponentModel.IContainer components;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_开户日期;
@@ -211,10 +215,10 @@ namespace Common
         /// </summary>
         private void set_只读状态()
         {
-            // Any operator type other than "Add_Do", including the empty default set in the
-            // constructor, turns the dialog into a read-only detail view. The bottom panel is
-            // hidden and Close is shown.
-            if (_strOperatorType != "Add_Do")
+            // Any operator type other than AddView, ModifyView and Copy, including the empty
+            // default set in the constructor, turns the dialog into a read-only detail view. The
+            // bottom panel is hidden and Close is shown.
+            if (_strOperatorType != MyOpType.AddView && _strOperatorType != MyOpType.ModifyView && _strOperatorType != MyOpType.Copy)
             {
                 this.btn_Close.Visible = true;
                 this.lb_Caption.Text = _strObjectName + P_FieldValue.D("明细");
@@ -269,6 +273,69 @@ namespace Common
 
                 #endregion END 控件置灰
             }
+        }
+
+        /// <summary>
+        /// 选择顾客分类
+        /// </summary>
+        private void btn_分类_Click(object sender, EventArgs e)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (o_CustomerTree o in Mapper.Select<o_CustomerTree>("1=1 order by 分类编号"))
+            {
+                o_CustomerTree node = o;
+                menu.Items.Add(node.分类编号 + " " + node.名称, null, delegate
+                {
+                    _CustomerTreeNumber = node.分类编号;
+                    _CustomerTreeText = node.名称;
+                    txt_分类.Text = node.名称;
+                });
+            }
+            menu.Show(btn_分类, 0, btn_分类.Height);
+        }
+
+        /// <summary>
+        /// 新增顾客类型并选中它
+        /// </summary>
+        private void btn_顾客类型_Click(object sender, EventArgs e)
+        {
+            if (!_IsHave_顾客类型编辑权)
+            {
+                MessageBox.Show("没有操作权限！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            FrmD_InputCustomerType frm = new FrmD_InputCustomerType();
+            frm._strOperatorType = clsConst.OPERATOR_ADD;
+            if (frm.ShowDialog() != DialogResult.OK)
+                return;
+            cb_顾客类型.ContentType = EnumContentType.CustomerType;
+            cb_顾客类型.SetData(frm._oCustomerType.顾客类型ID);
+        }
+
+        private void btn_生成拼音码_Click(object sender, EventArgs e)
+        {
+            txt_拼音码.Text = ComFunction.getPYCode(txt_顾客名称.Text).ToUpper();
+        }
+
+        /// <summary>
+        /// A new customer's receivable starts at the opening receivable (as Save stores it).
+        /// </summary>
+        private void txt_期初应收额_TextChanged(object sender, EventArgs e)
+        {
+            if (_strOperatorType == MyOpType.AddView || _strOperatorType == MyOpType.Copy)
+                txt_应收额.Text = txt_期初应收额.Text;
+        }
+
+        /// <summary>
+        /// 已停用 and 是否积分 are read when saving; nothing else follows their change.
+        /// </summary>
+        private void chk_已停用_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void FrmD_InputCustomer_Shown(object sender, EventArgs e)
+        {
+            txt_顾客名称.Focus();
         }
 
 

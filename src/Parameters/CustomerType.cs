@@ -10,6 +10,10 @@ namespace Parameters
         public string 类型名称 = "";
         public decimal 折扣;
         public string 备注 = "";
+
+        /// <summary>The discount in percent (85 for 0.85), as FrmD_InputCustomer reads it.</summary>
+        public decimal 折扣率 { get { return 折扣 * 100; } }
+        public decimal d_折扣为零优惠 { get { return 折扣率; } }
     }
 
     public class os_CustomerType
@@ -24,6 +28,13 @@ namespace Parameters
         {
             o_CustomerType[] objs = Mapper.Select<o_CustomerType>(strCond);
             return objs.Length == 0 ? null : new os_CustomerType { objs = objs };
+        }
+
+        /// <summary>The customer type with that ID, or null.</summary>
+        public static object GetModel(string strID)
+        {
+            o_CustomerType o = new o_CustomerType();
+            return Mapper.Load(o, strID) ? o : null;
         }
 
         public static bool Add(o_CustomerType o)
