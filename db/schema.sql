@@ -126,3 +126,57 @@ CREATE TABLE NowLib_Serial (
     商品ID int NOT NULL DEFAULT 0,
     备注 varchar(200) NOT NULL DEFAULT ''
 );
+
+-- Goods (issue 6): goods items, their units with barcodes and prices (多单位), goods categories
+-- (a tree coded by 分类编号), pictures by group and name (group 商品编号, name = 商品ID).
+CREATE TABLE Goods (
+    商品ID serial PRIMARY KEY,
+    拼音码 varchar(60) NOT NULL DEFAULT '',
+    品名 varchar(100) NOT NULL DEFAULT '',
+    规格 varchar(100) NOT NULL DEFAULT '',
+    商家编码 varchar(50) NOT NULL DEFAULT '',
+    品牌 varchar(50) NOT NULL DEFAULT '',
+    商品备注 varchar(200) NOT NULL DEFAULT '',
+    商品分类ID varchar(50) NOT NULL DEFAULT '',
+    预警下限 int NOT NULL DEFAULT 0,
+    已停用 int NOT NULL DEFAULT 0,
+    不计算库存 int NOT NULL DEFAULT 0,
+    启用序列号 int NOT NULL DEFAULT 0,
+    积分金额 int NOT NULL DEFAULT 0,
+    自定义1 varchar(100) NOT NULL DEFAULT '',
+    自定义2 varchar(100) NOT NULL DEFAULT '',
+    自定义3 varchar(100) NOT NULL DEFAULT '',
+    自定义4 varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE GoodsUnit (
+    多单位ID serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    单位编码 int NOT NULL DEFAULT 0,
+    换算系数 numeric(18,4) NOT NULL DEFAULT 1,
+    是否基本单位 int NOT NULL DEFAULT 0,
+    条码 varchar(50) NOT NULL DEFAULT '',
+    零售价 numeric(18,4) NOT NULL DEFAULT 0,
+    批发价 numeric(18,4) NOT NULL DEFAULT 0,
+    会员价 numeric(18,4) NOT NULL DEFAULT 0,
+    进货价 numeric(18,4) NOT NULL DEFAULT 0,
+    最低售价 numeric(18,4) NOT NULL DEFAULT 0,
+    最高售价 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价1 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价2 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价3 numeric(18,4) NOT NULL DEFAULT 0,
+    商品折扣 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE GoodsType (
+    分类ID serial PRIMARY KEY,
+    上级ID int NOT NULL DEFAULT 0,
+    名称 varchar(50) NOT NULL DEFAULT '',
+    分类编号 varchar(50) NOT NULL DEFAULT '',
+    序号 int NOT NULL DEFAULT 0
+);
+CREATE TABLE Picture (
+    ID serial PRIMARY KEY,
+    分组 varchar(50) NOT NULL DEFAULT '',
+    名称 varchar(100) NOT NULL DEFAULT '',
+    内容 bytea
+);

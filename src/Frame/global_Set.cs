@@ -72,6 +72,21 @@ namespace Frame
             get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
         }
 
+        /// <summary>Stores one server-side setting and reads the settings again.</summary>
+        public static void SaveServerSetting(string name, string value)
+        {
+            base_db.dbFunction.ExecuteSQL("insert into SysSetting (名称, 值) values (@p0, @p1) on conflict (名称) do update set 值 = excluded.值", name, value);
+            LoadAll_ServerSetting();
+        }
+
+        /// <summary>What 参考售价 stands for: the name given to the first reference price (参考价 when none).</summary>
+        public static string return_别名_参考售价说明(bool with说明)
+        {
+            string name = ServerSetting("GoodsReferenceID_Unit_1", "");
+            if (name == "") name = "参考价";
+            return with说明 ? "参考售价即“" + name + "”" : name;
+        }
+
         /// <summary>One server-side setting, or the default when the table doesn't hold it.</summary>
         public static string ServerSetting(string name, string defaultValue)
         {

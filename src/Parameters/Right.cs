@@ -18,6 +18,9 @@ namespace Parameters
         {
             return Mapper.Rows(typeof(o_OperatorRight), "模块 = @p0 and 权限 = @p1", 模块, 权限).Rows.Count > 0;
         }
+
+        public bool CMS商家系统_价格管理_批发价 { get { return HaveRight("价格管理", "批发价"); } }
+        public bool CMS商家系统_价格管理_零售价 { get { return HaveRight("价格管理", "零售价"); } }
     }
 
     public static class biz_Right

@@ -1,0 +1,62 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Parameters
+{
+    /// <summary>A goods item (商品). FrmD_InputGoods names its values s_/i_/f_…: properties over the stored ones.</summary>
+    public class o_Goods
+    {
+        [Key]
+        public int 商品ID;
+        public string 拼音码 = "";
+        public string 品名 = "";
+        public string 规格 = "";
+        public string 商家编码 = "";
+        public string 品牌 = "";
+        public string 商品备注 = "";
+        /// <summary>The category's code (分类编号).</summary>
+        public string 商品分类ID = "";
+        public int 预警下限;
+        public int 已停用;
+        public int 不计算库存;
+        public int 启用序列号;
+        public int 积分金额;
+        public string 自定义1 = "";
+        public string 自定义2 = "";
+        public string 自定义3 = "";
+        public string 自定义4 = "";
+
+        public int i_商品ID { get { return 商品ID; } set { 商品ID = value; } }
+        public string s_拼音码 { get { return 拼音码; } set { 拼音码 = value; } }
+        public string s_商品名称 { get { return 品名; } set { 品名 = value; } }
+        public string s_规格 { get { return 规格; } set { 规格 = value; } }
+        public string s_商品BarCode { get { return 商家编码; } set { 商家编码 = value; } }
+        public string s_品牌 { get { return 品牌; } set { 品牌 = value; } }
+        public string s_备注 { get { return 商品备注; } set { 商品备注 = value; } }
+        public string i_商品分类ID { get { return 商品分类ID; } set { 商品分类ID = value; } }
+        public int i_预警下限_小单位 { get { return 预警下限; } set { 预警下限 = value; } }
+        public int i_已停用 { get { return 已停用; } set { 已停用 = value; } }
+        public int i_不计算库存 { get { return 不计算库存; } set { 不计算库存 = value; } }
+        public int i_启用序列号 { get { return 启用序列号; } set { 启用序列号 = value; } }
+        public int f_积分金额 { get { return 积分金额; } set { 积分金额 = value; } }
+        public string s_自定义1 { get { return 自定义1; } set { 自定义1 = value; } }
+        public string s_自定义2 { get { return 自定义2; } set { 自定义2 = value; } }
+        public string s_自定义3 { get { return 自定义3; } set { 自定义3 = value; } }
+        public string s_自定义4 { get { return 自定义4; } set { 自定义4 = value; } }
+    }
+
+    public static class biz_Goods
+    {
+        /// <summary>Inserts the goods item; its new 商品ID comes back in newId.</summary>
+        public static bool Add(o_Goods o, ref int newId)
+        {
+            newId = Mapper.Insert(o);
+            return newId > 0;
+        }
+
+        /// <summary>Writes the goods item back; the password is not asked for here.</summary>
+        public static bool Update(o_Goods o, string password)
+        {
+            return Mapper.Update(o);
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Parameters
+{
+    /// <summary>A goods category: a tree whose codes (分类编号) extend the parent's by two digits.</summary>
+    public class o_GoodsType
+    {
+        [Key]
+        public int 分类ID;
+        public int 上级ID;
+        public string 名称 = "";
+        public string 分类编号 = "";
+        public int 序号;
+
+        public string s_编号 { get { return 分类编号; } set { 分类编号 = value; } }
+        public string s_名称 { get { return 名称; } set { 名称 = value; } }
+    }
+
+    public static class biz_GoodsType
+    {
+        public static o_GoodsType Query_oByID(string 分类ID)
+        {
+            return Mapper.First<o_GoodsType>("分类ID = @p0", int.Parse(分类ID));
+        }
+
+        /// <summary>
+        /// The first category that matches the caller's condition, or null. A condition the
+        /// database rejects (FrmD_GoodType passes the placeholder "QUERY_CONDITION") matches none.
+        /// </summary>
+        public static o_GoodsType Query_oByCond(string strCond)
+        {
+            try
+            {
+                return Mapper.First<o_GoodsType>(strCond);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>Whether another category has the same name.</summary>
+        public static bool is名称重复(o_GoodsType o)
+        {
+            return Mapper.Rows(typeof(o_GoodsType), "名称 = @p0 and 分类ID <> @p1", o.名称, o.分类ID).Rows.Count > 0;
+        }
+    }
+
+    public class db_GoodsType
+    {
+        /// <summary>The next free code under parent (null: the top level): its code and two digits.</summary>
+        public string Get新编号(o_GoodsType parent)
+        {
+            string prefix = parent == null ? "" : parent.分类编号;
+            int n = 0;
+            foreach (o_GoodsType o in Mapper.Select<o_GoodsType>("上级ID = @p0", parent == null ? 0 : parent.分类ID))
+            {
+                int last;
+                if (o.分类编号.Length >= 2 && int.TryParse(o.分类编号.Substring(o.分类编号.Length - 2), out last)) n = Math.Max(n, last);
+            }
+            return prefix + (n + 1).ToString("00");
+        }
+    }
+}

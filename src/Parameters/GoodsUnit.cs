@@ -1,0 +1,155 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data;
+
+namespace Parameters
+{
+    /// <summary>
+    /// A unit of a goods item (多单位) with its barcode and prices. The callers name its values in
+    /// three ways (单位ID/PkID/多单位ID, RetailPrice/零售价/售价…): properties over the stored ones.
+    /// </summary>
+    public class o_GoodsUnit
+    {
+        [Key]
+        public int 多单位ID;
+        public int 商品ID;
+        public string 单位 = "";
+        public int 单位编码;
+        public decimal 换算系数 = 1;
+        public int 是否基本单位;
+        public string 条码 = "";
+        public decimal 零售价;
+        public decimal 批发价;
+        public decimal 会员价;
+        public decimal 进货价;
+        public decimal 最低售价;
+        public decimal 最高售价;
+        public decimal 参考价1;
+        public decimal 参考价2;
+        public decimal 参考价3;
+        public decimal 商品折扣;
+        // Read by the unit grid and its checks; no table column holds them.
+        public decimal 配送价;
+        public decimal 成本价;
+        public decimal 重量;
+        public decimal 盈亏单价;
+        public string 换算单位 = "";
+
+        public int 单位ID { get { return 多单位ID; } set { 多单位ID = value; } }
+        public int PkID { get { return 多单位ID; } set { 多单位ID = value; } }
+        public int GoodsID { get { return 商品ID; } set { 商品ID = value; } }
+        public string 单位名称 { get { return 单位; } set { 单位 = value; } }
+        public string dc_unit_text { get { return 单位; } set { 单位 = value; } }
+        public int dc_unit_code { get { return 单位编码; } set { 单位编码 = value; } }
+        public decimal 换算数量 { get { return 换算系数; } set { 换算系数 = value; } }
+        public decimal ConversionRate { get { return 换算系数; } set { 换算系数 = value; } }
+        /// <summary>The conversion as the grid's conversion cell shows it.</summary>
+        public string 引上层 { get { return 换算系数.ToString(); } }
+        public int 基本 { get { return 是否基本单位; } set { 是否基本单位 = value; } }
+        public int IsBaseUnit { get { return 是否基本单位; } set { 是否基本单位 = value; } }
+        public string Barcode { get { return 条码; } set { 条码 = value; } }
+        public decimal RetailPrice { get { return 零售价; } set { 零售价 = value; } }
+        public decimal 售价 { get { return 零售价; } set { 零售价 = value; } }
+        public decimal WholesalePrice { get { return 批发价; } set { 批发价 = value; } }
+        public decimal PurchasePrice { get { return 进货价; } set { 进货价 = value; } }
+        public decimal LowestPrice { get { return 最低售价; } set { 最低售价 = value; } }
+        public decimal 最低限价 { get { return 最低售价; } set { 最低售价 = value; } }
+        public decimal HighestPrice { get { return 最高售价; } set { 最高售价 = value; } }
+        public decimal 普通限价 { get { return 最高售价; } set { 最高售价 = value; } }
+        public decimal 参考价 { get { return 参考价1; } set { 参考价1 = value; } }
+        public decimal 参考售价1 { get { return 参考价1; } set { 参考价1 = value; } }
+        public decimal ReferencePrice1 { get { return 参考价1; } set { 参考价1 = value; } }
+        public decimal ReferencePrice2 { get { return 参考价2; } set { 参考价2 = value; } }
+        public decimal ReferencePrice3 { get { return 参考价3; } set { 参考价3 = value; } }
+    }
+
+    public class os_GoodsUnit
+    {
+        public o_GoodsUnit[] objs;
+    }
+
+    public static class biz_GoodsUnit
+    {
+        /// <summary>The units of a goods item, base unit first, or null when it has none.</summary>
+        public static os_GoodsUnit getGoodsUnitsByGoodsID(string 商品ID)
+        {
+            o_GoodsUnit[] objs = Mapper.Select<o_GoodsUnit>("商品ID = @p0 order by 是否基本单位 desc, 多单位ID", int.Parse(商品ID));
+            return objs.Length == 0 ? null : new os_GoodsUnit { objs = objs };
+        }
+
+        public static o_GoodsUnit get_oBy基本单位(string 商品ID)
+        {
+            int id;
+            if (!int.TryParse(商品ID, out id)) return null;
+            return Mapper.First<o_GoodsUnit>("商品ID = @p0 and 是否基本单位 = 1", id);
+        }
+
+        public static o_GoodsUnit Query_oByID(string 多单位ID)
+        {
+            return Mapper.First<o_GoodsUnit>("多单位ID = @p0", int.Parse(多单位ID));
+        }
+
+        /// <summary>The first unit that matches the caller's condition, or null.</summary>
+        public static o_GoodsUnit Query_oByCond(string strCond)
+        {
+            return Mapper.First<o_GoodsUnit>(strCond);
+        }
+
+        /// <summary>
+        /// How many document lines use the unit. No table of this library holds document lines
+        /// yet, so none does.
+        /// </summary>
+        public static int getCountByUnitID(string 单位ID)
+        {
+            return 0;
+        }
+    }
+
+    public class db_GoodsUnit
+    {
+        /// <summary>
+        /// Whether documents use the unit of the goods item. No table of this library holds
+        /// document lines yet, so none does.
+        /// </summary>
+        public static bool IsUnitUsed(string 商品ID, string 单位名)
+        {
+            return false;
+        }
+
+        public static bool ObjDelete(string id)
+        {
+            return Mapper.Delete(typeof(o_GoodsUnit), int.Parse(id));
+        }
+
+        /// <summary>Writes only the one column fieldName of the unit.</summary>
+        public static bool ObjUpdate(o_GoodsUnit o, string fieldName)
+        {
+            object value = typeof(o_GoodsUnit).GetField(fieldName).GetValue(o);
+            return Frame.Database.base_db.dbFunction.ExecuteSQL("update GoodsUnit set " + fieldName + " = @p0 where 多单位ID = @p1", value, o.多单位ID) == 1;
+        }
+
+        public static bool ObjUpdate(o_GoodsUnit o)
+        {
+            return Mapper.Update(o);
+        }
+
+        public static bool ObjInsert(o_GoodsUnit o)
+        {
+            return Mapper.Insert(o) > 0;
+        }
+
+        public int getCount_基本单位(string 商品ID)
+        {
+            return Mapper.Rows(typeof(o_GoodsUnit), "商品ID = @p0 and 是否基本单位 = 1", int.Parse(商品ID)).Rows.Count;
+        }
+
+        /// <summary>The units that match the condition, or null when none does.</summary>
+        public DataSet SelectBySqlWhere(string strWhere)
+        {
+            DataTable dt = Mapper.Rows(typeof(o_GoodsUnit), strWhere);
+            if (dt.Rows.Count == 0) return null;
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dt);
+            return ds;
+        }
+    }
+}
