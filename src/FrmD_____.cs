@@ -190,6 +190,12 @@ namespace Common
             Refresh_图片();
         }
 
+        /// <summary>FrmD_SelectGoodsX's name for Show_图片.</summary>
+        public void Load_商品图片(string str_商品ID)
+        {
+            Show_图片(str_商品ID);
+        }
+
         void Refresh_图片()
         {
             // An empty product ID clears the picture and shows the no-picture label.
