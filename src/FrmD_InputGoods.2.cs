@@ -14,11 +14,6 @@ namespace Common
     /// </summary>
     public partial class FrmD_InputGoods : FrmBaseDialog
     {
-        public FrmD_InputGoods()
-        {
-            InitializeComponent();
-        }
-
         #region 初始化相关
 
         /// <summary>

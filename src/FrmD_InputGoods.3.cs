@@ -29,7 +29,7 @@ namespace Common
 
             for (i行数 = 0; i行数 < this.dgv_GoodsUnit.Rows.Count; i行数++)
             {
-                i状态 = System.Convert.ToInt32(this.dgv_GoodsUnit.Rows[i行数].Cells["状态"].Value);
+                i状态 = System.Convert.ToInt32(this.dgv_GoodsUnit.Rows[i行数].Cells["Column_状态"].Value);
                 // Rows whose state is below 1 are ignored by every check, including the first-row
                 // base-unit rule.
                 if (i状态 < 1)
@@ -137,10 +137,10 @@ namespace Common
 
             foreach (DataGridViewRow oDataGridViewRow in this.dgv_GoodsUnit.Rows)
             {
-                if (System.Convert.ToInt32(oDataGridViewRow.Cells["状态"].Value) < 1)
+                if (System.Convert.ToInt32(oDataGridViewRow.Cells["Column_状态"].Value) < 1)
                     continue;
 
-                str条码 = (oDataGridViewRow.Cells["商品条码"].Value == null) ? "" : oDataGridViewRow.Cells["商品条码"].Value.ToString();
+                str条码 = (oDataGridViewRow.Cells["条码"].Value == null) ? "" : oDataGridViewRow.Cells["条码"].Value.ToString();
                 if (str条码 == "")
                     continue;
 

@@ -230,7 +230,7 @@ namespace Common
             obj.GoodsID = int_商品ID;
             obj.RetailPrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_零售价"].Value);
             obj.PurchasePrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_进价"].Value);
-            obj.Barcode = Convert.ToString(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_条码"].Value);
+            obj.Barcode = Convert.ToString(this.dgv_GoodsUnit.Rows[rowIndex].Cells["条码"].Value);
             obj.WholesalePrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_批发价"].Value);
             obj.dc_unit_code = Convert.ToInt32(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_唯一码"].Value);
 

@@ -174,7 +174,7 @@ namespace Common
                 }
             }
 
-            if (columnName == "零售价" || columnName == "会员价" ||
+            if (columnName == "Column_零售价" || columnName == "会员价" ||
                 columnName == "特价" || columnName == "")
             {
                 // The base row itself and a grid with a single row get no computed price.

@@ -13,20 +13,6 @@ namespace Common
 {
     public partial class FrmD_InputGoods : FrmBaseDialog
     {
-        private System.ComponentModel.IContainer components = null;
-
-        #region Designer generated code
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #endregion
-
         private Frame.TextNumBox txt_品名;
         private System.Windows.Forms.Label lb_品名;
         private System.Windows.Forms.Label lb_分类;
@@ -47,7 +33,6 @@ namespace Common
         private Frame.MyControls.LableLine txt_商品分类;
         private MyComboBox cb_品牌;
         private btn_SmallDoc btn_SmallDoc1;
-        private System.Windows.Forms.Label label9;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel3;
         private DevComponents.DotNetBar.TabItem tabItem_图片;
         private DevComponents.DotNetBar.ButtonX btn_删除图片;
@@ -60,12 +45,10 @@ namespace Common
         private Frame.TextNumBox txt_积分金额;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel panel_商品单位及售价;
         private DevComponents.DotNetBar.PanelEx panel_商品资料;
         private System.Windows.Forms.CheckBox chk_启用序列号;
         private Frame.TextNumBox txt_商家编码;
-        private System.Windows.Forms.Label label2;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tabItem_用户自定义;
         private DevComponents.DotNetBar.ButtonX btn_自定义1;
@@ -74,7 +57,6 @@ namespace Common
         private DevComponents.DotNetBar.ButtonX btn_自定义2;
         private System.Windows.Forms.LinkLabel lb_关于单位说明;
         private System.Windows.Forms.LinkLabel lb_参考价改名;
-        private System.Windows.Forms.Label label3;
         private System.Windows.Forms.DataGridView dgv_GoodsUnit;
         private System.Windows.Forms.DataGridViewTextBoxColumn 多单位ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn 商品ID;
@@ -97,6 +79,11 @@ namespace Common
         private System.Windows.Forms.DataGridViewTextBoxColumn 默认进价;
         private System.Windows.Forms.DataGridViewCheckBoxColumn 默认单位;
         private System.Windows.Forms.DataGridViewTextBoxColumn btn_删除行;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 唯一码;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 批发价;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 会员价;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 重量;
+        private System.Windows.Forms.DataGridViewTextBoxColumn 盈亏单价;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label lb_自定义4;
         private System.Windows.Forms.Label lb_自定义3;
@@ -110,7 +97,6 @@ namespace Common
         private System.Windows.Forms.Label lb_自定义33;
         private System.Windows.Forms.Label lb_自定义22;
         private System.Windows.Forms.Label lb_自定义11;
-        private System.Windows.Forms.Label label8;
 
         /// <summary>
         /// 追加商品录入;;新增记录

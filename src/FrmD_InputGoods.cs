@@ -49,14 +49,14 @@ namespace Common
             _oGoods.s_自定义3 = txt_自定义3.Text;
             _oGoods.s_自定义4 = txt_自定义4.Text;
 
-            // "2" updates the loaded product and "1" adds a new one. Any other value saves nothing
-            // and still returns an empty string.
-            if (_strOperatorType == "2")//修改
+            // 修改 updates the loaded product; 新增 and 复制新增 add a new one. Any other value saves
+            // nothing and still returns an empty string.
+            if (_strOperatorType == "修改")//修改
             {
                 if (biz_Goods.Update(_oGoods, _sPassWord) == false) { return "编辑失败"; }
                 tmp_商品ID = _oGoods.i_商品ID;
             }
-            else if (_strOperatorType == "1")//新增
+            else if (_strOperatorType == "新增" || _strOperatorType == "复制新增")//新增
             {
                 // On add, the new product ID comes back through tmp_商品ID. On update, it is taken
                 // from the loaded object.
@@ -69,23 +69,23 @@ namespace Common
         #region set_条码
 
         /// <summary>
-        /// Only rows with an empty or null barcode get a code. Each gets the number after the one
-        /// stored in the last matching barcode, or 1 when the query returns no data set. For
-        /// example, stored number 41 gives 42.
+        /// Only rows with an empty or null barcode get a code: the number after the one stored in
+        /// the last matching barcode (or 1 when the query returns no data set), and each further
+        /// row the next. For example, stored number 41 gives 42, 43.
         /// </summary>
         private string set_条码()
         {
             string _sTsql = Goods条码规则.getTodaySqlWhere(Goods条码规则.商品规则);
-            int _int_条码;
+            int _int_条码 = 0;
             for (int i = 0; i < dgv_GoodsUnit.RowCount; i++)
             {
                 if (dgv_GoodsUnit.Rows[i].Cells["条码"].Value == null || dgv_GoodsUnit.Rows[i].Cells["条码"].Value.ToString() == "")
                 {
                     DataSet _ds = new db_GoodsUnit().SelectBySqlWhere(_sTsql);
-                    _int_条码 = 1;
+                    _int_条码 = _int_条码 + 1;
                     if (_ds != null)
                     {
-                        _int_条码 = Goods条码规则.get_数字(_ds.Tables[0].Rows[0]["条码"].ToString(), Goods条码规则.商品规则) + 1;
+                        _int_条码 = Math.Max(_int_条码, Goods条码规则.get_数字(_ds.Tables[0].Rows[0]["条码"].ToString(), Goods条码规则.商品规则) + 1);
                     }
                     // Stops at the first number that exceeds the digit count of the rule. Rows
                     // filled before this point keep their new codes.
@@ -166,7 +166,7 @@ namespace Common
         #region ShowPicture
         private void ShowPicture()
         {
-            if (_strOperatorType != "1")
+            if (_strOperatorType != "新增")
             {
                 os_Picture os_pic = (os_Picture)new biz_Picture().检索_商品图片(_oGoods.i_商品ID.ToString());
                 if (os_pic != null)
@@ -181,7 +181,7 @@ namespace Common
                     pic_商品.Image = null;
                 }
             }
-            if (_strOperatorType == "1")//新增
+            if (_strOperatorType == "新增")//新增
             {
                 _Is_新增or修改图片 = "1";
             }
@@ -315,9 +315,8 @@ namespace Common
                     MessageBox.Show("未找到该商品的图片");
                     return;
                 }
-                // objs[0] is read here as the picture record ID, whereas on load it is read as the
-                // image.
-                int _int = Convert.ToInt32(os_pic.objs[0]);
+                // The first record found is the picture shown on load.
+                int _int = Convert.ToInt32(os_pic.objs[0].ID);
                 if (biz_Picture.dele_商品图片(_int.ToString()) == false)
                 {
                     MessageBox.Show("删除失败");

@@ -227,7 +227,7 @@ namespace Common
                 if (_merchandise != null)
                 {
                     FrmD_InputGoods Frm_goodsItem = new FrmD_InputGoods();
-                    Frm_goodsItem._strOperatorType = "copy";
+                    Frm_goodsItem._strOperatorType = "复制新增";
                     Frm_goodsItem._oGoods = _merchandise;
                     // The list refreshes only when the editor closes with a result other than
                     // Cancel.
@@ -276,7 +276,7 @@ namespace Common
                 }
 
                 FrmD_InputGoods Frm_goodsItem = new FrmD_InputGoods();
-                Frm_goodsItem._strOperatorType = "modify";
+                Frm_goodsItem._strOperatorType = "修改";
                 Frm_goodsItem._oGoods = _merchandise;
                 // Cancel leaves the list as it was; any other result reloads it so the changes
                 // appear.

@@ -24,6 +24,11 @@ namespace Parameters
             return Mapper.First<o_GoodsType>("分类ID = @p0", int.Parse(分类ID));
         }
 
+        public static o_GoodsType Query_oBy编号(string 分类编号)
+        {
+            return Mapper.First<o_GoodsType>("分类编号 = @p0", 分类编号);
+        }
+
         /// <summary>
         /// The first category that matches the caller's condition, or null. A condition the
         /// database rejects (FrmD_GoodType passes the placeholder "QUERY_CONDITION") matches none.

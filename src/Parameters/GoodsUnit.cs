@@ -89,9 +89,9 @@ namespace Parameters
         }
 
         /// <summary>The first unit that matches the caller's condition, or null.</summary>
-        public static o_GoodsUnit Query_oByCond(string strCond)
+        public static o_GoodsUnit Query_oByCond(string strCond, params object[] values)
         {
-            return Mapper.First<o_GoodsUnit>(strCond);
+            return Mapper.First<o_GoodsUnit>(strCond, values);
         }
 
         /// <summary>
