@@ -24,6 +24,12 @@ namespace Parameters
             return Mapper.First<o_GoodsType>("分类ID = @p0", int.Parse(分类ID));
         }
 
+        /// <summary>The categories under one parent (0: the top level) in their order.</summary>
+        public static o_GoodsType[] Query_osBy上级ID(int 上级ID)
+        {
+            return Mapper.Select<o_GoodsType>("上级ID = @p0 order by 序号, 分类编号", 上级ID);
+        }
+
         public static o_GoodsType Query_oBy编号(string 分类编号)
         {
             return Mapper.First<o_GoodsType>("分类编号 = @p0", 分类编号);
