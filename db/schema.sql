@@ -235,3 +235,194 @@ CREATE TABLE Picture (
     名称 varchar(100) NOT NULL DEFAULT '',
     内容 bytea
 );
+
+-- Prints of orders, transfers, sales lists, labels, finance records and production plans
+-- (prints-2: ToPrint.4.cs, .6.cs, .7.cs), named as their SQL names them.
+-- Purchase orders (T5) with their lines, and the names the line query looks up.
+CREATE TABLE dbo.t_Piao_In_Order (
+    Piao_In_Order_ID serial PRIMARY KEY,
+    Supplier_ID int NOT NULL DEFAULT 0,
+    PiaoInOrderCode varchar(50) NOT NULL DEFAULT '',
+    SimpPurchaseCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Operator varchar(50) NOT NULL DEFAULT '',
+    CrUser varchar(50) NOT NULL DEFAULT '',
+    CrDate timestamp NULL,
+    Order_Date timestamp NULL
+);
+CREATE TABLE dbo.t_Piao_In_Order_Line (
+    PiaoInOrderLine_ID serial PRIMARY KEY,
+    Piao_In_Order_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    Unit varchar(50) NOT NULL DEFAULT '',
+    Quantity numeric(18,4) NOT NULL DEFAULT 0,
+    Price numeric(18,4) NOT NULL DEFAULT 0,
+    work_line_line_id int NOT NULL DEFAULT 0,
+    Process_ID int NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Warehouse_Bit (
+    Warehouse_Bit_ID serial PRIMARY KEY,
+    work_line_id int NOT NULL DEFAULT 0,
+    Warehouse_Bit_Name varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE dbo.t_Work_Line (
+    Work_Line_ID serial PRIMARY KEY,
+    Work_Line_Name varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE dbo.T_BomMaster_Process_Sure (
+    ID serial PRIMARY KEY,
+    BomMaster_ProcessID int NOT NULL DEFAULT 0,
+    ProcessName varchar(100) NOT NULL DEFAULT ''
+);
+CREATE VIEW dbo.v_PiaoInOrderLinesDescribe AS
+    SELECT l.PiaoInOrderLine_ID, l.Piao_In_Order_ID AS PiaoInOrder_ID, l.商品ID, g.品名 AS GoodsName, g.规格 AS GoodsSpec,
+           l.Unit, l.Quantity, l.Price, l.Quantity * l.Price AS Amount, l.work_line_line_id, l.Process_ID
+    FROM dbo.t_Piao_In_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
+
+-- Sales orders (T6) with their lines; t_Customer is CD_Customer under the names of that SQL.
+CREATE TABLE dbo.t_Piao_Out_Order (
+    PiaoOutOrderID serial PRIMARY KEY,
+    Customer_ID int NOT NULL DEFAULT 0,
+    PiaoOutOrderCode varchar(50) NOT NULL DEFAULT '',
+    SimpSellCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Operator varchar(50) NOT NULL DEFAULT '',
+    InsertUser varchar(50) NOT NULL DEFAULT '',
+    Exec_Order_InsertTime timestamp NULL,
+    Exec_Order_UpdateTime timestamp NULL
+);
+CREATE TABLE dbo.t_tmpFormpiaList (
+    tmpFormpiaList_ID serial PRIMARY KEY,
+    CUstomer_ID int NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Piao_Out_Order_Line (
+    PiaoOutOrderLineID serial PRIMARY KEY,
+    PiaoOutOrderID int NOT NULL,
+    tmpFormpiaList_ID int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    Unit varchar(50) NOT NULL DEFAULT '',
+    Quantity numeric(18,4) NOT NULL DEFAULT 0,
+    Price numeric(18,4) NOT NULL DEFAULT 0,
+    PiaoOutLineInsertTime timestamp NOT NULL DEFAULT now()
+);
+CREATE VIEW dbo.v_PiaoOutOrderLinesDescribe AS
+    SELECT l.*, g.品名 AS GoodsName, g.规格 AS GoodsSpec, l.Quantity * l.Price AS Amount
+    FROM dbo.t_Piao_Out_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
+CREATE VIEW dbo.t_Customer AS
+    SELECT 顾客ID AS CU_Customer_Id, 顾客条码 AS customerCode, 顾客名称 AS CU_CustomerName FROM CD_Customer;
+
+-- Stock transfers (T7): approved (Piao_To) and drafts (Piao_To_Edit), their lines and the views of them.
+CREATE TABLE Piao_To (
+    PiaoTo_ID serial PRIMARY KEY,
+    PiaoToCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    UserNameTo varchar(50) NOT NULL DEFAULT '',
+    ToDate timestamp NULL,
+    TotalNumber numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_To_Edit (LIKE Piao_To INCLUDING ALL);
+CREATE TABLE Piao_To_Detail (
+    ID serial PRIMARY KEY,
+    PiaoTo_ID int NOT NULL,
+    计价位次 int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    计价量_调入 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_To_Edit_Detail (
+    ID serial PRIMARY KEY,
+    PiaoTo_ID int NOT NULL,
+    计价位次 int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    计价量 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE VIEW dbo.v_Piao_ToSell AS
+    SELECT d.*, g.品名, g.规格, d.计价量_调入 * d.单价 AS 金额 FROM Piao_To_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+CREATE VIEW dbo.v_Piao_To_EditSell AS
+    SELECT d.*, g.品名, g.规格, d.计价量 * d.单价 AS 金额 FROM Piao_To_Edit_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+
+-- Sales lists (T11): sales, lent-out and retail-return bills and their lines. The partners, warehouses,
+-- employees and categories are the stored ones under that SQL's names; goods and goodsUnit are the
+-- tables Goods and GoodsUnit (PostgreSQL folds the names), with generated columns over their values.
+CREATE VIEW unit AS SELECT 顾客ID AS unit_ID, 顾客名称 AS unit_名称 FROM CD_Customer;
+CREATE VIEW wareLoc AS SELECT 仓库ID AS wareLoc_ID, 仓库名称 AS wareLoc_名称 FROM Lib;
+CREATE VIEW empl AS SELECT 员工ID AS empl_ID, 姓名 AS empl_名称 FROM Employee;
+CREATE VIEW goodsClass AS SELECT 分类ID AS goodsClass_ID, 名称 AS goodsClass_名称 FROM GoodsType;
+CREATE TABLE goodsBrand (
+    goodsBrand_ID serial PRIMARY KEY,
+    goodsBrand_名称 varchar(50) NOT NULL DEFAULT ''
+);
+ALTER TABLE Goods
+    ADD goods_ID int GENERATED ALWAYS AS (商品ID) STORED,
+    ADD goods_名称 varchar(100) GENERATED ALWAYS AS (品名) STORED,
+    ADD goods_产地 varchar(50) NOT NULL DEFAULT '',
+    ADD goodsClass_ID int NOT NULL DEFAULT 0,
+    ADD goodsClassChild_ID int NOT NULL DEFAULT 0,
+    ADD goodsBrand_ID int NOT NULL DEFAULT 0;
+ALTER TABLE GoodsUnit
+    ADD goodsUnit_ID int GENERATED ALWAYS AS (多单位ID) STORED,
+    ADD goodsUnit_名称 varchar(50) GENERATED ALWAYS AS (单位) STORED,
+    ADD goodsUnit_换算 numeric(18,4) GENERATED ALWAYS AS (换算系数) STORED,
+    ADD goodsUnit_dh varchar(50) GENERATED ALWAYS AS (条码) STORED;
+CREATE TABLE ship (
+    ship_ID serial PRIMARY KEY,
+    ship_编码 varchar(50) NOT NULL DEFAULT '',
+    unit_ID int NOT NULL DEFAULT 0,
+    wareLoc_ID int NOT NULL DEFAULT 0,
+    empl_ID int NOT NULL DEFAULT 0,
+    ship_操作时间 timestamp NULL,
+    ship_类型 varchar(20) NOT NULL DEFAULT ''
+);
+-- The three kinds of bill draw their IDs from one sequence, so an ID names one bill.
+CREATE TABLE shipBorr (LIKE ship INCLUDING ALL);
+CREATE TABLE shipRetsale (LIKE ship INCLUDING ALL);
+CREATE TABLE info_ShipBill (
+    sd_ID serial PRIMARY KEY,
+    ship_ID int NOT NULL DEFAULT 0,
+    ship_编码 varchar(50) NOT NULL DEFAULT '',
+    goods_ID int NOT NULL DEFAULT 0,
+    goodsUnit_ID int NOT NULL DEFAULT 0,
+    sd_子码 varchar(50) NOT NULL DEFAULT '',
+    sd_成本价 numeric(18,4) NOT NULL DEFAULT 0,
+    sd_销售价 numeric(18,4) NOT NULL DEFAULT 0,
+    sd_数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- Income and expense records (T14).
+CREATE TABLE Finance_Record (
+    费用记录ID varchar(30) PRIMARY KEY,
+    录单人 varchar(50) NOT NULL DEFAULT '',
+    录单日期 timestamp NULL,
+    备注 varchar(200) NOT NULL DEFAULT '',
+    费用项目 varchar(50) NOT NULL DEFAULT '',
+    金额 numeric(18,2) NOT NULL DEFAULT 0,
+    类型 varchar(20) NOT NULL DEFAULT ''
+);
+
+-- Cash-journal lines of vouchers (T4), by 记录单号.
+CREATE TABLE Cash_InOut (
+    ID serial PRIMARY KEY,
+    记录单号 int NOT NULL DEFAULT 0,
+    金额 numeric(18,2) NOT NULL DEFAULT 0,
+    备注 varchar(200) NOT NULL DEFAULT ''
+);
+
+-- Production plans (T15) and their materials; 计划日期 9999-01-01 means none.
+CREATE TABLE ProducePlan (
+    产品计划ID varchar(30) PRIMARY KEY,
+    成品颜色 varchar(50) NOT NULL DEFAULT '',
+    备注 varchar(200) NOT NULL DEFAULT '',
+    计划日期 timestamp NOT NULL DEFAULT '9999-01-01',
+    更新时间 timestamp NULL,
+    生产数 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE ProducePlan_Material (
+    ID serial PRIMARY KEY,
+    产品计划ID varchar(30) NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    单位用量 numeric(18,4) NOT NULL DEFAULT 0
+);

@@ -58,9 +58,8 @@ inner join wareLoc wl on sh.wareLoc_ID = wl.wareLoc_ID
 inner join empl m on sh.empl_ID = m.empl_ID
 where charindex(','+cast(sh.ship_ID as varchar)+',','" + str_ID + @"') >0
 
-select top 0 a.*,b.goods_产地 as 产地简称,b.goods_名称 as 商品名称, e.goodsClass_名称 as 商品大类名称,c.goodsBrand_名称 as 商品品牌名称, d.goodsClass_名称 as 商品小类名称, g.goodsUnit_名称 as 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计 
+select a.*,b.goods_产地 as 产地简称,b.goods_名称 as 商品名称, e.goodsClass_名称 as 商品大类名称,c.goodsBrand_名称 as 商品品牌名称, d.goodsClass_名称 as 商品小类名称, g.goodsUnit_名称 as 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计 
 from #a a
-inner join #b b on 1=1 
 inner join info_ShipBill f on a.ship_编码=f.ship_编码 COLLATE Chinese_PRC_CS_AI
 left join goods b on f.goods_ID=b.goods_ID
 left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
@@ -70,7 +69,6 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_编码);
 
             str_条码 = @"select a.*, b.goods_产地 as 产地简称,b.goods_名称 商品名称, e.goodsClass_名称 商品大类名称,c.goodsBrand_名称 商品品牌名称, d.goodsClass_名称 商品小类名称, g.goodsUnit_名称 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计  from #c a
-inner join #b b on 1=1 
 inner join info_ShipBill f on a.ship_编码=f.ship_编码 COLLATE Chinese_PRC_CS_AI
 left join goods b on f.goods_ID=b.goods_ID
 left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
@@ -244,7 +242,7 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
         public static void print_价签(DataGridView dgv_Main, bool is_新品入库)
         {
             // With no selected rows, the user gets a message and nothing is printed.
-            if (dgv_Main.GetRowCount(DataGridViewElementStates.Selected) < 1)
+            if (dgv_Main.Rows.GetRowCount(DataGridViewElementStates.Selected) < 1)
             {
                 ShowMessage("未选择任何商品.", "请选择要打印的商品!", false);
                 return;
@@ -297,6 +295,17 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
             // The collected labels are handed to the overload that takes the dictionary.
             print_价签(lst_b, true);
 
+        }
+
+        /// <summary>A message box with the message and what to do; isError shows it as an error.</summary>
+        private static void ShowMessage(string message, string detail, bool isError)
+        {
+            MessageBox.Show(message + Environment.NewLine + detail, "提示", MessageBoxButtons.OK, isError ? MessageBoxIcon.Error : MessageBoxIcon.Information);
+        }
+
+        private static decimal G_decimal(string value)
+        {
+            return base_Str.G_decimal(value);
         }
     }
 }

@@ -7,7 +7,7 @@ using Frame;
 using Res = Common.RESOURCE;
 namespace Common
 {
-    public static class ToPrint
+    public static partial class ToPrint
     {
         public static void print_价签(Dictionary<o_GoodsUnit, decimal> dic, bool is添加数量)
         {

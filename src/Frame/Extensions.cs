@@ -8,5 +8,11 @@ namespace Frame
         {
             return DataType.strToInt(value);
         }
+
+        /// <summary>string.Format with the text as its format.</summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
     }
 }

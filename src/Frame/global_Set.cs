@@ -72,6 +72,17 @@ namespace Frame
             get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
         }
 
+        /// <summary>How virtual stock is shown (setting type_显示虚拟库存方式).</summary>
+        public static string type_显示虚拟库存方式
+        {
+            get { return ServerSetting("type_显示虚拟库存方式", "0"); }
+        }
+
+        // Report title and footnotes of the order prints (settings of the same names; "" = none).
+        public static string sReportTitle2 { get { return ServerSetting("sReportTitle2", ""); } }
+        public static string sReportFootnote1 { get { return ServerSetting("sReportFootnote1", ""); } }
+        public static string sReportFootnote2 { get { return ServerSetting("sReportFootnote2", ""); } }
+
         /// <summary>Stores one server-side setting and reads the settings again.</summary>
         public static void SaveServerSetting(string name, string value)
         {

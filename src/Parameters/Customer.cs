@@ -44,6 +44,25 @@ namespace Parameters
         public decimal 累计积分;
         public decimal 累计消费金额;
 
+        public o_Customer()
+        {
+        }
+
+        /// <summary>Loads the customer with that ID.</summary>
+        public o_Customer(string id)
+        {
+            Mapper.Load(this, id);
+        }
+
+        // The English names of the sales-order print (ToPrint.4.cs).
+        public string CU_CustomerName { get { return 顾客名称; } set { 顾客名称 = value; } }
+        public string CU_CustomerSimName { get { return 拼音码; } set { 拼音码 = value; } }
+        public string CustomerCode { get { return 顾客条码; } set { 顾客条码 = value; } }
+        public string ContactPerson { get { return 联系人; } set { 联系人 = value; } }
+        public string CustomerAddress { get { return 顾客地址; } set { 顾客地址 = value; } }
+        public string Tel { get { return 固定电话; } set { 固定电话 = value; } }
+        public string MObile { get { return 联系电话2; } set { 联系电话2 = value; } }
+
         public int I_CustomerID { get { return 顾客ID; } }
         public string s_名称 { get { return 顾客名称; } }
         public string s_拼音码 { get { return 拼音码; } }

@@ -42,6 +42,7 @@ namespace Parameters
         public string s_自定义2 { get { return 自定义2; } set { 自定义2 = value; } }
         public string s_自定义3 { get { return 自定义3; } set { 自定义3 = value; } }
         public string s_自定义4 { get { return 自定义4; } set { 自定义4 = value; } }
+        public string goods_名称 { get { return 品名; } }
     }
 
     public static class biz_Goods
@@ -57,6 +58,17 @@ namespace Parameters
         public static bool Update(o_Goods o, string password)
         {
             return Mapper.Update(o);
+        }
+    }
+
+    /// <summary>The goods lookups of the label print, by a condition on the goods' units.</summary>
+    public static class DB_Goods
+    {
+        /// <summary>The first goods item one of whose units matches the " and …" condition, or null; the callers read all columns ("").</summary>
+        public static object Query_ModelObject(string strFields, string strWhere)
+        {
+            System.Data.DataTable dt = Frame.Database.base_db.dbFunction.ExecuteDataSet("select Goods.* from Goods join GoodsUnit on GoodsUnit.商品ID = Goods.商品ID" + Mapper.Where(strWhere) + " limit 1").Tables[0];
+            return dt.Rows.Count == 0 ? null : Mapper.Fill(new o_Goods(), dt.Rows[0]);
         }
     }
 }

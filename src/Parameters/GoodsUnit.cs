@@ -57,9 +57,31 @@ namespace Parameters
         public decimal 普通限价 { get { return 最高售价; } set { 最高售价 = value; } }
         public decimal 参考价 { get { return 参考价1; } set { 参考价1 = value; } }
         public decimal 参考售价1 { get { return 参考价1; } set { 参考价1 = value; } }
+        public decimal 参考售价2 { get { return 参考价2; } set { 参考价2 = value; } }
+        public decimal 参考售价3 { get { return 参考价3; } set { 参考价3 = value; } }
         public decimal ReferencePrice1 { get { return 参考价1; } set { 参考价1 = value; } }
         public decimal ReferencePrice2 { get { return 参考价2; } set { 参考价2 = value; } }
         public decimal ReferencePrice3 { get { return 参考价3; } set { 参考价3 = value; } }
+
+        // The names of the label print (ToPrint.6.cs): the code, retail price and unit name are
+        // the stored ones; the others only travel with the label.
+        public string goodsUnit_dh { get { return 条码; } set { 条码 = value; } }
+        public string goodsUnit_包装 { get { return 单位; } set { 单位 = value; } }
+        public string goodsUnit_价格2
+        {
+            get { return 零售价.ToString(); }
+            set { decimal v; 零售价 = decimal.TryParse(value, out v) ? v : 0; }
+        }
+        public string goodsUnit_名称 = "";
+        public string goodsUnit_价格3 = "";
+        public string goodsUnit_换算 = "";
+        public string goodsUnit_产地 = "";
+
+        /// <summary>The goods item of the unit: by 商品ID, or by the unit's code when it has no 商品ID; null when none.</summary>
+        public o_Goods goods
+        {
+            get { return Mapper.First<o_Goods>("商品ID = @p0 or (@p0 = 0 and 商品ID = (select 商品ID from GoodsUnit where 条码 = @p1 limit 1))", 商品ID, 条码); }
+        }
     }
 
     public class os_GoodsUnit
@@ -150,6 +172,16 @@ namespace Parameters
             DataSet ds = new DataSet();
             ds.Tables.Add(dt);
             return ds;
+        }
+    }
+
+    /// <summary>The unit lookups of the label print.</summary>
+    public static class DB_GoodsUnit
+    {
+        /// <summary>The first unit that matches the " and …" condition, or null; the callers read all columns ("").</summary>
+        public static object Query_ModelObject(string strFields, string strWhere)
+        {
+            return Mapper.First<o_GoodsUnit>(strWhere);
         }
     }
 }

@@ -138,7 +138,7 @@ namespace Parameters
             return Columns(type).First(m => m.GetCustomAttribute<KeyAttribute>() != null);
         }
 
-        /// <summary>The members that have a column in the table: one per column, fields first.</summary>
+        /// <summary>The members that have a column in the table (not a generated one): one per column, fields first.</summary>
         private static IEnumerable<MemberInfo> Columns(Type type)
         {
             return Members(type).Values.Distinct();
@@ -154,7 +154,7 @@ namespace Parameters
                 string schema = table.Contains(".") ? table.Split('.')[0] : "public";
                 string name = table.Contains(".") ? table.Split('.')[1] : table;
                 HashSet<string> columns = new HashSet<string>(base_db.dbFunction.ExecuteDataSet(
-                    "select column_name from information_schema.columns where table_schema = @p0 and table_name = lower(@p1)",
+                    "select column_name from information_schema.columns where table_schema = @p0 and table_name = lower(@p1) and is_generated = 'NEVER'",
                     schema.ToLowerInvariant(), name).Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()), StringComparer.OrdinalIgnoreCase);
                 found = new Dictionary<string, MemberInfo>(StringComparer.OrdinalIgnoreCase);
                 IEnumerable<MemberInfo> members = type.GetFields(BindingFlags.Public | BindingFlags.Instance).Cast<MemberInfo>()
