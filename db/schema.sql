@@ -276,7 +276,7 @@ CREATE TABLE dbo.T_BomMaster_Process_Sure (
 );
 CREATE VIEW dbo.v_PiaoInOrderLinesDescribe AS
     SELECT l.PiaoInOrderLine_ID, l.Piao_In_Order_ID AS PiaoInOrder_ID, l.商品ID, g.品名 AS GoodsName, g.规格 AS GoodsSpec,
-           l.Unit, l.Quantity, l.Price, l.Quantity * l.Price AS Amount, l.work_line_line_id, l.Process_ID
+           l.Unit, l.Quantity, l.Price, round(l.Quantity * l.Price, 2) AS Amount, l.work_line_line_id, l.Process_ID
     FROM dbo.t_Piao_In_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
 
 -- Sales orders (T6) with their lines; t_Customer is CD_Customer under the names of that SQL.
@@ -306,7 +306,7 @@ CREATE TABLE dbo.t_Piao_Out_Order_Line (
     PiaoOutLineInsertTime timestamp NOT NULL DEFAULT now()
 );
 CREATE VIEW dbo.v_PiaoOutOrderLinesDescribe AS
-    SELECT l.*, g.品名 AS GoodsName, g.规格 AS GoodsSpec, l.Quantity * l.Price AS Amount
+    SELECT l.*, g.品名 AS GoodsName, g.规格 AS GoodsSpec, round(l.Quantity * l.Price, 2) AS Amount
     FROM dbo.t_Piao_Out_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
 CREATE VIEW dbo.t_Customer AS
     SELECT 顾客ID AS CU_Customer_Id, 顾客条码 AS customerCode, 顾客名称 AS CU_CustomerName FROM CD_Customer;
@@ -340,9 +340,9 @@ CREATE TABLE Piao_To_Edit_Detail (
     单价 numeric(18,4) NOT NULL DEFAULT 0
 );
 CREATE VIEW dbo.v_Piao_ToSell AS
-    SELECT d.*, g.品名, g.规格, d.计价量_调入 * d.单价 AS 金额 FROM Piao_To_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+    SELECT d.*, g.品名, g.规格, round(d.计价量_调入 * d.单价, 2) AS 金额 FROM Piao_To_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
 CREATE VIEW dbo.v_Piao_To_EditSell AS
-    SELECT d.*, g.品名, g.规格, d.计价量 * d.单价 AS 金额 FROM Piao_To_Edit_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+    SELECT d.*, g.品名, g.规格, round(d.计价量 * d.单价, 2) AS 金额 FROM Piao_To_Edit_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
 
 -- Sales lists (T11): sales, lent-out and retail-return bills and their lines. The partners, warehouses,
 -- employees and categories are the stored ones under that SQL's names; goods and goodsUnit are the

@@ -53,18 +53,18 @@ namespace Common
             get { return _printName; }
         }
 
-        /// <summary>明细 SQL</summary>
+        /// <summary>明细 SQL, written for SQL Server: it goes through the SQL Server stand-in.</summary>
         public string CommandText
         {
-            set { fill_From_SQL(value); }
+            set { fill_From_SQL(SqlServerStandIn.TSql.ToPostgreSql(value)); }
         }
 
-        /// <summary>单头 SQL：first row's columns become parameters of the same names.</summary>
+        /// <summary>单头 SQL (SQL Server's, as CommandText): first row's columns become parameters of the same names.</summary>
         public string HeadCommandText
         {
             set
             {
-                DataTable head = Query(value);
+                DataTable head = Query(SqlServerStandIn.TSql.ToPostgreSql(value));
                 if (head == null || head.Rows.Count == 0) return;
                 foreach (DataColumn c in head.Columns)
                 {

@@ -27,7 +27,7 @@ namespace Parameters
         /// </summary>
         public DataSet P_GH_2016_From_PlanId_Search_MulU_产品计划ID(string 产品计划ID, string printFolder, bool is_显示虚拟库存, string type_显示虚拟库存方式)
         {
-            return base_db.dbFunction.ExecuteDataSet("select m.*, g.品名 as 物料名称, g.规格 as 物料规格, m.单位用量 * p.生产数 as 需求数量"
+            return base_db.dbFunction.ExecuteDataSet("select m.*, g.品名 as 物料名称, g.规格 as 物料规格, round(m.单位用量 * p.生产数, 4) as 需求数量"
                 + " from ProducePlan_Material m join ProducePlan p on p.产品计划ID = m.产品计划ID left join Goods g on g.商品ID = m.商品ID"
                 + " where m.产品计划ID = @p0 order by m.ID", 产品计划ID);
         }
