@@ -136,6 +136,7 @@ CREATE TABLE NowLib_Serial (
     序列号 varchar(100) PRIMARY KEY,
     商品ID int NOT NULL DEFAULT 0,
     备注 varchar(200) NOT NULL DEFAULT ''
+);
 
 -- Customers (FrmD_InputCustomer), as its SQL names the table.
 CREATE TABLE CD_Customer (
