@@ -181,3 +181,89 @@ CREATE TABLE CustomerTree (
     分类编号 varchar(50) NOT NULL DEFAULT '',
     序号 int NOT NULL DEFAULT 0
 );
+
+-- Prints of bills (prints-1): stock-in bills posted and draft, stock in/out kinds, vouchers,
+-- printable records, receipts and payments, stock-takes, sales-ticket lines; suppliers' bank
+-- details as the stock-in print reads them.
+CREATE TABLE Piao_In (
+    SheetID serial PRIMARY KEY,
+    入库Type varchar(50) NOT NULL DEFAULT '',
+    票据号码 varchar(50) NOT NULL DEFAULT '',
+    单据日期 timestamp NULL,
+    创建时间 timestamp NULL,
+    入库日期 timestamp NULL,
+    备忘录 varchar(200) NOT NULL DEFAULT '',
+    票据金额 numeric(18,4) NOT NULL DEFAULT 0,
+    合计金额 numeric(18,4) NOT NULL DEFAULT 0,
+    已付金额 numeric(18,4) NOT NULL DEFAULT 0,
+    未付金额 numeric(18,4) NOT NULL DEFAULT 0,
+    是否含税 varchar(10) NOT NULL DEFAULT '',
+    明细数 int NOT NULL DEFAULT 0,
+    货款信息 varchar(200) NOT NULL DEFAULT '',
+    供应商Id int NOT NULL DEFAULT 0
+);
+
+-- Drafts: the same columns; SheetID draws from the posted bills' sequence.
+CREATE TABLE Piao_In_Edit (LIKE Piao_In INCLUDING DEFAULTS);
+ALTER TABLE Piao_In_Edit ADD PRIMARY KEY (SheetID);
+
+CREATE TABLE LibInOut_Type (
+    入库Type varchar(50) PRIMARY KEY,
+    a_出入库状态 varchar(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE PingZheng (
+    凭证ID serial PRIMARY KEY,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CanPrint (
+    F_ID serial PRIMARY KEY,
+    F_PrintName varchar(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE YingSF_Rec (
+    ID serial PRIMARY KEY,
+    SalID int NOT NULL DEFAULT 0,
+    LibType varchar(50) NOT NULL DEFAULT '',
+    RecNo varchar(50) NOT NULL DEFAULT '',
+    RecDate timestamp NULL,
+    OpNumber varchar(50) NOT NULL DEFAULT '',
+    BillID varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    PRICE numeric(18,4) NOT NULL DEFAULT 0,
+    Address varchar(200) NOT NULL DEFAULT '',
+    BankAccount varchar(100) NOT NULL DEFAULT '',
+    dblYue numeric(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PanDian (
+    盘点ID serial PRIMARY KEY,
+    盘点日期 timestamp NULL
+);
+
+CREATE TABLE PanDianPi (
+    PanDianPiID serial PRIMARY KEY,
+    盘点ID int NOT NULL DEFAULT 0,
+    LibID int NOT NULL DEFAULT 0,
+    盘点日期 timestamp NULL,
+    Remark varchar(200) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE Piao_Out_Detail (
+    ID serial PRIMARY KEY,
+    PiaoOutID int NOT NULL DEFAULT 0,
+    商品名称 varchar(100) NOT NULL DEFAULT '',
+    单位 varchar(20) NOT NULL DEFAULT '',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+ALTER TABLE Supplier
+    ADD COLUMN 开户行 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 行地址 varchar(200) NOT NULL DEFAULT '',
+    ADD COLUMN 银行账号 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 银行户名 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 行联行号 varchar(50) NOT NULL DEFAULT '',
+    ADD COLUMN 账户余额 numeric(18,4) NOT NULL DEFAULT 0;

@@ -97,11 +97,27 @@ namespace Common
             }
         }
 
+        /// <summary>Design mode: the template the printable record names.</summary>
+        public void fill_From_用户类(Parameters.o_CanPrint obj)
+        {
+            fill_From_用户类(obj.F_PrintName);
+        }
+
         private static DataTable Query(string sql)
         {
-            // An empty statement gives no rows.
+            // An empty statement gives no rows; one the database rejects is reported and gives none,
+            // as the report engine does with its query.
             if (string.IsNullOrEmpty(sql)) return null;
-            DataSet ds = base_db.dbFunction.ExecuteDataSet(sql);
+            DataSet ds;
+            try
+            {
+                ds = base_db.dbFunction.ExecuteDataSet(sql);
+            }
+            catch (Npgsql.PostgresException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return null;
+            }
             return ds.Tables.Count > 0 ? ds.Tables[0] : null;
         }
 

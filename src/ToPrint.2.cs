@@ -135,5 +135,43 @@ namespace Common
 
         #endregion
 
+        /// <summary>
+        /// 打印销售单或POS小票: the ticket's number, date, customer, amount (in words when asked),
+        /// titles and footnotes, and its lines. A negative or unknown id prints nothing.
+        /// </summary>
+        public static void print_POS(int PiaoOutID, bool isPOS
+            , string sReportTitle1, string sReportTitle2
+            , string sReportFootnote1, string sReportFootnote2
+            , bool IsPrintAmountInWords, bool IsDirectPrint, bool is_票已审核, printType prType)
+        {
+            if (PiaoOutID < 0) return;
+            Parameters.o_Piao_Out oPiao = (Parameters.o_Piao_Out)Frame.global_Set.o_商贸.Get_Object("o_Piao_Out", PiaoOutID.ToString());
+            if (oPiao == null) return;
+            Parameters.o_Customer oCus = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(oPiao.SalID.ToString());
+
+            string name = isPOS ? "POS小票" : "销售单";
+            Frm_PrintBase frm = new Frm_PrintBase(name, name, IsDirectPrint ? printType.prType_直接打印 : prType);
+            frm.fill_From_DataTable(Frame.Database.base_db.dbFunction.ExecuteDataSet(
+                "select 商品名称, 单位, 数量, 单价, 金额 from Piao_Out_Detail where PiaoOutID = @p0 order by ID", PiaoOutID).Tables[0]);
+            frm.add_printStr("报表标题1", sReportTitle1);
+            frm.add_printStr("报表标题2", sReportTitle2);
+            frm.add_printStr("票据号码", oPiao.PiaoNo);
+            frm.add_printStr("单据日期", oPiao.RecDate.ToString("yyyy-MM-dd"));
+            frm.add_printStr("顾客", oCus != null ? oCus.Name : "");
+            frm.add_printStr("金额", oPiao.Money.ToString("0.00"));
+            if (IsPrintAmountInWords)
+                frm.add_printStr("大写金额", public_function.MoneyToChinese(oPiao.Money, false));
+            frm.add_printStr("备注", oPiao.Remark);
+            frm.add_printStr("审核", is_票已审核 ? "已审核" : "未审核");
+            frm.add_param_info("报表脚注1", sReportFootnote1);
+            frm.add_param_info("报表脚注2", sReportFootnote2);
+            frm.ShowDialog();
+        }
+
+        private static void showinfo(string info)
+        {
+            System.Windows.Forms.MessageBox.Show(info);
+        }
+
     }
 }

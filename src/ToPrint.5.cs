@@ -8,6 +8,12 @@ namespace Common
 {
 	public static partial class ToPrint
 	{
+        /// <summary>Text n of the obfuscator's string table (the stand-in gives the number back).</summary>
+        private static string Str(int n)
+        {
+            return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(n);
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void print_盘点单(int PanDianPiID, int LibID, string PanDianType, string SQLcond)
         {

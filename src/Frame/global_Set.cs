@@ -72,6 +72,41 @@ namespace Frame
             get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
         }
 
+        /// <summary>Report titles and footnotes of the prints (settings 报表标题1/2, 报表脚注1-4).</summary>
+        public static string sReportTitle1
+        {
+            get { return ServerSetting("报表标题1", ""); }
+        }
+
+        public static string sReportTitle2
+        {
+            get { return ServerSetting("报表标题2", ""); }
+        }
+
+        public static string sReportFootnote1
+        {
+            get { return get_ReportFootnote(1); }
+        }
+
+        public static string sReportFootnote2
+        {
+            get { return get_ReportFootnote(2); }
+        }
+
+        public static string get_ReportFootnote(int n)
+        {
+            return ServerSetting("报表脚注" + n, "");
+        }
+
+        /// <summary>The trade records (o_X of Parameters) by class name and id.</summary>
+        public static obj_商贸 o_商贸 = new obj_商贸();
+
+        /// <summary>Runs sql against database dbName, which is the connected one: all SQL goes through the one helper.</summary>
+        public static DataTable fecthDataTable(string dbName, string sql)
+        {
+            return base_db.dbFunction.ExecuteDataSet(sql).Tables[0];
+        }
+
         /// <summary>One server-side setting, or the default when the table doesn't hold it.</summary>
         public static string ServerSetting(string name, string defaultValue)
         {

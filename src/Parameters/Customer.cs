@@ -73,6 +73,11 @@ namespace Parameters
         public decimal d_预收款 { get { return 预收款; } }
         public decimal d_累计积分 { get { return 累计积分; } }
         public decimal d_累计消费金额 { get { return 累计消费金额; } }
+        public string Name { get { return 顾客名称; } }
+        public decimal Yue { get { return 应收余额; } }
+        public string Tel { get { return 固定电话; } }
+        public string Address { get { return 顾客地址; } }
+        public string Linkman { get { return 联系人; } }
     }
 
     public class os_Customer
@@ -102,6 +107,18 @@ namespace Parameters
         public static bool Update(o_Customer o, string strKey)
         {
             return Mapper.Update(o, strKey);
+        }
+    }
+}
+
+namespace Parameters.Customer
+{
+    public static class Customer
+    {
+        /// <summary>The customer with that ID, or null.</summary>
+        public static object GetValue(string id)
+        {
+            return Frame.global_Set.o_商贸.Get_Object("o_Customer", id);
         }
     }
 }

@@ -28,6 +28,12 @@ namespace Parameters
         public int b_已停用;
         public int b_默认供应商;
         public int DefaultPayTypeID;
+        public string 开户行 = "";
+        public string 行地址 = "";
+        public string 银行账号 = "";
+        public string 银行户名 = "";
+        public string 行联行号 = "";
+        public decimal 账户余额;
 
         public o_Supplier()
         {
@@ -48,6 +54,8 @@ namespace Parameters
         public string SupplierContact { get { return 联系人; } set { 联系人 = value; } }
         public string SupplierTel { get { return 联系电话; } set { 联系电话 = value; } }
         public string SupplierAdress { get { return 地址; } set { 地址 = value; } }
+        public string Name { get { return 供应商名称; } }
+        public decimal Yue { get { return 账户余额; } }
     }
 
     public class os_Supplier
@@ -72,6 +80,18 @@ namespace Parameters
         public static bool Modify(o_Supplier o)
         {
             return Mapper.Update(o);
+        }
+    }
+}
+
+namespace Parameters.Supplier
+{
+    public static class Supplier
+    {
+        /// <summary>The supplier with that ID, or null.</summary>
+        public static object GetValue(string id)
+        {
+            return Frame.global_Set.o_商贸.Get_Object("o_Supplier", id);
         }
     }
 }
