@@ -53,18 +53,18 @@ namespace Common
             get { return _printName; }
         }
 
-        /// <summary>明细 SQL</summary>
+        /// <summary>明细 SQL, written for SQL Server: it goes through the SQL Server stand-in.</summary>
         public string CommandText
         {
-            set { fill_From_SQL(value); }
+            set { fill_From_SQL(SqlServerStandIn.TSql.ToPostgreSql(value)); }
         }
 
-        /// <summary>单头 SQL：first row's columns become parameters of the same names.</summary>
+        /// <summary>单头 SQL (SQL Server's, as CommandText): first row's columns become parameters of the same names.</summary>
         public string HeadCommandText
         {
             set
             {
-                DataTable head = Query(value);
+                DataTable head = Query(SqlServerStandIn.TSql.ToPostgreSql(value));
                 if (head == null || head.Rows.Count == 0) return;
                 foreach (DataColumn c in head.Columns)
                 {
@@ -97,11 +97,27 @@ namespace Common
             }
         }
 
+        /// <summary>Design mode: the template the printable record names.</summary>
+        public void fill_From_用户类(Parameters.o_CanPrint obj)
+        {
+            fill_From_用户类(obj.F_PrintName);
+        }
+
         private static DataTable Query(string sql)
         {
-            // An empty statement gives no rows.
+            // An empty statement gives no rows; one the database rejects is reported and gives none,
+            // as the report engine does with its query.
             if (string.IsNullOrEmpty(sql)) return null;
-            DataSet ds = base_db.dbFunction.ExecuteDataSet(sql);
+            DataSet ds;
+            try
+            {
+                ds = base_db.dbFunction.ExecuteDataSet(sql);
+            }
+            catch (Npgsql.PostgresException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return null;
+            }
             return ds.Tables.Count > 0 ? ds.Tables[0] : null;
         }
 
