@@ -34,7 +34,6 @@ namespace Example
             Preview(args, () => ToPrint.print_盘点单(int.Parse(Program.Arg(args, 0, "0")), int.Parse(Program.Arg(args, 1, "0")), Program.Arg(args, 2)));
         }
 
-#if TOPRINT6 // ToPrint.6.cs joins once the payroll sheet (T12) has its pieces
         /// <summary>T11: print_销售清单打印 ",ID1,ID2," [-close]</summary>
         public static void print_销售清单打印(string[] args)
         {
@@ -59,7 +58,6 @@ namespace Example
                 Preview(args, () => ToPrint.print_价签(dgv, false));
             }
         }
-#endif
 
         /// <summary>T13: print_价签 1|0 (copies by quantity) UNITID=QTY... [-close]</summary>
         public static void print_价签(string[] args)

@@ -127,7 +127,6 @@ namespace Common.Tests
             Assert.Null(Print(() => ToPrint.print_盘点单(1, 1, "无票盘点")));
         }
 
-#if TOPRINT6 // ToPrint.6.cs joins once the payroll sheet (T12) has its pieces
         [Fact]
         public void T11_sales_list_lists_the_lines_of_the_bills_named_and_their_total()
         {
@@ -153,9 +152,7 @@ namespace Common.Tests
             Assert.Null(Print(() => ToPrint.print_销售清单打印("")));
             Assert.Null(Print(() => ToPrint.print_销售清单打印("%")));
         }
-#endif
 
-#if TOPRINT6 // ToPrint.6.cs joins once the payroll sheet (T12) has its pieces
         [Fact]
         public void T13_price_labels_print_one_per_selected_unit_times_its_quantity()
         {
@@ -182,7 +179,6 @@ namespace Common.Tests
             Assert.Equal(new[] { "4" }, s.Column("数量"));
             Assert.Equal(new[] { goods.ToString() }, s.Column("商品ID"));
         }
-#endif
 
         [Fact]
         public void T14_income_expense_slip_titles_by_kind_and_writes_the_amount_in_words()
