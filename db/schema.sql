@@ -137,7 +137,7 @@ CREATE TABLE Goods (
     商家编码 varchar(50) NOT NULL DEFAULT '',
     品牌 varchar(50) NOT NULL DEFAULT '',
     商品备注 varchar(200) NOT NULL DEFAULT '',
-    商品分类ID varchar(50) NOT NULL DEFAULT '',
+    商品分类ID varchar(50) DEFAULT '',
     预警下限 int NOT NULL DEFAULT 0,
     已停用 int NOT NULL DEFAULT 0,
     不计算库存 int NOT NULL DEFAULT 0,

@@ -1,0 +1,148 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class GoodsTests
+    {
+        public GoodsTests()
+        {
+            Ui.Answer = DialogResult.OK;
+            base_db.dbFunction.ExecuteSQL("insert into OperatorRight (模块, 权限) select '价格管理', '零售价' where not exists (select 1 from OperatorRight where 权限 = '零售价')");
+            base_db.dbFunction.ExecuteSQL("insert into OperatorRight (模块, 权限) select '价格管理', '批发价' where not exists (select 1 from OperatorRight where 权限 = '批发价')");
+        }
+
+        private static DataGridViewRow Row(Form frm, int i)
+        {
+            return Ui.Find<DataGridView>(frm, "dgv_GoodsUnit").Rows[i];
+        }
+
+        private static FrmD_InputGoods NewGoods(string name)
+        {
+            return new FrmD_InputGoods { _strOperatorType = "新增", _oGoods = new o_Goods { 品名 = name } };
+        }
+
+        [Fact]
+        public void J5_goods_with_three_units_and_a_picture_is_saved_and_edited_again()
+        {
+            FrmD_InputGoods frm = NewGoods("");
+            Assert.Equal(DialogResult.OK, Ui.Run(frm, () =>
+            {
+                Ui.Find<TextBox>(frm, "txt_品名").Text = "可口可乐";
+                Row(frm, 0).Cells["单位"].Value = "个";
+                Row(frm, 0).Cells["Column_零售价"].Value = "2.5";
+                Row(frm, 1).Cells["Column_状态"].Value = 1;
+                Row(frm, 1).Cells["单位"].Value = "盒";
+                Row(frm, 1).Cells["Column_换算倍数"].Value = "12";
+                Row(frm, 1).Cells["Column_零售价"].Value = "30";
+                Row(frm, 2).Cells["Column_状态"].Value = 1;
+                Row(frm, 2).Cells["单位"].Value = "箱";
+                Row(frm, 2).Cells["Column_换算倍数"].Value = "48";
+                Row(frm, 2).Cells["Column_批发价"].Value = "100";
+                Ui.Find<PictureBox>(frm, "pic_商品").Image = new Bitmap(20, 10);
+                typeof(FrmD_InputGoods).GetField("_Is_保存图片", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, true);
+                Ui.Click(frm, "btn_Ok");
+            }));
+            o_Goods goods = Mapper.First<o_Goods>("品名 = '可口可乐' order by 商品ID desc");
+            Assert.Equal("KKKL", goods.拼音码);
+            o_GoodsUnit[] units = Mapper.Select<o_GoodsUnit>("商品ID = @p0 order by 多单位ID", goods.商品ID);
+            Assert.Equal(new[] { "个", "盒", "箱" }, System.Array.ConvertAll(units, u => u.单位));
+            Assert.Equal(new[] { 1, 0, 0 }, System.Array.ConvertAll(units, u => u.是否基本单位));
+            Assert.Equal(12m, units[1].换算系数);
+            Assert.Equal(100m, units[2].批发价);
+            Assert.Equal(3, new System.Collections.Generic.HashSet<string>(System.Array.ConvertAll(units, u => u.条码)).Count);
+            Assert.NotNull(new biz_Picture().检索_商品图片(goods.商品ID.ToString()));
+
+            FrmD_InputGoods edit = new FrmD_InputGoods { _strOperatorType = "修改", _oGoods = goods };
+            Assert.Equal(DialogResult.OK, Ui.Run(edit, () =>
+            {
+                Assert.Equal("可口可乐", Ui.Find<TextBox>(edit, "txt_品名").Text);
+                Assert.Equal("盒", Row(edit, 1).Cells["单位"].Value);
+                Assert.NotNull(Ui.Find<PictureBox>(edit, "pic_商品").Image);
+                Row(edit, 1).Cells["Column_零售价"].Value = "31";
+                Ui.Click(edit, "btn_Ok");
+            }));
+            Assert.Equal(31m, biz_GoodsUnit.Query_oByID(units[1].多单位ID.ToString()).零售价);
+            Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
+        }
+
+        [Fact]
+        public void J5_unit_grid_rules_show_their_messages_and_save_nothing()
+        {
+            Assert.Equal("请至少填写一行商品单位", SaveMessage("空表", f => Ui.Find<DataGridView>(f, "dgv_GoodsUnit").Rows.Clear()));
+            Assert.Contains("不可添加重复的商品条码", SaveMessage("重码", f =>
+            {
+                Row(f, 1).Cells["Column_状态"].Value = 1;
+                Row(f, 1).Cells["Column_换算倍数"].Value = "6";
+                Row(f, 1).Cells["条码"].Value = Row(f, 0).Cells["条码"].Value;
+            }));
+            Assert.Contains("零售价不能小于0", SaveMessage("负价", f => Row(f, 0).Cells["Column_零售价"].Value = "-1"));
+            Assert.Equal("基本单位不能删除！", SaveMessage("删基本", f => Row(f, 0).Cells["Column_状态"].Value = 0));
+            Assert.Empty(Mapper.Select<o_Goods>("品名 in ('空表', '重码', '负价', '删基本')"));
+        }
+
+        private static string SaveMessage(string name, System.Action<Form> change)
+        {
+            FrmD_InputGoods frm = NewGoods(name);
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<TextBox>(frm, "txt_品名").Text = name;
+                change(frm);
+                Ui.Click(frm, "btn_Ok");
+            });
+            return Ui.Messages[Ui.Messages.Count - 1];
+        }
+
+        [Fact]
+        public void J4_new_category_gets_the_next_code_under_its_parent_and_a_unique_name()
+        {
+            base_db.dbFunction.ExecuteSQL("delete from GoodsType");
+            FrmD_GoodType frm = new FrmD_GoodType();
+            Assert.Equal(DialogResult.OK, Ui.Run(frm, () => { Ui.Find<TextBox>(frm, "txt_名称").Text = "饮料"; Ui.Click(frm, "btn_Ok"); }));
+            Assert.Equal("01", frm._oGoodsType.分类编号);
+            Assert.Equal(1, frm._oGoodsType.序号);
+            Mapper.Insert(frm._oGoodsType);
+
+            FrmD_GoodType child = new FrmD_GoodType { _ParentType = frm._oGoodsType };
+            Ui.Run(child, () => { Ui.Find<TextBox>(child, "txt_名称").Text = "果汁"; Ui.Click(child, "btn_Ok"); });
+            Assert.Equal("0101", child._oGoodsType.分类编号);
+
+            FrmD_GoodType same = new FrmD_GoodType();
+            Assert.Equal(DialogResult.Cancel, Ui.Run(same, () => { Ui.Find<TextBox>(same, "txt_名称").Text = "饮料"; Ui.Click(same, "btn_Ok"); }));
+            Assert.Equal("类别名称重复!", Ui.Messages[0]);
+        }
+
+        [Fact]
+        public void J17_returns_the_chosen_price_of_the_base_unit()
+        {
+            o_Goods goods = new o_Goods { 品名 = "定价" };
+            Mapper.Insert(goods);
+            Mapper.Insert(new o_GoodsUnit { 商品ID = goods.商品ID, 单位 = "个", 是否基本单位 = 1, 零售价 = 5, 参考价1 = 4, 最高售价 = 6, 最低售价 = 3 });
+            Mapper.Insert(new o_GoodsUnit { 商品ID = goods.商品ID, 单位 = "盒", 零售价 = 50 });
+            FrmD_SetType frm = new FrmD_SetType();
+            Assert.Equal(DialogResult.OK, Ui.Run(frm, () => { Ui.Find<ComboBox>(frm, "cb_统一售价列表").Text = "普通限价"; Ui.Click(frm, "btn_Ok"); }));
+            Assert.Equal(FrmD_SetType.Type_销售价格.普通限价, frm._type_销售价格);
+            Assert.Equal(6m, frm.Get_销售价格(frm._type_销售价格, goods));
+            Assert.Equal(5m, frm.Get_销售价格(FrmD_SetType.Type_销售价格.售价, goods));
+            Assert.Equal(3m, frm.Get_销售价格(FrmD_SetType.Type_销售价格.最低限价, goods));
+            Assert.Equal(0m, frm.Get_销售价格(FrmD_SetType.Type_销售价格.售价, new o_Goods { 商品ID = -1 }));
+        }
+
+        [Fact]
+        public void J22_shows_the_stored_picture_and_no_picture_for_none()
+        {
+            string msg = "";
+            Assert.True(biz_Picture.add_商品图片(900001, new Bitmap(30, 20), ref msg));
+            FrmD_商品图片 frm = new FrmD_商品图片();
+            frm.Load_商品图片("900001");
+            Assert.Equal(30, frm.BackgroundImage.Width);
+            frm.Load_商品图片("900002");
+            Assert.Null(frm.BackgroundImage);
+            Ui.Run(frm, () => Assert.True(Ui.Find<Label>(frm, "lb_无图").Visible));
+        }
+    }
+}
