@@ -277,3 +277,92 @@ CREATE TABLE Picture (
     名称 varchar(100) NOT NULL DEFAULT '',
     内容 bytea
 );
+
+-- Data checks (issue 10, CheckData). Stock lines: the columns of NowLib that the stock checks
+-- read (the goods item, its quantity and its cost price), on the table issue 8 made for the
+-- current record. Stock movements (出入库记录) of each goods item: in positive, out negative,
+-- 金额 at cost.
+ALTER TABLE NowLib
+    ADD COLUMN IF NOT EXISTS id_商品 int NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS 数量 numeric(18,4) NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS 进价 numeric(18,4) NOT NULL DEFAULT 0;
+CREATE TABLE LibInOut (
+    ID serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    入库Type varchar(50) NOT NULL DEFAULT '',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- Receipts and payments (收付款记录): PRICE received from or paid to SalID; LibType 应收/预收
+-- (a customer's), 应付/预付 (a supplier's); BillID the bill number it settles.
+CREATE TABLE YingSF_Rec (
+    ID serial PRIMARY KEY,
+    SalID int NOT NULL DEFAULT 0,
+    LibType varchar(20) NOT NULL DEFAULT '',
+    BillID varchar(50) NOT NULL DEFAULT '',
+    PRICE numeric(18,2) NOT NULL DEFAULT 0
+);
+
+-- The bills that the checks count, posted and draft, and their lines (the bill's key, the goods
+-- item, quantity and amount).
+CREATE TABLE Piao_In (
+    SheetID serial PRIMARY KEY,
+    入库Type varchar(50) NOT NULL DEFAULT '',
+    供应商Id int NOT NULL DEFAULT 0,
+    票据金额 numeric(18,2) NOT NULL DEFAULT 0,
+    合计金额 numeric(18,2) NOT NULL DEFAULT 0,
+    未付金额 numeric(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_In_Edit (LIKE Piao_In INCLUDING ALL);
+CREATE TABLE Piao_In_Lines (
+    ID serial PRIMARY KEY,
+    SheetID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_In_Edit_Lines (LIKE Piao_In_Lines INCLUDING ALL);
+CREATE TABLE Piao_Out_Lines (
+    ID serial PRIMARY KEY,
+    PiaoOutID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_To (
+    PiaoTo_ID serial PRIMARY KEY
+);
+CREATE TABLE Piao_To_Lines (
+    ID serial PRIMARY KEY,
+    PiaoTo_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_Change (
+    PiaoChange_ID serial PRIMARY KEY
+);
+CREATE TABLE Piao_Change_Lines (
+    ID serial PRIMARY KEY,
+    PiaoChange_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Piao_In_Order (
+    Piao_In_Order_ID serial PRIMARY KEY
+);
+CREATE TABLE dbo.t_PiaoInOrderLines (
+    ID serial PRIMARY KEY,
+    PiaoInOrder_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Piao_Out_Order (
+    PiaoOutOrderID serial PRIMARY KEY
+);
+CREATE TABLE dbo.t_PiaoOutOrderLines (
+    PiaoOutOrderLineID serial PRIMARY KEY,
+    PiaoOutOrderID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0
+);

@@ -66,6 +66,18 @@ namespace Frame
             get { return ServerSetting("Allow产生负库存", "0") == "1"; }
         }
 
+        /// <summary>The costing method, a name of Type_成本核算 (setting 成本核算; whole-month average unless set).</summary>
+        public static string str_成本核算
+        {
+            get { return ServerSetting("成本核算", Type_成本核算.全月平均.ToString()); }
+        }
+
+        /// <summary>The largest difference of a stock amount from its movements that passes (setting 允许最大误差_成本).</summary>
+        public static string str_允许最大误差_成本
+        {
+            get { return ServerSetting("允许最大误差_成本", "0"); }
+        }
+
         /// <summary>Whether virtual stock is shown at all (setting is_显示虚拟库存 = 1).</summary>
         public static bool is_显示虚拟库存
         {

@@ -104,4 +104,13 @@ namespace Parameters
             return Mapper.Update(o, strKey);
         }
     }
+
+    public class db_Customer
+    {
+        /// <summary>The customers that match the condition ("" for all).</summary>
+        public System.Data.DataSet SelectByCond(string strCond)
+        {
+            return Frame.Database.base_db.dbFunction.ExecuteDataSet("select * from CD_Customer" + Mapper.Where(strCond));
+        }
+    }
 }

@@ -21,4 +21,14 @@ namespace Parameters
             return Mapper.Update(o);
         }
     }
+
+    public class db_NowLib_Serial
+    {
+        /// <summary>How many serial numbers of the goods item are in stock.</summary>
+        public decimal Select_商品序列号数(string 商品ID)
+        {
+            return System.Convert.ToDecimal(Frame.Database.base_db.dbFunction.ExecuteScalar(
+                "select count(*) from NowLib_Serial where 商品ID = @p0", int.Parse(商品ID)));
+        }
+    }
 }

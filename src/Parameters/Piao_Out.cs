@@ -29,4 +29,19 @@ namespace Parameters
             return Mapper.First<o_Piao_Out>(strCond);
         }
     }
+
+    public class db_Piao_Out
+    {
+        /// <summary>Tickets without lines (Piao_Out_Lines).</summary>
+        public int Select_空票()
+        {
+            return 票据检查.空票数("Piao_Out", "PiaoOutID", "Piao_Out_Lines", "PiaoOutID");
+        }
+
+        /// <summary>Tickets whose Money is not the sum of their lines.</summary>
+        public int Select_票金额错误()
+        {
+            return 票据检查.金额错误数("Piao_Out", "PiaoOutID", "Money", "Piao_Out_Lines");
+        }
+    }
 }

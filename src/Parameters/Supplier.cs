@@ -74,4 +74,13 @@ namespace Parameters
             return Mapper.Update(o);
         }
     }
+
+    public class db_Supplier
+    {
+        /// <summary>The suppliers that match the condition ("" for all).</summary>
+        public System.Data.DataSet SelectByCond(string strCond)
+        {
+            return Frame.Database.base_db.dbFunction.ExecuteDataSet("select * from Supplier" + Mapper.Where(strCond));
+        }
+    }
 }
