@@ -73,48 +73,6 @@ CREATE TABLE Finance_ZiChan (
     是否系统类型 int NOT NULL DEFAULT 0
 );
 
--- Payroll (Common_工资): an employee's age and years of service, refreshed by db_Worker from
--- 出生日期 and 入职日期 before a pay set is computed.
-ALTER TABLE Employee
-    ADD COLUMN IF NOT EXISTS 入职日期 timestamp NULL,
-    ADD COLUMN IF NOT EXISTS 年龄 int NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS 工龄 int NOT NULL DEFAULT 0;
-
--- Pay sets (工资帐套).
-CREATE TABLE SalaryGroup (
-    工资帐套ID serial PRIMARY KEY,
-    名称 varchar(50) NOT NULL DEFAULT ''
-);
-
--- The pay items of a pay set, computed in 顺序号 order. 项目类型 '0' is an item entered by hand;
--- the others are computed from 计算公式 over employee fields and earlier items. The printed sheet
--- names the set sgs_ID and shows the items whose si_发生 is true.
-CREATE TABLE SalaryGroup_Items (
-    ID serial PRIMARY KEY,
-    工资帐套ID int NOT NULL,
-    sgs_ID int GENERATED ALWAYS AS (工资帐套ID) STORED,
-    si_发生 boolean NOT NULL DEFAULT true,
-    顺序号 int NOT NULL DEFAULT 0,
-    工资项目 varchar(20) NOT NULL DEFAULT '',
-    项目类型 varchar(10) NOT NULL DEFAULT '0',
-    计算公式 varchar(500) NOT NULL DEFAULT ''
-);
-
--- A month's pay of one employee in one pay set, with one numeric column per pay item named as
--- the item (工资项目), added by db_Salary_Detail when the set is computed or checked.
-CREATE TABLE info_Sal (
-    ID serial PRIMARY KEY,
-    sal_序号 int NOT NULL DEFAULT 0,
-    sal_员工ID int NOT NULL,
-    sal_工资账套ID int NOT NULL,
-    sal_电码 varchar(50) NOT NULL DEFAULT '',
-    sal_部门 varchar(50) NOT NULL DEFAULT '',
-    sal_姓名 varchar(50) NOT NULL DEFAULT '',
-    sal_岗位 varchar(50) NOT NULL DEFAULT '',
-    sal_年 int NOT NULL,
-    sal_月 int NOT NULL
-);
-
 -- People and places (issue 8): the current operator's rights, sales tickets as FrmD_InputEmployee's
 -- SQL names them, warehouses, the current-record table, suppliers, stock serial numbers.
 CREATE TABLE OperatorRight (
@@ -278,6 +236,325 @@ CREATE TABLE Picture (
     内容 bytea
 );
 
+-- Prints of orders, transfers, sales lists, labels, finance records and production plans
+-- (prints-2: ToPrint.4.cs, .6.cs, .7.cs), named as their SQL names them.
+-- Purchase orders (T5) with their lines, and the names the line query looks up.
+CREATE TABLE dbo.t_Piao_In_Order (
+    Piao_In_Order_ID serial PRIMARY KEY,
+    Supplier_ID int NOT NULL DEFAULT 0,
+    PiaoInOrderCode varchar(50) NOT NULL DEFAULT '',
+    SimpPurchaseCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Operator varchar(50) NOT NULL DEFAULT '',
+    CrUser varchar(50) NOT NULL DEFAULT '',
+    CrDate timestamp NULL,
+    Order_Date timestamp NULL
+);
+CREATE TABLE dbo.t_Piao_In_Order_Line (
+    PiaoInOrderLine_ID serial PRIMARY KEY,
+    Piao_In_Order_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    Unit varchar(50) NOT NULL DEFAULT '',
+    Quantity numeric(18,4) NOT NULL DEFAULT 0,
+    Price numeric(18,4) NOT NULL DEFAULT 0,
+    work_line_line_id int NOT NULL DEFAULT 0,
+    Process_ID int NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Warehouse_Bit (
+    Warehouse_Bit_ID serial PRIMARY KEY,
+    work_line_id int NOT NULL DEFAULT 0,
+    Warehouse_Bit_Name varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE dbo.t_Work_Line (
+    Work_Line_ID serial PRIMARY KEY,
+    Work_Line_Name varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE dbo.T_BomMaster_Process_Sure (
+    ID serial PRIMARY KEY,
+    BomMaster_ProcessID int NOT NULL DEFAULT 0,
+    ProcessName varchar(100) NOT NULL DEFAULT ''
+);
+CREATE VIEW dbo.v_PiaoInOrderLinesDescribe AS
+    SELECT l.PiaoInOrderLine_ID, l.Piao_In_Order_ID AS PiaoInOrder_ID, l.商品ID, g.品名 AS GoodsName, g.规格 AS GoodsSpec,
+           l.Unit, l.Quantity, l.Price, round(l.Quantity * l.Price, 2) AS Amount, l.work_line_line_id, l.Process_ID
+    FROM dbo.t_Piao_In_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
+
+-- Sales orders (T6) with their lines; t_Customer is CD_Customer under the names of that SQL.
+CREATE TABLE dbo.t_Piao_Out_Order (
+    PiaoOutOrderID serial PRIMARY KEY,
+    Customer_ID int NOT NULL DEFAULT 0,
+    PiaoOutOrderCode varchar(50) NOT NULL DEFAULT '',
+    SimpSellCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Operator varchar(50) NOT NULL DEFAULT '',
+    InsertUser varchar(50) NOT NULL DEFAULT '',
+    Exec_Order_InsertTime timestamp NULL,
+    Exec_Order_UpdateTime timestamp NULL
+);
+CREATE TABLE dbo.t_tmpFormpiaList (
+    tmpFormpiaList_ID serial PRIMARY KEY,
+    CUstomer_ID int NOT NULL DEFAULT 0
+);
+CREATE TABLE dbo.t_Piao_Out_Order_Line (
+    PiaoOutOrderLineID serial PRIMARY KEY,
+    PiaoOutOrderID int NOT NULL,
+    tmpFormpiaList_ID int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    Unit varchar(50) NOT NULL DEFAULT '',
+    Quantity numeric(18,4) NOT NULL DEFAULT 0,
+    Price numeric(18,4) NOT NULL DEFAULT 0,
+    PiaoOutLineInsertTime timestamp NOT NULL DEFAULT now()
+);
+CREATE VIEW dbo.v_PiaoOutOrderLinesDescribe AS
+    SELECT l.*, g.品名 AS GoodsName, g.规格 AS GoodsSpec, round(l.Quantity * l.Price, 2) AS Amount
+    FROM dbo.t_Piao_Out_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
+CREATE VIEW dbo.t_Customer AS
+    SELECT 顾客ID AS CU_Customer_Id, 顾客条码 AS customerCode, 顾客名称 AS CU_CustomerName FROM CD_Customer;
+
+-- Stock transfers (T7): approved (Piao_To) and drafts (Piao_To_Edit), their lines and the views of them.
+CREATE TABLE Piao_To (
+    PiaoTo_ID serial PRIMARY KEY,
+    PiaoToCode varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    UserNameTo varchar(50) NOT NULL DEFAULT '',
+    ToDate timestamp NULL,
+    TotalNumber numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_To_Edit (LIKE Piao_To INCLUDING ALL);
+CREATE TABLE Piao_To_Detail (
+    ID serial PRIMARY KEY,
+    PiaoTo_ID int NOT NULL,
+    计价位次 int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    计价量_调入 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_To_Edit_Detail (
+    ID serial PRIMARY KEY,
+    PiaoTo_ID int NOT NULL,
+    计价位次 int NOT NULL DEFAULT 0,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    计价量 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE VIEW dbo.v_Piao_ToSell AS
+    SELECT d.*, g.品名, g.规格, round(d.计价量_调入 * d.单价, 2) AS 金额 FROM Piao_To_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+CREATE VIEW dbo.v_Piao_To_EditSell AS
+    SELECT d.*, g.品名, g.规格, round(d.计价量 * d.单价, 2) AS 金额 FROM Piao_To_Edit_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
+
+-- Sales lists (T11): sales, lent-out and retail-return bills and their lines. The partners, warehouses,
+-- employees and categories are the stored ones under that SQL's names; goods and goodsUnit are the
+-- tables Goods and GoodsUnit (PostgreSQL folds the names), with generated columns over their values.
+CREATE VIEW unit AS SELECT 顾客ID AS unit_ID, 顾客名称 AS unit_名称 FROM CD_Customer;
+CREATE VIEW wareLoc AS SELECT 仓库ID AS wareLoc_ID, 仓库名称 AS wareLoc_名称 FROM Lib;
+CREATE VIEW empl AS SELECT 员工ID AS empl_ID, 姓名 AS empl_名称 FROM Employee;
+CREATE VIEW goodsClass AS SELECT 分类ID AS goodsClass_ID, 名称 AS goodsClass_名称 FROM GoodsType;
+CREATE TABLE goodsBrand (
+    goodsBrand_ID serial PRIMARY KEY,
+    goodsBrand_名称 varchar(50) NOT NULL DEFAULT ''
+);
+ALTER TABLE Goods
+    ADD goods_ID int GENERATED ALWAYS AS (商品ID) STORED,
+    ADD goods_名称 varchar(100) GENERATED ALWAYS AS (品名) STORED,
+    ADD goods_产地 varchar(50) NOT NULL DEFAULT '',
+    ADD goodsClass_ID int NOT NULL DEFAULT 0,
+    ADD goodsClassChild_ID int NOT NULL DEFAULT 0,
+    ADD goodsBrand_ID int NOT NULL DEFAULT 0;
+ALTER TABLE GoodsUnit
+    ADD goodsUnit_ID int GENERATED ALWAYS AS (多单位ID) STORED,
+    ADD goodsUnit_名称 varchar(50) GENERATED ALWAYS AS (单位) STORED,
+    ADD goodsUnit_换算 numeric(18,4) GENERATED ALWAYS AS (换算系数) STORED,
+    ADD goodsUnit_dh varchar(50) GENERATED ALWAYS AS (条码) STORED;
+CREATE TABLE ship (
+    ship_ID serial PRIMARY KEY,
+    ship_编码 varchar(50) NOT NULL DEFAULT '',
+    unit_ID int NOT NULL DEFAULT 0,
+    wareLoc_ID int NOT NULL DEFAULT 0,
+    empl_ID int NOT NULL DEFAULT 0,
+    ship_操作时间 timestamp NULL,
+    ship_类型 varchar(20) NOT NULL DEFAULT ''
+);
+-- The three kinds of bill draw their IDs from one sequence, so an ID names one bill.
+CREATE TABLE shipBorr (LIKE ship INCLUDING ALL);
+CREATE TABLE shipRetsale (LIKE ship INCLUDING ALL);
+CREATE TABLE info_ShipBill (
+    sd_ID serial PRIMARY KEY,
+    ship_ID int NOT NULL DEFAULT 0,
+    ship_编码 varchar(50) NOT NULL DEFAULT '',
+    goods_ID int NOT NULL DEFAULT 0,
+    goodsUnit_ID int NOT NULL DEFAULT 0,
+    sd_子码 varchar(50) NOT NULL DEFAULT '',
+    sd_成本价 numeric(18,4) NOT NULL DEFAULT 0,
+    sd_销售价 numeric(18,4) NOT NULL DEFAULT 0,
+    sd_数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- Income and expense records (T14).
+CREATE TABLE Finance_Record (
+    费用记录ID varchar(30) PRIMARY KEY,
+    录单人 varchar(50) NOT NULL DEFAULT '',
+    录单日期 timestamp NULL,
+    备注 varchar(200) NOT NULL DEFAULT '',
+    费用项目 varchar(50) NOT NULL DEFAULT '',
+    金额 numeric(18,2) NOT NULL DEFAULT 0,
+    类型 varchar(20) NOT NULL DEFAULT ''
+);
+
+-- Cash-journal lines of vouchers (T4), by 记录单号.
+CREATE TABLE Cash_InOut (
+    ID serial PRIMARY KEY,
+    记录单号 int NOT NULL DEFAULT 0,
+    金额 numeric(18,2) NOT NULL DEFAULT 0,
+    备注 varchar(200) NOT NULL DEFAULT ''
+);
+
+-- Production plans (T15) and their materials; 计划日期 9999-01-01 means none.
+CREATE TABLE ProducePlan (
+    产品计划ID varchar(30) PRIMARY KEY,
+    成品颜色 varchar(50) NOT NULL DEFAULT '',
+    备注 varchar(200) NOT NULL DEFAULT '',
+    计划日期 timestamp NOT NULL DEFAULT '9999-01-01',
+    更新时间 timestamp NULL,
+    生产数 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE ProducePlan_Material (
+    ID serial PRIMARY KEY,
+    产品计划ID varchar(30) NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    单位用量 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- Payroll (Common_工资): an employee's age and years of service, refreshed by db_Worker from
+-- 出生日期 and 入职日期 before a pay set is computed.
+ALTER TABLE Employee
+    ADD COLUMN IF NOT EXISTS 入职日期 timestamp NULL,
+    ADD COLUMN IF NOT EXISTS 年龄 int NOT NULL DEFAULT 0,
+    ADD COLUMN IF NOT EXISTS 工龄 int NOT NULL DEFAULT 0;
+
+-- Pay sets (工资帐套).
+CREATE TABLE SalaryGroup (
+    工资帐套ID serial PRIMARY KEY,
+    名称 varchar(50) NOT NULL DEFAULT ''
+);
+
+-- The pay items of a pay set, computed in 顺序号 order. 项目类型 '0' is an item entered by hand;
+-- the others are computed from 计算公式 over employee fields and earlier items. The printed sheet
+-- names the set sgs_ID and shows the items whose si_发生 is true.
+CREATE TABLE SalaryGroup_Items (
+    ID serial PRIMARY KEY,
+    工资帐套ID int NOT NULL,
+    sgs_ID int GENERATED ALWAYS AS (工资帐套ID) STORED,
+    si_发生 boolean NOT NULL DEFAULT true,
+    顺序号 int NOT NULL DEFAULT 0,
+    工资项目 varchar(20) NOT NULL DEFAULT '',
+    项目类型 varchar(10) NOT NULL DEFAULT '0',
+    计算公式 varchar(500) NOT NULL DEFAULT ''
+);
+
+-- A month's pay of one employee in one pay set, with one numeric column per pay item named as
+-- the item (工资项目), added by db_Salary_Detail when the set is computed or checked.
+CREATE TABLE info_Sal (
+    ID serial PRIMARY KEY,
+    sal_序号 int NOT NULL DEFAULT 0,
+    sal_员工ID int NOT NULL,
+    sal_工资账套ID int NOT NULL,
+    sal_电码 varchar(50) NOT NULL DEFAULT '',
+    sal_部门 varchar(50) NOT NULL DEFAULT '',
+    sal_姓名 varchar(50) NOT NULL DEFAULT '',
+    sal_岗位 varchar(50) NOT NULL DEFAULT '',
+    sal_年 int NOT NULL,
+    sal_月 int NOT NULL
+);
+
+-- Prints of bills (prints-1): stock-in bills posted and draft, stock in/out kinds, vouchers,
+-- printable records, receipts and payments, stock-takes, sales-ticket lines; suppliers' bank
+-- details as the stock-in print reads them.
+CREATE TABLE Piao_In (
+    SheetID serial PRIMARY KEY,
+    入库Type varchar(50) NOT NULL DEFAULT '',
+    票据号码 varchar(50) NOT NULL DEFAULT '',
+    单据日期 timestamp NULL,
+    创建时间 timestamp NULL,
+    入库日期 timestamp NULL,
+    备忘录 varchar(200) NOT NULL DEFAULT '',
+    票据金额 numeric(18,4) NOT NULL DEFAULT 0,
+    合计金额 numeric(18,4) NOT NULL DEFAULT 0,
+    已付金额 numeric(18,4) NOT NULL DEFAULT 0,
+    未付金额 numeric(18,4) NOT NULL DEFAULT 0,
+    是否含税 varchar(10) NOT NULL DEFAULT '',
+    明细数 int NOT NULL DEFAULT 0,
+    货款信息 varchar(200) NOT NULL DEFAULT '',
+    供应商Id int NOT NULL DEFAULT 0
+);
+
+-- Drafts: the same columns; SheetID draws from the posted bills' sequence.
+CREATE TABLE Piao_In_Edit (LIKE Piao_In INCLUDING DEFAULTS);
+ALTER TABLE Piao_In_Edit ADD PRIMARY KEY (SheetID);
+
+CREATE TABLE LibInOut_Type (
+    入库Type varchar(50) PRIMARY KEY,
+    a_出入库状态 varchar(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE PingZheng (
+    凭证ID serial PRIMARY KEY,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE CanPrint (
+    F_ID serial PRIMARY KEY,
+    F_PrintName varchar(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE YingSF_Rec (
+    ID serial PRIMARY KEY,
+    SalID int NOT NULL DEFAULT 0,
+    LibType varchar(50) NOT NULL DEFAULT '',
+    RecNo varchar(50) NOT NULL DEFAULT '',
+    RecDate timestamp NULL,
+    OpNumber varchar(50) NOT NULL DEFAULT '',
+    BillID varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    PRICE numeric(18,4) NOT NULL DEFAULT 0,
+    Address varchar(200) NOT NULL DEFAULT '',
+    BankAccount varchar(100) NOT NULL DEFAULT '',
+    dblYue numeric(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PanDian (
+    盘点ID serial PRIMARY KEY,
+    盘点日期 timestamp NULL
+);
+
+CREATE TABLE PanDianPi (
+    PanDianPiID serial PRIMARY KEY,
+    盘点ID int NOT NULL DEFAULT 0,
+    LibID int NOT NULL DEFAULT 0,
+    盘点日期 timestamp NULL,
+    Remark varchar(200) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE Piao_Out_Detail (
+    ID serial PRIMARY KEY,
+    PiaoOutID int NOT NULL DEFAULT 0,
+    商品名称 varchar(100) NOT NULL DEFAULT '',
+    单位 varchar(20) NOT NULL DEFAULT '',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    单价 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+ALTER TABLE Supplier
+    ADD COLUMN 开户行 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 行地址 varchar(200) NOT NULL DEFAULT '',
+    ADD COLUMN 银行账号 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 银行户名 varchar(100) NOT NULL DEFAULT '',
+    ADD COLUMN 行联行号 varchar(50) NOT NULL DEFAULT '',
+    ADD COLUMN 账户余额 numeric(18,4) NOT NULL DEFAULT 0;
+
 -- Data checks (issue 10, CheckData). Stock lines: the columns of NowLib that the stock checks
 -- read (the goods item, its quantity and its cost price), on the table issue 8 made for the
 -- current record. Stock movements (出入库记录) of each goods item: in positive, out negative,
@@ -294,75 +571,22 @@ CREATE TABLE LibInOut (
     金额 numeric(18,4) NOT NULL DEFAULT 0
 );
 
--- Receipts and payments (收付款记录): PRICE received from or paid to SalID; LibType 应收/预收
--- (a customer's), 应付/预付 (a supplier's); BillID the bill number it settles.
-CREATE TABLE YingSF_Rec (
-    ID serial PRIMARY KEY,
-    SalID int NOT NULL DEFAULT 0,
-    LibType varchar(20) NOT NULL DEFAULT '',
-    BillID varchar(50) NOT NULL DEFAULT '',
-    PRICE numeric(18,2) NOT NULL DEFAULT 0
-);
-
--- The bills that the checks count, posted and draft, and their lines (the bill's key, the goods
--- item, quantity and amount).
-CREATE TABLE Piao_In (
-    SheetID serial PRIMARY KEY,
-    入库Type varchar(50) NOT NULL DEFAULT '',
-    供应商Id int NOT NULL DEFAULT 0,
-    票据金额 numeric(18,2) NOT NULL DEFAULT 0,
-    合计金额 numeric(18,2) NOT NULL DEFAULT 0,
-    未付金额 numeric(18,2) NOT NULL DEFAULT 0
-);
-CREATE TABLE Piao_In_Edit (LIKE Piao_In INCLUDING ALL);
-CREATE TABLE Piao_In_Lines (
+-- The lines of the stock-in bills, posted and draft, and the stock-change bills with their lines,
+-- as far as the checks count them.
+CREATE TABLE Piao_In_Detail (
     ID serial PRIMARY KEY,
     SheetID int NOT NULL,
     商品ID int NOT NULL DEFAULT 0,
     数量 numeric(18,4) NOT NULL DEFAULT 0,
-    金额 numeric(18,2) NOT NULL DEFAULT 0
+    金额 numeric(18,4) NOT NULL DEFAULT 0
 );
-CREATE TABLE Piao_In_Edit_Lines (LIKE Piao_In_Lines INCLUDING ALL);
-CREATE TABLE Piao_Out_Lines (
-    ID serial PRIMARY KEY,
-    PiaoOutID int NOT NULL,
-    商品ID int NOT NULL DEFAULT 0,
-    数量 numeric(18,4) NOT NULL DEFAULT 0,
-    金额 numeric(18,2) NOT NULL DEFAULT 0
-);
-CREATE TABLE Piao_To (
-    PiaoTo_ID serial PRIMARY KEY
-);
-CREATE TABLE Piao_To_Lines (
-    ID serial PRIMARY KEY,
-    PiaoTo_ID int NOT NULL,
-    商品ID int NOT NULL DEFAULT 0,
-    数量 numeric(18,4) NOT NULL DEFAULT 0
-);
+CREATE TABLE Piao_In_Edit_Detail (LIKE Piao_In_Detail INCLUDING ALL);
 CREATE TABLE Piao_Change (
     PiaoChange_ID serial PRIMARY KEY
 );
-CREATE TABLE Piao_Change_Lines (
+CREATE TABLE Piao_Change_Detail (
     ID serial PRIMARY KEY,
     PiaoChange_ID int NOT NULL,
-    商品ID int NOT NULL DEFAULT 0,
-    数量 numeric(18,4) NOT NULL DEFAULT 0
-);
-CREATE TABLE dbo.t_Piao_In_Order (
-    Piao_In_Order_ID serial PRIMARY KEY
-);
-CREATE TABLE dbo.t_PiaoInOrderLines (
-    ID serial PRIMARY KEY,
-    PiaoInOrder_ID int NOT NULL,
-    商品ID int NOT NULL DEFAULT 0,
-    数量 numeric(18,4) NOT NULL DEFAULT 0
-);
-CREATE TABLE dbo.t_Piao_Out_Order (
-    PiaoOutOrderID serial PRIMARY KEY
-);
-CREATE TABLE dbo.t_PiaoOutOrderLines (
-    PiaoOutOrderLineID serial PRIMARY KEY,
-    PiaoOutOrderID int NOT NULL,
     商品ID int NOT NULL DEFAULT 0,
     数量 numeric(18,4) NOT NULL DEFAULT 0
 );

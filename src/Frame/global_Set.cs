@@ -84,6 +84,12 @@ namespace Frame
             get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
         }
 
+        /// <summary>How virtual stock is shown (setting type_显示虚拟库存方式).</summary>
+        public static string type_显示虚拟库存方式
+        {
+            get { return ServerSetting("type_显示虚拟库存方式", "0"); }
+        }
+
         /// <summary>Stores one server-side setting and reads the settings again.</summary>
         public static void SaveServerSetting(string name, string value)
         {
@@ -97,6 +103,41 @@ namespace Frame
             string name = ServerSetting("GoodsReferenceID_Unit_1", "");
             if (name == "") name = "参考价";
             return with说明 ? "参考售价即“" + name + "”" : name;
+        }
+
+        /// <summary>Report titles and footnotes of the prints (settings 报表标题1/2, 报表脚注1-4).</summary>
+        public static string sReportTitle1
+        {
+            get { return ServerSetting("报表标题1", ""); }
+        }
+
+        public static string sReportTitle2
+        {
+            get { return ServerSetting("报表标题2", ""); }
+        }
+
+        public static string sReportFootnote1
+        {
+            get { return get_ReportFootnote(1); }
+        }
+
+        public static string sReportFootnote2
+        {
+            get { return get_ReportFootnote(2); }
+        }
+
+        public static string get_ReportFootnote(int n)
+        {
+            return ServerSetting("报表脚注" + n, "");
+        }
+
+        /// <summary>The trade records (o_X of Parameters) by class name and id.</summary>
+        public static obj_商贸 o_商贸 = new obj_商贸();
+
+        /// <summary>Runs sql against database dbName, which is the connected one: all SQL goes through the one helper.</summary>
+        public static DataTable fecthDataTable(string dbName, string sql)
+        {
+            return base_db.dbFunction.ExecuteDataSet(sql).Tables[0];
         }
 
         /// <summary>One server-side setting, or the default when the table doesn't hold it.</summary>

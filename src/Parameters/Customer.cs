@@ -44,6 +44,24 @@ namespace Parameters
         public decimal 累计积分;
         public decimal 累计消费金额;
 
+        public o_Customer()
+        {
+        }
+
+        /// <summary>Loads the customer with that ID.</summary>
+        public o_Customer(string id)
+        {
+            Mapper.Load(this, id);
+        }
+
+        // The English names of the sales-order print (ToPrint.4.cs).
+        public string CU_CustomerName { get { return 顾客名称; } set { 顾客名称 = value; } }
+        public string CU_CustomerSimName { get { return 拼音码; } set { 拼音码 = value; } }
+        public string CustomerCode { get { return 顾客条码; } set { 顾客条码 = value; } }
+        public string ContactPerson { get { return 联系人; } set { 联系人 = value; } }
+        public string CustomerAddress { get { return 顾客地址; } set { 顾客地址 = value; } }
+        public string MObile { get { return 联系电话2; } set { 联系电话2 = value; } }
+
         public int I_CustomerID { get { return 顾客ID; } }
         public string s_名称 { get { return 顾客名称; } }
         public string s_拼音码 { get { return 拼音码; } }
@@ -73,6 +91,11 @@ namespace Parameters
         public decimal d_预收款 { get { return 预收款; } }
         public decimal d_累计积分 { get { return 累计积分; } }
         public decimal d_累计消费金额 { get { return 累计消费金额; } }
+        public string Name { get { return 顾客名称; } }
+        public decimal Yue { get { return 应收余额; } }
+        public string Tel { get { return 固定电话; } }
+        public string Address { get { return 顾客地址; } }
+        public string Linkman { get { return 联系人; } }
     }
 
     public class os_Customer
@@ -111,6 +134,18 @@ namespace Parameters
         public System.Data.DataSet SelectByCond(string strCond)
         {
             return Frame.Database.base_db.dbFunction.ExecuteDataSet("select * from CD_Customer" + Mapper.Where(strCond));
+        }
+    }
+}
+
+namespace Parameters.Customer
+{
+    public static class Customer
+    {
+        /// <summary>The customer with that ID, or null.</summary>
+        public static object GetValue(string id)
+        {
+            return Frame.global_Set.o_商贸.Get_Object("o_Customer", id);
         }
     }
 }

@@ -32,16 +32,16 @@ namespace Parameters
 
     public class db_Piao_Out
     {
-        /// <summary>Tickets without lines (Piao_Out_Lines).</summary>
+        /// <summary>Tickets without lines (Piao_Out_Detail).</summary>
         public int Select_空票()
         {
-            return 票据检查.空票数("Piao_Out", "PiaoOutID", "Piao_Out_Lines", "PiaoOutID");
+            return 票据检查.空票数("Piao_Out", "PiaoOutID", "Piao_Out_Detail", "PiaoOutID");
         }
 
         /// <summary>Tickets whose Money is not the sum of their lines.</summary>
         public int Select_票金额错误()
         {
-            return 票据检查.金额错误数("Piao_Out", "PiaoOutID", "Money", "Piao_Out_Lines");
+            return 票据检查.金额错误数("Piao_Out", "PiaoOutID", "Money", "Piao_Out_Detail");
         }
     }
 }

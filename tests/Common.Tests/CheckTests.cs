@@ -118,9 +118,9 @@ namespace Common.Tests
 
             Db.ExecuteSQL("insert into Piao_In (合计金额) values (30)");
             int 错 = Id("insert into Piao_In (合计金额) values (100) returning SheetID");
-            Db.ExecuteSQL("insert into Piao_In_Lines (SheetID, 金额) values (@p0, 60), (@p0, 30)", 错);
+            Db.ExecuteSQL("insert into Piao_In_Detail (SheetID, 金额) values (@p0, 60), (@p0, 30)", 错);
             int 对 = Id("insert into Piao_Out (Money) values (90) returning PiaoOutID");
-            Db.ExecuteSQL("insert into Piao_Out_Lines (PiaoOutID, 金额) values (@p0, 60), (@p0, 30)", 对);
+            Db.ExecuteSQL("insert into Piao_Out_Detail (PiaoOutID, 金额) values (@p0, 60), (@p0, 30)", 对);
             Db.ExecuteSQL("insert into Piao_In_Edit (入库Type) values ('新商品入库'), ('采购入库')");
             Db.ExecuteSQL("insert into Piao_Change default values");
             for (int i = 1; i <= 9; i++) CheckData.Check_票据(i, ref 后);
