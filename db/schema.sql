@@ -555,14 +555,16 @@ ALTER TABLE Supplier
     ADD COLUMN 行联行号 varchar(50) NOT NULL DEFAULT '',
     ADD COLUMN 账户余额 numeric(18,4) NOT NULL DEFAULT 0;
 
--- Data checks (issue 10, CheckData). Stock lines: the columns of NowLib that the stock checks
--- read (the goods item, its quantity and its cost price), on the table issue 8 made for the
--- current record. Stock movements (出入库记录) of each goods item: in positive, out negative,
--- 金额 at cost.
-ALTER TABLE NowLib
-    ADD COLUMN IF NOT EXISTS id_商品 int NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS 数量 numeric(18,4) NOT NULL DEFAULT 0,
-    ADD COLUMN IF NOT EXISTS 进价 numeric(18,4) NOT NULL DEFAULT 0;
+-- Data checks (issue 10, CheckData). Stock lines (库存) as far as the stock checks read them: the
+-- goods item, quantity and cost price; sys_state '-1' is a deleted line. Stock movements
+-- (出入库记录) of each goods item: in positive, out negative, 金额 at cost.
+CREATE TABLE 库存 (
+    id serial PRIMARY KEY,
+    id_商品 int NOT NULL,
+    sys_state varchar(10) NOT NULL DEFAULT '0',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    进价 numeric(18,4) NOT NULL DEFAULT 0
+);
 CREATE TABLE LibInOut (
     ID serial PRIMARY KEY,
     商品ID int NOT NULL,

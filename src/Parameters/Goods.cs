@@ -61,14 +61,14 @@ namespace Parameters
         }
     }
 
-    /// <summary>The stock checks' queries: stock (NowLib) against the stock movements (LibInOut).</summary>
+    /// <summary>The stock checks' queries: stock (库存, its lines not deleted) against the stock movements (LibInOut).</summary>
     public class db_Goods
     {
         /// <summary>Every goods item that keeps stock with its stock: 商品ID, 品名, 库存数量, 库存金额 (数量 × 进价 of its stock lines).</summary>
         public System.Data.DataSet Select_带库存信息的单品明细()
         {
             return Frame.Database.base_db.dbFunction.ExecuteDataSet("select g.商品ID, g.品名, coalesce(sum(n.数量), 0) as 库存数量,"
-                + " coalesce(sum(n.数量 * n.进价), 0) as 库存金额 from Goods g left join NowLib n on n.id_商品 = g.商品ID"
+                + " coalesce(sum(n.数量 * n.进价), 0) as 库存金额 from Goods g left join 库存 n on n.id_商品 = g.商品ID and n.sys_state <> '-1'"
                 + " where g.不计算库存 = 0 group by g.商品ID, g.品名 order by g.商品ID");
         }
 
@@ -83,7 +83,7 @@ namespace Parameters
         public System.Data.DataSet Select_全部启用了序列号管理且有库存的商品()
         {
             return Frame.Database.base_db.dbFunction.ExecuteDataSet("select g.商品ID, g.品名, sum(n.数量) as 库存数量"
-                + " from Goods g join NowLib n on n.id_商品 = g.商品ID where g.启用序列号 = 1"
+                + " from Goods g join 库存 n on n.id_商品 = g.商品ID and n.sys_state <> '-1' where g.启用序列号 = 1"
                 + " group by g.商品ID, g.品名 having sum(n.数量) <> 0 order by g.商品ID");
         }
     }

@@ -26,7 +26,7 @@ namespace Common.Tests
         private static bool 库存相符(decimal 数量, decimal 进价, params decimal[] 进出)
         {
             int 商品 = Id("insert into Goods (品名) values ('核对') returning 商品ID");
-            Db.ExecuteSQL("insert into NowLib (id_商品, 数量, 进价) values (@p0, @p1, @p2)", 商品, 数量, 进价);
+            Db.ExecuteSQL("insert into 库存 (id_商品, 数量, 进价) values (@p0, @p1, @p2)", 商品, 数量, 进价);
             for (int i = 0; i < 进出.Length; i += 2)
             {
                 Db.ExecuteSQL("insert into LibInOut (商品ID, 数量, 金额) values (@p0, @p1, @p2)", 商品, 进出[i], 进出[i + 1]);
@@ -61,9 +61,11 @@ namespace Common.Tests
         public void J29_a_serial_number_count_other_than_the_stock_fails()
         {
             int 商品 = Id("insert into Goods (品名, 启用序列号) values ('序列号', 1) returning 商品ID");
-            Db.ExecuteSQL("insert into NowLib (id_商品, 数量, 进价) values (@p0, 3, 1)", 商品);
+            // A deleted stock line (sys_state -1) is not stock.
+            Db.ExecuteSQL("insert into 库存 (id_商品, 数量, 进价, sys_state) values (@p0, 3, 1, '0'), (@p0, 5, 1, '-1')", 商品);
             Db.ExecuteSQL("insert into NowLib_Serial (序列号, 商品ID) values (@p0, @p1), (@p2, @p1)", "A" + 商品, 商品, "B" + 商品);
             DataRow r = CheckData.Get_全部启用了序列号管理且有库存的商品().Select("商品ID = " + 商品)[0];
+            Assert.Equal(3m, r["库存数量"]);
             decimal 序列号数 = 0;
             Assert.False(CheckData.Check_商品序列号数(商品.ToString(), (decimal)r["库存数量"], ref 序列号数));
             Assert.Equal(2m, 序列号数);
