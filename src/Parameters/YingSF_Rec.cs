@@ -1,6 +1,6 @@
 using System;
-using Frame.Database;
 using System.ComponentModel.DataAnnotations;
+using Frame.Database;
 
 namespace Parameters
 {
