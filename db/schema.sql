@@ -554,3 +554,41 @@ ALTER TABLE Supplier
     ADD COLUMN 银行户名 varchar(100) NOT NULL DEFAULT '',
     ADD COLUMN 行联行号 varchar(50) NOT NULL DEFAULT '',
     ADD COLUMN 账户余额 numeric(18,4) NOT NULL DEFAULT 0;
+
+-- Data checks (issue 10, CheckData). Stock lines (库存) as far as the stock checks read them: the
+-- goods item, quantity and cost price; sys_state '-1' is a deleted line. Stock movements
+-- (出入库记录) of each goods item: in positive, out negative, 金额 at cost.
+CREATE TABLE 库存 (
+    id serial PRIMARY KEY,
+    id_商品 int NOT NULL,
+    sys_state varchar(10) NOT NULL DEFAULT '0',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    进价 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE LibInOut (
+    ID serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    入库Type varchar(50) NOT NULL DEFAULT '',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- The lines of the stock-in bills, posted and draft, and the stock-change bills with their lines,
+-- as far as the checks count them.
+CREATE TABLE Piao_In_Detail (
+    ID serial PRIMARY KEY,
+    SheetID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    金额 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE Piao_In_Edit_Detail (LIKE Piao_In_Detail INCLUDING ALL);
+CREATE TABLE Piao_Change (
+    PiaoChange_ID serial PRIMARY KEY
+);
+CREATE TABLE Piao_Change_Detail (
+    ID serial PRIMARY KEY,
+    PiaoChange_ID int NOT NULL,
+    商品ID int NOT NULL DEFAULT 0,
+    数量 numeric(18,4) NOT NULL DEFAULT 0
+);

@@ -39,5 +39,23 @@ namespace Parameters
             int[] ids = (str_多票ID ?? "").Split(',').Where(s => s.Trim() != "").Select(s => int.Parse(s.Trim())).ToArray();
             return Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(合计金额), 0) from Piao_In where SheetID = any(@p0)", ids));
         }
+
+        /// <summary>Posted stock-in bills (Piao_In) without lines.</summary>
+        public int Select_空票_采购票()
+        {
+            return 票据检查.空票数("Piao_In", "SheetID", "Piao_In_Detail", "SheetID");
+        }
+
+        /// <summary>Draft new-goods stock-in bills (Piao_In_Edit, 入库Type 新商品入库) without lines.</summary>
+        public int Select_空票_采购票_新商品入库草稿()
+        {
+            return 票据检查.空票数("Piao_In_Edit", "SheetID", "Piao_In_Edit_Detail", "SheetID", " and p.入库Type = @p0", Common.GV.get_入库类型._新商品入库);
+        }
+
+        /// <summary>Posted stock-in bills whose 合计金额 is not the sum of their lines.</summary>
+        public int Select_票金额错误()
+        {
+            return 票据检查.金额错误数("Piao_In", "SheetID", "合计金额", "Piao_In_Detail");
+        }
     }
 }

@@ -31,4 +31,13 @@ namespace Parameters
 
         public int Exec_Order_ID { get { return PiaoOutOrderID; } set { PiaoOutOrderID = value; } }
     }
+
+    public class db_Piao_Out_Order
+    {
+        /// <summary>Sales orders (dbo.t_Piao_Out_Order) without lines.</summary>
+        public int Select_空票()
+        {
+            return 票据检查.空票数("dbo.t_Piao_Out_Order", "PiaoOutOrderID", "dbo.t_Piao_Out_Order_Line", "PiaoOutOrderID");
+        }
+    }
 }
