@@ -158,6 +158,9 @@ namespace Common
             string returnStr = getWhereOrHaving(true);
             return returnStr;
         }
+        // 条件显示的符号在SQL中的运算符
+        private static readonly System.Collections.Generic.Dictionary<string, string> SQL运算符 = new System.Collections.Generic.Dictionary<string, string>
+        { { "等于", "=" }, { "大于", ">" }, { "大于等于", ">=" }, { "小于", "<" }, { "小于等于", "<=" }, { "不等于", "<>" }, { "相似于", "like" } };
         private string getWhereOrHaving(bool isHaving)
         {
             string tempStr_Sql = "1=1";    //Sql
@@ -212,12 +215,12 @@ namespace Common
                     case "包含":
                         tempStr_Sql += tempStr_Name + " like '%" + tempStr_Value + "%'";
                         break;
-                    case "开头为":
+                    case "开头是":
                         tempStr_Sql += tempStr_Name + " like '" + tempStr_Value + "%'";
                         break;
 
                     default:
-                        tempStr_Sql += tempStr_Name + " " + item.cb_符号.Text + " " + tempStr_Quote + tempStr_Value + tempStr_Quote;
+                        tempStr_Sql += tempStr_Name + " " + (SQL运算符.TryGetValue(item.cb_符号.Text, out string tempStr_符号) ? tempStr_符号 : item.cb_符号.Text) + " " + tempStr_Quote + tempStr_Value + tempStr_Quote;
                         break;
                 }
             }
