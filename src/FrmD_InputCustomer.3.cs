@@ -177,9 +177,9 @@ namespace Common
                 strField = "联系电话2";
                 _oCustomer.联系电话2 = txt_联系电话2.Text;
                 strField = "默认业务员";
-                _oCustomer.默认业务员 = Convert.ToInt32(cb_默认业务员.SelectedItem);
+                _oCustomer.默认业务员 = Convert.ToInt32(cb_默认业务员.SelectedValue);
                 strField = "默认付款方式";
-                _oCustomer.默认付款方式 = cb_默认付款方式.SelectedIndex;
+                _oCustomer.默认付款方式 = Convert.ToInt32(cb_默认付款方式.SelectedValue);
                 strField = "联系人";
                 _oCustomer.联系人 = txt_联系人.Text.Trim();
             }
@@ -265,7 +265,7 @@ namespace Common
             {
                 return;
             }
-            int iTreeNumber = Convert.ToInt32(cb_顾客类型.SelectedItem);
+            int iTreeNumber = Convert.ToInt32(cb_顾客类型.SelectedValue);
             // Type numbers below 1 skip the lookup and leave the previous discount text shown.
             if (iTreeNumber < 1)
                 return;

@@ -44,6 +44,16 @@ namespace Parameters
         public decimal 累计积分;
         public decimal 累计消费金额;
 
+        public o_Customer()
+        {
+        }
+
+        /// <summary>Loads the customer with that 顾客ID.</summary>
+        public o_Customer(string id)
+        {
+            Mapper.Load(this, id);
+        }
+
         public int I_CustomerID { get { return 顾客ID; } }
         public string s_名称 { get { return 顾客名称; } }
         public string s_拼音码 { get { return 拼音码; } }
