@@ -62,10 +62,9 @@ namespace passShare
     /// <summary>Button pictures.</summary>
     public static class P_GF
     {
-        /// <summary>Marks the button with its 32-pixel picture NAME; the pictures aren't in the sources, so the button shows NAME.</summary>
+        /// <summary>Puts the 32-pixel picture NAME on the button. The pictures aren't in the sources, so the button keeps its text.</summary>
         public static void ShowPict32(ButtonX btn, string name)
         {
-            btn.Text = name;
         }
     }
 }
