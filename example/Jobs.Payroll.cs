@@ -27,6 +27,29 @@ namespace Example
             }
         }
 
+        /// <summary>T12 (with J26): print_工资单 帐套ID 年 月 [-close]; the sheet's width box and 保存 are J26.</summary>
+        public static void print_工资单(string[] args)
+        {
+            Preview(args, () => ToPrint.print_工资单(Program.Arg(args, 0), Program.Arg(args, 1), Program.Arg(args, 2)));
+        }
+
+        /// <summary>J40: class_促销明细 促销ID 买品或赠品或特价 多单位ID 促销价 数量 商品ID; prints the record.</summary>
+        public static void class_促销明细(string[] args)
+        {
+            class_促销明细 line = new class_促销明细();
+            if (args.Length >= 6)
+            {
+                line.促销ID = int.Parse(args[0]);
+                line.买品或赠品或特价 = args[1];
+                line.多单位ID = int.Parse(args[2]);
+                line.促销价 = decimal.Parse(args[3]);
+                line.数量 = decimal.Parse(args[4]);
+                line.商品ID = int.Parse(args[5]);
+            }
+            Console.WriteLine("促销ID=" + line.促销ID + " 买品或赠品或特价=\"" + line.买品或赠品或特价 + "\" 多单位ID=" + line.多单位ID
+                + " 促销价=" + line.促销价 + " 数量=" + line.数量 + " 商品ID=" + line.商品ID);
+        }
+
         /// <summary>J28: check_工资帐套顺序 帐套ID; prints the items that use one computed later.</summary>
         public static void check_工资帐套顺序(string[] args)
         {

@@ -66,5 +66,20 @@ namespace Common.Tests
             Assert.StartsWith("计算公式无法识别：;", Common_工资.check_计算公式("基本工资; drop table info_Sal", 帐套));
             Assert.Equal("【加班费】", Common_工资.get_无效计算项("奖金 + 工龄 + 加班费", 帐套));
         }
+
+        [Fact]
+        public void T12_the_sheet_has_a_column_per_item_and_a_row_per_employee_of_the_month()
+        {
+            int 帐套 = 新帐套(new[] { "1", "基本工资", "0", "" }, new[] { "2", "应发工资", "1", "基本工资 + 100" });
+            Common_工资.计算并保存_工资项(帐套, 2024, 5, false);
+            Db.ExecuteSQL("update info_Sal set 基本工资 = 3000 where sal_工资账套ID = @p0", 帐套);
+            Common_工资.计算并保存_工资项(帐套, 2024, 5, false);
+
+            PrintOrderTests.Shown sheet = PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "2024", "5"));
+            Assert.Equal(new[] { "王五" }, sheet.Column("姓名"));
+            Assert.Equal(3100m, decimal.Parse(sheet.Column("应发工资")[0]));
+            Assert.Empty(PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "2024", "6")).Rows.Rows);
+            Assert.Null(PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "二〇二四", "5")));
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace Common.Tests
         }
 
         /// <summary>What a print's preview showed: its parameters (first value of each name) and rows.</summary>
-        private class Shown
+        internal class Shown
         {
             public Dictionary<string, string> Params = new Dictionary<string, string>();
             public DataTable Rows;
@@ -26,7 +26,7 @@ namespace Common.Tests
         }
 
         /// <summary>Runs the print and closes its preview once shown; null when it opened none.</summary>
-        private static Shown Print(Action print)
+        internal static Shown Print(Action print)
         {
             Ui.Messages.Clear();
             Shown shown = null;
