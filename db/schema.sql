@@ -114,3 +114,122 @@ CREATE TABLE info_Sal (
     sal_年 int NOT NULL,
     sal_月 int NOT NULL
 );
+
+-- People and places (issue 8): the current operator's rights, sales tickets as FrmD_InputEmployee's
+-- SQL names them, warehouses, the current-record table, suppliers, stock serial numbers.
+CREATE TABLE OperatorRight (
+    ID serial PRIMARY KEY,
+    模块 varchar(50) NOT NULL DEFAULT '',
+    权限 varchar(50) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE Piao_Out (
+    PiaoOutID serial PRIMARY KEY,
+    PiaoNo varchar(50) NOT NULL DEFAULT '',
+    SalID int NOT NULL DEFAULT 0,
+    BillID varchar(50) NOT NULL DEFAULT '',
+    Remark varchar(200) NOT NULL DEFAULT '',
+    Address varchar(200) NOT NULL DEFAULT '',
+    Phone varchar(50) NOT NULL DEFAULT '',
+    BankAccount varchar(100) NOT NULL DEFAULT '',
+    RecDate timestamp NULL,
+    Money numeric(18,4) NOT NULL DEFAULT 0,
+    员工姓名 varchar(50) NOT NULL DEFAULT '',
+    营业日期 timestamp NULL
+);
+
+CREATE TABLE Lib (
+    仓库ID serial PRIMARY KEY,
+    仓库名称 varchar(100) NOT NULL DEFAULT '',
+    图片编号 varchar(50) NOT NULL DEFAULT '',
+    备注 varchar(200) NOT NULL DEFAULT '',
+    门店ID int NOT NULL DEFAULT 0,
+    已停用 int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE NowLib (
+    ID serial PRIMARY KEY,
+    操作机器名 varchar(50) NOT NULL DEFAULT '',
+    当前编号 int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Supplier (
+    供应商ID serial PRIMARY KEY,
+    供应商名称 varchar(100) NOT NULL DEFAULT '',
+    拼音码 varchar(50) NOT NULL DEFAULT '',
+    地址 varchar(200) NOT NULL DEFAULT '',
+    联系人 varchar(50) NOT NULL DEFAULT '',
+    联系电话 varchar(50) NOT NULL DEFAULT '',
+    联系电话2 varchar(50) NOT NULL DEFAULT '',
+    传真 varchar(50) NOT NULL DEFAULT '',
+    供应商备注 varchar(200) NOT NULL DEFAULT '',
+    供应商分类 varchar(50) NOT NULL DEFAULT '',
+    税号 varchar(50) NOT NULL DEFAULT '',
+    帐号 varchar(100) NOT NULL DEFAULT '',
+    期初应付额 numeric(18,4) NOT NULL DEFAULT 0,
+    应付额 numeric(18,4) NOT NULL DEFAULT 0,
+    预付款 numeric(18,4) NOT NULL DEFAULT 0,
+    b_已停用 int NOT NULL DEFAULT 0,
+    b_默认供应商 int NOT NULL DEFAULT 0,
+    DefaultPayTypeID int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE NowLib_Serial (
+    序列号 varchar(100) PRIMARY KEY,
+    商品ID int NOT NULL DEFAULT 0,
+    备注 varchar(200) NOT NULL DEFAULT ''
+);
+
+-- Goods (issue 6): goods items, their units with barcodes and prices (多单位), goods categories
+-- (a tree coded by 分类编号), pictures by group and name (group 商品编号, name = 商品ID).
+CREATE TABLE Goods (
+    商品ID serial PRIMARY KEY,
+    拼音码 varchar(60) NOT NULL DEFAULT '',
+    品名 varchar(100) NOT NULL DEFAULT '',
+    规格 varchar(100) NOT NULL DEFAULT '',
+    商家编码 varchar(50) NOT NULL DEFAULT '',
+    品牌 varchar(50) NOT NULL DEFAULT '',
+    商品备注 varchar(200) NOT NULL DEFAULT '',
+    商品分类ID varchar(50) NOT NULL DEFAULT '',
+    预警下限 int NOT NULL DEFAULT 0,
+    已停用 int NOT NULL DEFAULT 0,
+    不计算库存 int NOT NULL DEFAULT 0,
+    启用序列号 int NOT NULL DEFAULT 0,
+    积分金额 int NOT NULL DEFAULT 0,
+    自定义1 varchar(100) NOT NULL DEFAULT '',
+    自定义2 varchar(100) NOT NULL DEFAULT '',
+    自定义3 varchar(100) NOT NULL DEFAULT '',
+    自定义4 varchar(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE GoodsUnit (
+    多单位ID serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    单位编码 int NOT NULL DEFAULT 0,
+    换算系数 numeric(18,4) NOT NULL DEFAULT 1,
+    是否基本单位 int NOT NULL DEFAULT 0,
+    条码 varchar(50) NOT NULL DEFAULT '',
+    零售价 numeric(18,4) NOT NULL DEFAULT 0,
+    批发价 numeric(18,4) NOT NULL DEFAULT 0,
+    会员价 numeric(18,4) NOT NULL DEFAULT 0,
+    进货价 numeric(18,4) NOT NULL DEFAULT 0,
+    最低售价 numeric(18,4) NOT NULL DEFAULT 0,
+    最高售价 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价1 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价2 numeric(18,4) NOT NULL DEFAULT 0,
+    参考价3 numeric(18,4) NOT NULL DEFAULT 0,
+    商品折扣 numeric(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE GoodsType (
+    分类ID serial PRIMARY KEY,
+    上级ID int NOT NULL DEFAULT 0,
+    名称 varchar(50) NOT NULL DEFAULT '',
+    分类编号 varchar(50) NOT NULL DEFAULT '',
+    序号 int NOT NULL DEFAULT 0
+);
+CREATE TABLE Picture (
+    ID serial PRIMARY KEY,
+    分组 varchar(50) NOT NULL DEFAULT '',
+    名称 varchar(100) NOT NULL DEFAULT '',
+    内容 bytea
+);
