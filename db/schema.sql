@@ -277,3 +277,52 @@ CREATE TABLE CustomerTree (
     分类编号 varchar(50) NOT NULL DEFAULT '',
     序号 int NOT NULL DEFAULT 0
 );
+
+-- Goods selection (issue 7): stock lines per goods item, warehouse and batch (库存, read by
+-- db_NowLib; quantity in base units, 进价 the cost of a base unit; sys_state '-1' is a deleted
+-- line; the batch-add dialog's conditions name goods and warehouse IDGoods and IDLib), the
+-- names the unit and category conditions use (goods_id, code, 类型编码), promotions (特价 of a
+-- unit in a store between two dates) and the quantities on their way into a warehouse.
+CREATE TABLE 库存 (
+    id serial PRIMARY KEY,
+    id_商品 int NOT NULL,
+    id_仓库Lib int NOT NULL DEFAULT 0,
+    IDGoods int GENERATED ALWAYS AS (id_商品) STORED,
+    IDLib int GENERATED ALWAYS AS (id_仓库Lib) STORED,
+    sys_state varchar(10) NOT NULL DEFAULT '0',
+    生产状态 varchar(10) NOT NULL DEFAULT '1',
+    数量 numeric(18,4) NOT NULL DEFAULT 0,
+    进价 numeric(18,4) NOT NULL DEFAULT 0,
+    批号 varchar(50) NOT NULL DEFAULT '',
+    生产日期 timestamp NULL,
+    有效期 timestamp NULL,
+    售后日期 timestamp NULL,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    区域编码 varchar(50) NOT NULL DEFAULT '',
+    库位条码 varchar(50) NOT NULL DEFAULT '',
+    库位类型 varchar(50) NOT NULL DEFAULT ''
+);
+
+ALTER TABLE GoodsUnit
+    ADD COLUMN goods_id int GENERATED ALWAYS AS (商品ID) STORED,
+    ADD COLUMN code varchar(50) GENERATED ALWAYS AS (条码) STORED;
+
+ALTER TABLE GoodsType
+    ADD COLUMN 类型编码 varchar(50) GENERATED ALWAYS AS (分类编号) STORED;
+
+CREATE TABLE Marketing (
+    序号行号 serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    单位ID int NOT NULL,
+    门店ID varchar(20) NOT NULL DEFAULT '0',
+    开始日期 timestamp NOT NULL,
+    结束日期 timestamp NOT NULL,
+    特价 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Piao_In_在途 (
+    ID serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    库ID int NOT NULL DEFAULT 0,
+    在途数量 numeric(18,4) NOT NULL DEFAULT 0
+);

@@ -171,7 +171,7 @@ namespace Common
             // checkbox never overwrites the stored setting.
             if (chk_批量添加商品.Visible)
             {
-                IniSetting.Write("FrmD_SelectGoodsX", "chk_批量添加商品", "Checked", chk_批量添加商品.Checked.ToString());
+                IniSetting.Write("FrmD_SelectGoodsX", "批量添加商品", chk_批量添加商品.Checked.ToString());
             }
             // Focus is restored only when the dialog serves a document type and a main grid. In
             // code-search mode the code box always takes focus.

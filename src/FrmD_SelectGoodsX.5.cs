@@ -350,7 +350,7 @@ namespace Common
             }
             else return;
 
-            _数量 = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["商品名称"].Value);
+            _数量 = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["数量"].Value);
 
             strIf = "";
             if (_oLib != null)

@@ -235,5 +235,43 @@ namespace Common
 
             return wh;
         }
+
+        /// <summary>The goods item with that 商品ID, or null.</summary>
+        private object get_商品对象(string 商品ID)
+        {
+            return bll_商品.Get_商品(商品ID);
+        }
+
+        /// <summary>The store of the current warehouse, 0 when the dialog shows all warehouses.</summary>
+        private int get_当前店铺ID()
+        {
+            return _oLib == null ? 0 : _oLib.门店ID;
+        }
+
+        /// <summary>Whether a typed code must equal a unit's barcode (else it matches its start).</summary>
+        private bool get_是否精确匹配()
+        {
+            return !SysParameters.is_编码模糊查询();
+        }
+
+        /// <summary>
+        /// Keeps the code box free of the spaces a scanner or a paste brings. During a fixed-price
+        /// receipt (the goods list active) the code is taken as typed.
+        /// </summary>
+        private void checkAndCorrent_文本框(string text, bool is_一口价入库)
+        {
+            if (is_一口价入库 || text == text.Trim()) return;
+            txt_编码.Text = text.Trim();
+        }
+
+        private bool check_权限(Enum_权限 right)
+        {
+            return RightManage.权限.Check(right);
+        }
+
+        private bool CanLogGive(Enum_权限 right)
+        {
+            return RightManage.权限.Check(right);
+        }
     }
 }

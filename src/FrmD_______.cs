@@ -511,5 +511,41 @@ this.txt_数量_出库.Text, this.rb_正常销售.Checked ? "正常销售" : "�
         }
         #endregion
 
+        /// <summary>The promotions of the goods unit in this store today (db_Marketing); none leaves the table empty.</summary>
+        private void 加载特价策略(string 顾客ID)
+        {
+            DataSet ds = new db_Marketing().Get数据(f_App.dtNow, _oGoodsUnit.f_商品ID, _oGoodsUnit.f_单位ID, f_App.str门店ID);
+            _dt_特价策略 = ds == null ? null : ds.Tables[0];
+        }
+
+        /// <summary>The quantity in base units.</summary>
+        private decimal 除(decimal 数量, o_GoodsUnit unit)
+        {
+            return 数量 * f_GoodsUnit.Get系数(unit);
+        }
+
+        /// <summary>Shows the message beside the dialog for 毫秒 milliseconds.</summary>
+        private void Txt_Right(string message, int 毫秒)
+        {
+            new ToolTip(components).Show(message, this, Width, 0, 毫秒);
+        }
+
+        /// <summary>Lists the goods item's units in the unit cell; returns its base unit.</summary>
+        private object Get_o_GoodsUnit(DataGridViewComboBoxCell cell, int 商品ID)
+        {
+            return Comm.DataRender.Load_商品单位(cell, 商品ID);
+        }
+
+        /// <summary>The category that "SortCode=code;" names.</summary>
+        private object Get_o_GoodsType(string keyValues)
+        {
+            string code = keyValues.Substring(keyValues.IndexOf('=') + 1).TrimEnd(';');
+            return biz_GoodsType.Query_oBy编号(code);
+        }
+
+        private void txt_进价_入库_TextChanged(object sender, EventArgs e)
+        {
+            change_批量添加商品_数量正负值设置();
+        }
     }
 }

@@ -72,6 +72,24 @@ namespace Frame
             get { return ServerSetting("is_显示虚拟库存", "0") == "1"; }
         }
 
+        /// <summary>How the goods selection counts virtual stock (setting type_显示虚拟库存方式).</summary>
+        public static string type_显示虚拟库存方式
+        {
+            get { return ServerSetting("type_显示虚拟库存方式", "0"); }
+        }
+
+        /// <summary>How the goods selection starts: 按编码, 按商品树 or as the code it is given (setting type_商品选择模式).</summary>
+        public static string type_商品选择模式
+        {
+            get { return ServerSetting("type_商品选择模式", ""); }
+        }
+
+        /// <summary>Whether prices are entered 含税 or 不含税 (setting 价格模式_税, default 不含税).</summary>
+        public static string Get_价格模式()
+        {
+            return ServerSetting("价格模式_税", "不含税");
+        }
+
         /// <summary>Stores one server-side setting and reads the settings again.</summary>
         public static void SaveServerSetting(string name, string value)
         {

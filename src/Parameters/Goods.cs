@@ -42,6 +42,50 @@ namespace Parameters
         public string s_自定义2 { get { return 自定义2; } set { 自定义2 = value; } }
         public string s_自定义3 { get { return 自定义3; } set { 自定义3 = value; } }
         public string s_自定义4 { get { return 自定义4; } set { 自定义4 = value; } }
+
+        // The goods selection (FrmD_SelectGoodsX) and batch add (FrmD_批量添加商品) name the same
+        // values in four more ways; the values the goods table doesn't hold have no column.
+        public string 所属供应商 = "";
+        public string 所属库位 = "";
+        public string 颜色 = "";
+        public string 厂家 = "";
+        public string 材料 = "";
+        public string Place = "";
+        public decimal 进口零售价;
+
+        public int ID { get { return 商品ID; } set { 商品ID = value; } }
+        public int ID_Main { get { return 商品ID; } set { 商品ID = value; } }
+        public int 商品编码 { get { return 商品ID; } set { 商品ID = value; } }
+        public string 编号 { get { return 商品ID.ToString(); } }
+        public string Name { get { return 品名; } set { 品名 = value; } }
+        public string NameGoods { get { return 品名; } set { 品名 = value; } }
+        public string 商品名称 { get { return 品名; } set { 品名 = value; } }
+        public string 名称 { get { return 品名; } set { 品名 = value; } }
+        public string Norms { get { return 规格; } set { 规格 = value; } }
+        public string Spec { get { return 规格; } set { 规格 = value; } }
+        public string Barcode { get { return 商家编码; } set { 商家编码 = value; } }
+        public string BarCode { get { return 商家编码; } set { 商家编码 = value; } }
+        public string GoodsNO { get { return 商家编码; } set { 商家编码 = value; } }
+        public string CodeGoods { get { return 商家编码; } set { 商家编码 = value; } }
+        public string 自编码 { get { return 商家编码; } set { 商家编码 = value; } }
+        public string Remark { get { return 商品备注; } set { 商品备注 = value; } }
+        public string Reserve1 { get { return 自定义1; } set { 自定义1 = value; } }
+        public string TypeSortCode { get { return 商品分类ID; } set { 商品分类ID = value; } }
+        public string 类型 { get { return 商品分类ID; } set { 商品分类ID = value; } }
+        public int 不计库存 { get { return 不计算库存; } set { 不计算库存 = value; } }
+        public int 是否不计库存 { get { return 不计算库存; } set { 不计算库存 = value; } }
+        /// <summary>A service item counts no stock.</summary>
+        public int _int_服务类 { get { return 不计算库存; } set { 不计算库存 = value; } }
+        /// <summary>The base unit (an o_GoodsUnit), as the unit lists of the document grids hold it.</summary>
+        public object 基本单位 { get { return biz_GoodsUnit.get_oBy基本单位(商品ID.ToString()); } }
+        public int ID基本单位
+        {
+            get
+            {
+                o_GoodsUnit unit = biz_GoodsUnit.get_oBy基本单位(商品ID.ToString());
+                return unit == null ? 0 : unit.多单位ID;
+            }
+        }
     }
 
     public static class biz_Goods

@@ -15,6 +15,10 @@ namespace Parameters
 
         public string s_编号 { get { return 分类编号; } set { 分类编号 = value; } }
         public string s_名称 { get { return 名称; } set { 名称 = value; } }
+        // The goods selection and batch add name the category's code and name so.
+        public string 编码 { get { return 分类编号; } set { 分类编号 = value; } }
+        public string TypeName { get { return 名称; } set { 名称 = value; } }
+        public string 类型名称 { get { return 名称; } set { 名称 = value; } }
     }
 
     public static class biz_GoodsType

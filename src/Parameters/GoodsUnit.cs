@@ -60,6 +60,46 @@ namespace Parameters
         public decimal ReferencePrice1 { get { return 参考价1; } set { 参考价1 = value; } }
         public decimal ReferencePrice2 { get { return 参考价2; } set { 参考价2 = value; } }
         public decimal ReferencePrice3 { get { return 参考价3; } set { 参考价3 = value; } }
+
+        // The goods selection and batch add name the unit's values in more ways.
+        /// <summary>How quantity and price give the amount: 除 multiplies, 乘 divides.</summary>
+        public string v_ConversionMode = "除";
+        public decimal 体积;
+        public int f_商品ID { get { return 商品ID; } set { 商品ID = value; } }
+        public int f_单位ID { get { return 多单位ID; } set { 多单位ID = value; } }
+        public decimal f_售价 { get { return 零售价; } set { 零售价 = value; } }
+        public decimal 销售价 { get { return 零售价; } set { 零售价 = value; } }
+        public string UnitName { get { return 单位; } set { 单位 = value; } }
+        public string GoodsUnit { get { return 单位; } set { 单位 = value; } }
+        public string 名 { get { return 单位; } set { 单位 = value; } }
+        public decimal UnitRate { get { return 换算系数; } set { 换算系数 = value; } }
+        public decimal ChangeRate { get { return 换算系数; } set { 换算系数 = value; } }
+        public decimal ChangeToValue { get { return 换算系数; } set { 换算系数 = value; } }
+        public decimal 单位换算 { get { return 换算系数; } set { 换算系数 = value; } }
+        /// <summary>The base unit counts one of itself.</summary>
+        public decimal BaseUnitValue { get { return 1; } }
+        /// <summary>The name of the goods' base unit.</summary>
+        public string BaseUnitName
+        {
+            get
+            {
+                o_GoodsUnit unit = 是否基本单位 == 1 ? this : biz_GoodsUnit.get_oBy基本单位(商品ID.ToString());
+                return unit == null ? "" : unit.单位;
+            }
+        }
+        public string 计量单位 { get { return BaseUnitName; } }
+
+        /// <summary>One unit record is one unit, however often it is loaded (the unit lists look units up).</summary>
+        public override bool Equals(object obj)
+        {
+            o_GoodsUnit other = obj as o_GoodsUnit;
+            return other != null && other.多单位ID == 多单位ID && 多单位ID != 0 || ReferenceEquals(this, obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return 多单位ID;
+        }
     }
 
     public class os_GoodsUnit

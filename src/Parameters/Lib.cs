@@ -12,6 +12,13 @@ namespace Parameters
         public string 备注 = "";
         public int 门店ID;
         public int 已停用;
+
+        // The goods selection and batch add name the warehouse's key and name so.
+        public int ID_Lib { get { return 仓库ID; } set { 仓库ID = value; } }
+        public int LibID { get { return 仓库ID; } set { 仓库ID = value; } }
+        public string 名称 { get { return 仓库名称; } set { 仓库名称 = value; } }
+        public string Name { get { return 仓库名称; } set { 仓库名称 = value; } }
+        public string 库位名称 { get { return 仓库名称; } set { 仓库名称 = value; } }
     }
 
     public class os_Lib

@@ -54,5 +54,6 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
+        public bool PaintEnhancedSelection { get; set; }
     }
 }

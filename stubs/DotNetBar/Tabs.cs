@@ -74,10 +74,17 @@ namespace DevComponents.DotNetBar
             SelectedTabIndex = selectedIndex;
         }
 
-        /// <summary>Shows the selected tab's panel and hides the others'.</summary>
+        /// <summary>Shows the selected tab's panel and hides the others'; a hidden tab passes the selection to the first visible one.</summary>
         internal void ShowSelected()
         {
             if (selected == null && selectedIndex >= 0 && selectedIndex < Tabs.Count) selected = Tabs[selectedIndex];
+            if (selected != null && !selected.Visible)
+            {
+                foreach (TabItem tab in Tabs)
+                {
+                    if (tab.Visible) { selected = tab; break; }
+                }
+            }
             foreach (TabItem tab in Tabs)
             {
                 if (tab.AttachedControl == null) continue;
