@@ -70,12 +70,16 @@ namespace Common
             return 系数 == 0 ? 数量 : 数量 / 系数;
         }
 
-        /// <summary>The customer's price (选定价格: 批发价, 会员价, else 零售价) of the base unit, for a unit of factor 系数.</summary>
+        /// <summary>
+        /// The customer's price (选定价格: 批发价, 会员价, else 零售价) of the base unit, for a unit
+        /// of factor 系数; without a customer (ID 0) the 零售价.
+        /// </summary>
         public static decimal Get特价(o_Customer customer, string 商品ID, decimal 系数)
         {
             o_GoodsUnit unit = f_GoodsUnit.Get_obj基本单位(商品ID);
-            if (customer == null || unit == null) return 0;
-            decimal price = customer.选定价格 == "批发价" ? unit.批发价 : customer.选定价格 == "会员价" ? unit.会员价 : unit.零售价;
+            if (unit == null) return 0;
+            string kind = customer == null ? "" : customer.选定价格;
+            decimal price = kind == "批发价" ? unit.批发价 : kind == "会员价" ? unit.会员价 : unit.零售价;
             return price * 系数;
         }
     }

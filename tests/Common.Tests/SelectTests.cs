@@ -1,0 +1,241 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    /// <summary>J23 FrmD_SelectGoodsX and J24 FrmD_批量添加商品 over goods 可乐 (瓶 6901, 箱 6902) and 薯片 (袋 6903).</summary>
+    public class SelectTests
+    {
+        private readonly int 仓库1, 仓库2, 可乐, 薯片, 可乐库存;
+
+        public SelectTests()
+        {
+            Assert.NotNull(Ui.Messages);
+            IDbRun("delete from 库存; delete from GoodsUnit; delete from Goods; delete from GoodsType; delete from Lib");
+            仓库1 = Id("insert into Lib (仓库名称) values ('总仓') returning 仓库ID");
+            仓库2 = Id("insert into Lib (仓库名称) values ('分仓') returning 仓库ID");
+            IDbRun("insert into GoodsType (上级ID, 名称, 分类编号) values (0, '饮料', '01'), (0, '零食', '02')");
+            可乐 = Id("insert into Goods (品名, 商家编码, 商品分类ID) values ('可乐', 'KL01', '01') returning 商品ID");
+            薯片 = Id("insert into Goods (品名, 商家编码, 商品分类ID) values ('薯片', 'SP01', '02') returning 商品ID");
+            base_db.dbFunction.ExecuteSQL("insert into GoodsUnit (商品ID, 单位, 换算系数, 是否基本单位, 条码, 零售价, 进货价) values"
+                + " (@p0, '瓶', 1, 1, '6901', 3, 2), (@p0, '箱', 12, 0, '6902', 33, 22), (@p1, '袋', 1, 1, '6903', 5, 3.5)", 可乐, 薯片);
+            可乐库存 = Id("insert into 库存 (id_商品, id_仓库Lib, 数量, 进价, 批号) values (" + 可乐 + ", " + 仓库1 + ", 100, 2, 'B1') returning id");
+            IDbRun("insert into 库存 (id_商品, id_仓库Lib, 数量, 进价) values (" + 薯片 + ", " + 仓库1 + ", 30, 3.5)");
+        }
+
+        private static void IDbRun(string sql) { base_db.dbFunction.ExecuteSQL(sql); }
+        private static int Id(string sql) { return System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar(sql)); }
+
+        private FrmD_SelectGoodsX Select(string kind, int warehouse)
+        {
+            return new FrmD_SelectGoodsX { _rule = new Rule_选择商品(kind, warehouse, 0) };
+        }
+
+        /// <summary>Searches by code (the dialog starts in the category tree) for the text.</summary>
+        private static void Search(Form frm, string code)
+        {
+            Ui.Find<RadioButton>(frm, "rb_按编码").Checked = true;
+            Ui.Find<TextBoxX>(frm, "txt_编码").Text = code;
+        }
+
+        private static DataGridView Goods(Form frm) { return Ui.Find<DataGridView>(frm, "dgv_Goods"); }
+
+        private static string[] Names(Form frm)
+        {
+            return Goods(frm).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["商品列"].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void J23_finds_goods_by_code_and_returns_goods_unit_and_stock_line()
+        {
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
+            DialogResult result = Ui.Run(frm, () =>
+            {
+                Search(frm, "6902");
+                Assert.Equal(new[] { "可乐" }, Names(frm));
+                Assert.Equal("总仓", Ui.Find<DataGridView>(frm, "dgv_NowLib").CurrentRow.Cells["仓库"].Value);
+                Ui.Click(frm, "btn_Ok");
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(可乐, frm._oGoods.商品ID);
+            Assert.Equal("箱", frm._oGoodsUnit.单位);
+            Assert.Equal(可乐库存, frm._oNowLib.库存ID);
+            Assert.Equal(100, frm._oNowLib.数量);
+        }
+
+        [Fact]
+        public void J23_finds_goods_by_name_and_through_the_category_tree()
+        {
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<RadioButton>(frm, "rb_按编码").Checked = true;
+                Ui.Find<RadioButton>(frm, "rb_按编码").Text = "名称查询";
+                Ui.Find<TextBoxX>(frm, "txt_编码").Text = "薯";
+                Assert.Equal(new[] { "薯片" }, Names(frm));
+
+                Ui.Find<RadioButton>(frm, "rb_按分类树").Checked = true;
+                GoodsTree tree = Ui.Find<GoodsTree>(frm, "Tree_Goods");
+                Assert.Equal(new[] { "可乐", "薯片" }, Names(frm));
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "饮料");
+                Assert.Equal(new[] { "可乐" }, Names(frm));
+            });
+        }
+
+        [Fact]
+        public void J23_unknown_code_shows_its_message_and_stays_open()
+        {
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
+            Ui.Run(frm, () =>
+            {
+                Search(frm, "NOPE");
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            Assert.Equal(new[] { "商品条码不存在" }, Ui.Messages);
+            Assert.Null(frm._oGoods);
+        }
+
+        [Fact]
+        public void J23_needs_a_rule_and_the_warehouse_its_document_takes_from()
+        {
+            Ui.Run(new FrmD_SelectGoodsX(), () => { });
+            Assert.Equal(new[] { "未指定单据规则，无法选择商品！" }, Ui.Messages);
+            Ui.Run(Select("销售出库", 0), () => { });
+            Assert.Equal(new[] { "不能选择商品：请设置当前仓库编号" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void J23_batch_mode_opens_J24_which_adds_a_sale_line()
+        {
+            DataGridView grid = Grid("序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
+                "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
+                "库位类型", "库位名称");
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
+            frm.set_批量添加(ref grid, "销售出库", 13);
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<CheckBox>(frm, "chk_批量添加商品").Checked = true;
+                Search(frm, "6901");
+                OnBatchDialog(add => { Ui.Find<TextBoxX>(add, "txt_数量_出库").Text = "2"; Ui.Click(add, "btn_Ok"); });
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            DataGridViewRow row = grid.Rows[0];
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal("可乐", row.Cells["商品名称"].Value);
+            Assert.Equal("瓶", row.Cells["数量单位"].Value);
+            Assert.Equal(2m, row.Cells["数量"].Value);
+            Assert.Equal(3m, row.Cells["价格"].Value);
+            Assert.Equal(6m, row.Cells["金额"].Value);
+            Assert.Equal("总仓", row.Cells["库位名称"].Value);
+        }
+
+        [Fact]
+        public void J23_batch_mode_needs_a_stock_line_for_a_sale()
+        {
+            DataGridView grid = Grid("数量");
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库2);
+            frm.set_批量添加(ref grid, "销售出库", 13);
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<CheckBox>(frm, "chk_批量添加商品").Checked = true;
+                Search(frm, "6903");
+                Ui.Click(frm, "btn_Ok");
+            });
+            Assert.Equal(new[] { "请先选择库存！" }, Ui.Messages);
+        }
+
+        [Fact]
+        public void J24_adds_a_purchase_line_with_the_purchase_price_and_amount()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.采购入库, null);
+            Assert.Equal(DialogResult.OK, Ui.Run(frm, () =>
+            {
+                Assert.Equal("2.00", Ui.Find<TextBoxX>(frm, "txt_进价_入库").Text);
+                Ui.Find<TextBoxX>(frm, "txt_数量_入库").Text = "3";
+                Ui.Click(frm, "btn_Ok");
+            }));
+            DataGridViewRow row = grid.Rows[0];
+            Assert.Equal(可乐, row.Cells["商品ID"].Value);
+            Assert.Equal("瓶", row.Cells["单位"].Value);
+            Assert.Equal(3m, row.Cells["数量"].Value);
+            Assert.Equal(6m, row.Cells["金额"].Value);
+        }
+
+        [Fact]
+        public void J24_adds_a_transfer_line_priced_at_the_stock_cost()
+        {
+            DataGridView grid = Grid("编号", "名称", "规格", "颜色", "*单位", "单件数量", "数量", "单价", "金额", "库房");
+            DataGridViewComboBoxColumn unit = (DataGridViewComboBoxColumn)grid.Columns["单位"];
+            unit.DisplayMember = unit.ValueMember = "名";
+            unit.Items.AddRange(Mapper.Select<o_GoodsUnit>("").Cast<object>().ToArray());
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.调库, db_NowLib.Get(可乐库存.ToString()));
+            Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_调库").Text = "4"; Ui.Click(frm, "btn_Ok"); });
+            DataGridViewRow row = grid.Rows[0];
+            Assert.Equal("可乐", row.Cells["名称"].Value);
+            Assert.Equal(4m, row.Cells["数量"].Value);
+            Assert.Equal(8m, row.Cells["金额"].Value);
+            Assert.Equal("总仓", row.Cells["库房"].Value);
+        }
+
+        [Fact]
+        public void J24_refuses_an_empty_quantity()
+        {
+            DataGridView grid = Grid("数量");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "";
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            Assert.Equal(new[] { "请检查以下内容:\r\n数量不能为空\r\n" }, Ui.Messages);
+            Assert.Equal(1, grid.Rows.Count);
+        }
+
+        private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
+        {
+            FrmD_批量添加商品 frm = new FrmD_批量添加商品();
+            frm.Set_Dgv(ref grid, 13);
+            frm._strType = kind;
+            frm._oGoods = (o_Goods)bll_商品.Get_商品(可乐.ToString());
+            frm._oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位(可乐.ToString());
+            frm._oNowLib = line;
+            return frm;
+        }
+
+        /// <summary>A document's line grid; a name starting with * is a list column.</summary>
+        private static DataGridView Grid(params string[] names)
+        {
+            DataGridView grid = new DataGridView();
+            foreach (string name in names)
+            {
+                DataGridViewColumn c = name.StartsWith("*") ? (DataGridViewColumn)new DataGridViewComboBoxColumn() : new DataGridViewTextBoxColumn();
+                c.Name = name.TrimStart('*');
+                grid.Columns.Add(c);
+            }
+            return grid;
+        }
+
+        /// <summary>Runs act on the batch-add dialog once it is open.</summary>
+        private static void OnBatchDialog(System.Action<Form> act)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form add = Application.OpenForms.OfType<FrmD_批量添加商品>().FirstOrDefault(f => f.Visible);
+                if (add == null) return;
+                timer.Stop();
+                act(add);
+                if (add.Visible) add.Close();
+            };
+            timer.Start();
+        }
+    }
+}
