@@ -487,7 +487,8 @@ CREATE TABLE Piao_In (
     是否含税 varchar(10) NOT NULL DEFAULT '',
     明细数 int NOT NULL DEFAULT 0,
     货款信息 varchar(200) NOT NULL DEFAULT '',
-    供应商Id int NOT NULL DEFAULT 0
+    供应商Id int NOT NULL DEFAULT 0,
+    库ID int NOT NULL DEFAULT 0
 );
 
 -- Drafts: the same columns; SheetID draws from the posted bills' sequence.
@@ -561,9 +562,21 @@ ALTER TABLE Supplier
 CREATE TABLE 库存 (
     id serial PRIMARY KEY,
     id_商品 int NOT NULL,
+    id_仓库Lib int NOT NULL DEFAULT 0,
+    IDGoods int GENERATED ALWAYS AS (id_商品) STORED,
+    IDLib int GENERATED ALWAYS AS (id_仓库Lib) STORED,
     sys_state varchar(10) NOT NULL DEFAULT '0',
+    生产状态 varchar(10) NOT NULL DEFAULT '1',
     数量 numeric(18,4) NOT NULL DEFAULT 0,
-    进价 numeric(18,4) NOT NULL DEFAULT 0
+    进价 numeric(18,4) NOT NULL DEFAULT 0,
+    批号 varchar(50) NOT NULL DEFAULT '',
+    生产日期 timestamp NULL,
+    有效期 timestamp NULL,
+    售后日期 timestamp NULL,
+    单位 varchar(50) NOT NULL DEFAULT '',
+    区域编码 varchar(50) NOT NULL DEFAULT '',
+    库位条码 varchar(50) NOT NULL DEFAULT '',
+    库位类型 varchar(50) NOT NULL DEFAULT ''
 );
 CREATE TABLE LibInOut (
     ID serial PRIMARY KEY,
@@ -591,4 +604,23 @@ CREATE TABLE Piao_Change_Detail (
     PiaoChange_ID int NOT NULL,
     商品ID int NOT NULL DEFAULT 0,
     数量 numeric(18,4) NOT NULL DEFAULT 0
+);
+
+-- Goods selection (FrmD_SelectGoodsX, FrmD_批量添加商品): the column names its given conditions
+-- use, and the special prices of the promotions (特价策略).
+ALTER TABLE GoodsUnit
+    ADD COLUMN goods_id int GENERATED ALWAYS AS (商品ID) STORED,
+    ADD COLUMN code varchar(50) GENERATED ALWAYS AS (条码) STORED;
+
+ALTER TABLE GoodsType
+    ADD COLUMN 类型编码 varchar(50) GENERATED ALWAYS AS (分类编号) STORED;
+
+CREATE TABLE Marketing (
+    序号行号 serial PRIMARY KEY,
+    商品ID int NOT NULL,
+    单位ID int NOT NULL,
+    门店ID varchar(20) NOT NULL DEFAULT '0',
+    开始日期 timestamp NOT NULL,
+    结束日期 timestamp NOT NULL,
+    特价 numeric(18,4) NOT NULL DEFAULT 0
 );

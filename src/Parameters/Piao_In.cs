@@ -33,6 +33,16 @@ namespace Parameters
 
     public class db_Piao_In
     {
+        /// <summary>
+        /// The quantity of the goods item on stock-in bills not yet posted (Piao_In_Edit);
+        /// andCond narrows the bills, e.g. " and 库ID=3".
+        /// </summary>
+        public decimal get_在途数量(string 商品ID, string andCond)
+        {
+            return Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(d.数量), 0) from Piao_In_Edit_Detail d"
+                + " join Piao_In_Edit p on p.SheetID = d.SheetID where d.商品ID = @p0" + andCond, int.Parse(商品ID)));
+        }
+
         /// <summary>The total 合计金额 of the posted bills whose SheetIDs the list names ("1,2" or ",1,2,").</summary>
         public decimal get_money_SUM(string str_多票ID)
         {
