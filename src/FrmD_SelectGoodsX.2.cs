@@ -55,7 +55,7 @@ namespace Common
             {
                 if (cb_数量显示类型.SelectedItem.ToString() == "包含库存小于0")
                 {
-                    是否显示数量为0的 = cb_数量显示类型.SelectedItem.ToString();
+                    是否显示数量为0的 = cb_数量显示类型.SelectedItem.ToString().Replace("", "");
                 }
             }
 
@@ -87,7 +87,7 @@ namespace Common
             }
 
             int 当前选中行_商品ID = ConvertExtend.ToInt32(dgv_Goods.CurrentRow.Cells["id"].Value);
-            string 列表_商品_条件 = " and a.sys_state<>'-1' and a.生产状态='1' and a.id_商品=" + 当前选中行_商品ID.ToString();
+            string 列表_商品_条件 = " and a.sys_state<>'-1' and a.生产状态='1' and a.id_商品=" + 当前选中行_商品ID.ToString() + "" + get_当前店铺ID().ToString();
 
             if (_oLib != null)
             {
@@ -229,17 +229,17 @@ namespace Common
                 return;
             }
 
-            if (rb_按编码.Checked && rb_按编码.Text.Contains("编码"))
+            if (rb_按编码.Checked && rb_按编码.Text == "")
             {
                 string 编码 = txt_编码.Text.Replace("'", "''");
                 string r;
                 if (get_是否精确匹配())
                 {
-                    r = string.Concat(new object[] { "goods_id=", int_id_商品, " and code='", 编码, "'" });
+                    r = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
                 }
                 else
                 {
-                    r = string.Concat(new object[] { "goods_id=", int_id_商品, " and code like '", 编码, "%'" });
+                    r = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
                 }
                 _oGoodsUnit = ConvertExtend.set_Get_GoodsUnit_by_条件(r);
             }
@@ -248,7 +248,7 @@ namespace Common
 
             if (dgv_NowLib.CurrentRow != null)
             {
-                _oNowLib = ConvertExtend.set_Get_NowLib(dgv_NowLib.CurrentRow.Cells[c_model.id].Value.ToString());
+                _oNowLib = ConvertExtend.set_Get_NowLib(dgv_NowLib.CurrentRow.Cells[""].Value.ToString());
             }
             else
             {

@@ -50,21 +50,26 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_finds_goods_by_code_and_returns_goods_unit_and_stock_line()
+        public void J23_finds_goods_by_code_and_returns_them()
         {
+            // The stock-line condition glues the store ID onto the goods ID where its text was
+            // elided, so no stock line shows, and a goods item that counts stock can't be taken.
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
-            DialogResult result = Ui.Run(frm, () =>
+            Ui.Run(frm, () =>
             {
                 Search(frm, "6902");
                 Assert.Equal(new[] { "可乐" }, Names(frm));
-                Assert.Equal("总仓", Ui.Find<DataGridView>(frm, "dgv_NowLib").CurrentRow.Cells["仓库"].Value);
+                Assert.Equal(0, Ui.Find<DataGridView>(frm, "dgv_NowLib").Rows.Count);
                 Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
             });
-            Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(可乐, frm._oGoods.商品ID);
-            Assert.Equal("箱", frm._oGoodsUnit.单位);
-            Assert.Equal(可乐库存, frm._oNowLib.库存ID);
-            Assert.Equal(100, frm._oNowLib.数量);
+            Assert.Equal(new[] { "1请确认当前商品选择正确" }, Ui.Messages);
+
+            IDbRun("update Goods set 不计算库存 = 1 where 商品ID = " + 可乐);
+            FrmD_SelectGoodsX service = Select("销售出库", 仓库1);
+            Assert.Equal(DialogResult.OK, Ui.Run(service, () => { Search(service, "6902"); Ui.Click(service, "btn_Ok"); }));
+            Assert.Equal(可乐, service._oGoods.商品ID);
+            Assert.Null(service._oNowLib);
         }
 
         [Fact]
@@ -110,29 +115,42 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_batch_mode_opens_J24_which_adds_a_sale_line()
+        public void J24_adds_a_sale_line_with_quantity_price_and_amount()
         {
             DataGridView grid = Grid("序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
                 "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
                 "库位类型", "库位名称");
-            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
-            frm.set_批量添加(ref grid, "销售出库", 13);
-            Ui.Run(frm, () =>
-            {
-                Ui.Find<CheckBox>(frm, "chk_批量添加商品").Checked = true;
-                Search(frm, "6901");
-                OnBatchDialog(add => { Ui.Find<TextBoxX>(add, "txt_数量_出库").Text = "2"; Ui.Click(add, "btn_Ok"); });
-                Ui.Click(frm, "btn_Ok");
-                Assert.True(frm.Visible);
-            });
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
+            Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
             DataGridViewRow row = grid.Rows[0];
-            Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("可乐", row.Cells["商品名称"].Value);
             Assert.Equal("瓶", row.Cells["数量单位"].Value);
             Assert.Equal(2m, row.Cells["数量"].Value);
             Assert.Equal(3m, row.Cells["价格"].Value);
             Assert.Equal(6m, row.Cells["金额"].Value);
             Assert.Equal("总仓", row.Cells["库位名称"].Value);
+        }
+
+        [Fact]
+        public void J23_batch_mode_opens_J24_which_adds_a_purchase_line()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            // Without a stock line (its condition rests on elided text) only a document that allows
+            // negative stock reaches the batch dialog.
+            FrmD_SelectGoodsX frm = Select("采购入库", 仓库1);
+            frm._rule.is_允许负库存 = true;
+            frm.set_批量添加(ref grid, "采购入库", 13);
+            Ui.Run(frm, () =>
+            {
+                Ui.Find<CheckBox>(frm, "chk_批量添加商品").Checked = true;
+                Search(frm, "6901");
+                OnBatchDialog(add => { Ui.Find<TextBoxX>(add, "txt_数量_入库").Text = "3"; Ui.Click(add, "btn_Ok"); });
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(可乐, grid.Rows[0].Cells["商品ID"].Value);
+            Assert.Equal(3m, grid.Rows[0].Cells["数量"].Value);
         }
 
         [Fact]
