@@ -172,27 +172,10 @@ namespace Common
             return int.TryParse(text, out n) ? n : 0;
         }
 
-        private static readonly int[] 声母区 = { 0xB0A1, 0xB0C5, 0xB2C1, 0xB4EE, 0xB6EA, 0xB7A2, 0xB8C1, 0xB9FE, 0xBBF7, 0xBFA6, 0xC0AC, 0xC2E8,
-            0xC4C3, 0xC5B6, 0xC5BE, 0xC6DA, 0xC8BB, 0xC8F6, 0xCBFA, 0xCDDA, 0xCEF4, 0xD1B9, 0xD4D1, 0xD7FA };
-        private const string 声母 = "ABCDEFGHJKLMNOPQRSTWXYZ";
-
-        /// <summary>The initials of the pinyin (拼音码): 可口可乐 gives KKKL; other characters are kept, letters upper-cased.</summary>
+        /// <summary>The initials of the pinyin (拼音码), upper-cased: 可口可乐 gives KKKL.</summary>
         public static string ToPinYin(this string text)
         {
-            Encoding gb = Encoding.GetEncoding(936);
-            StringBuilder sb = new StringBuilder();
-            foreach (char c in text)
-            {
-                byte[] b = gb.GetBytes(c.ToString());
-                int code = b.Length == 2 ? b[0] * 256 + b[1] : 0;
-                char initial = char.ToUpperInvariant(c);
-                for (int i = 0; i < 声母.Length; i++)
-                {
-                    if (code >= 声母区[i] && code < 声母区[i + 1]) initial = 声母[i];
-                }
-                sb.Append(initial);
-            }
-            return sb.ToString();
+            return ComFunction.getPYCode(text).ToUpper();
         }
 
         /// <summary>The image scaled down so that its longer side is at most size; a smaller one is kept.</summary>

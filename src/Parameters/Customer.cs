@@ -133,7 +133,7 @@ namespace Parameters
         /// <summary>The customers that match the condition ("" for all).</summary>
         public System.Data.DataSet SelectByCond(string strCond)
         {
-            return Frame.Database.base_db.dbFunction.ExecuteDataSet("select * from CD_Customer" + Mapper.Where(strCond));
+            return Mapper.Rows(typeof(o_Customer), strCond).DataSet;
         }
     }
 }

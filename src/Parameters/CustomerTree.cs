@@ -44,14 +44,7 @@ namespace Parameters
         /// <summary>The code of a new child of parent (null: a top-level node): the parent's code and the next two digits.</summary>
         public string Get新编号(o_CustomerTree parent)
         {
-            string prefix = parent == null ? "" : parent.分类编号;
-            int last = 0;
-            foreach (o_CustomerTree o in Mapper.Select<o_CustomerTree>("上级ID = @p0", parent == null ? 0 : parent.分类ID))
-            {
-                int n;
-                if (o.分类编号.Length >= prefix.Length + 2 && int.TryParse(o.分类编号.Substring(prefix.Length, 2), out n)) last = Math.Max(last, n);
-            }
-            return prefix + (last + 1).ToString("00");
+            return Mapper.NextChildCode(typeof(o_CustomerTree), parent == null ? "" : parent.分类编号, parent == null ? 0 : parent.分类ID);
         }
     }
 }

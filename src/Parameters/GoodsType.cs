@@ -67,14 +67,7 @@ namespace Parameters
         /// <summary>The next free code under parent (null: the top level): its code and two digits.</summary>
         public string Get新编号(o_GoodsType parent)
         {
-            string prefix = parent == null ? "" : parent.分类编号;
-            int n = 0;
-            foreach (o_GoodsType o in Mapper.Select<o_GoodsType>("上级ID = @p0", parent == null ? 0 : parent.分类ID))
-            {
-                int last;
-                if (o.分类编号.Length >= 2 && int.TryParse(o.分类编号.Substring(o.分类编号.Length - 2), out last)) n = Math.Max(n, last);
-            }
-            return prefix + (n + 1).ToString("00");
+            return Mapper.NextChildCode(typeof(o_GoodsType), parent == null ? "" : parent.分类编号, parent == null ? 0 : parent.分类ID);
         }
     }
 }

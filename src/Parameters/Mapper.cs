@@ -59,6 +59,22 @@ namespace Parameters
             return Select<T>(condition, values).FirstOrDefault();
         }
 
+        /// <summary>
+        /// The code of a new child in a category tree (上级ID, 分类编号): the parent's code and the
+        /// next two digits after its children's.
+        /// </summary>
+        public static string NextChildCode(Type type, string parentCode, int parentId)
+        {
+            int last = 0;
+            foreach (DataRow r in Rows(type, "上级ID = @p0", parentId).Rows)
+            {
+                string code = r["分类编号"].ToString();
+                int n;
+                if (code.Length >= parentCode.Length + 2 && int.TryParse(code.Substring(parentCode.Length, 2), out n)) last = Math.Max(last, n);
+            }
+            return parentCode + (last + 1).ToString("00");
+        }
+
         /// <summary>Loads the record whose key is id into target; false when there is none.</summary>
         public static bool Load(object target, string id)
         {

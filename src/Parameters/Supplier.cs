@@ -88,7 +88,7 @@ namespace Parameters
         /// <summary>The suppliers that match the condition ("" for all).</summary>
         public System.Data.DataSet SelectByCond(string strCond)
         {
-            return Frame.Database.base_db.dbFunction.ExecuteDataSet("select * from Supplier" + Mapper.Where(strCond));
+            return Mapper.Rows(typeof(o_Supplier), strCond).DataSet;
         }
     }
 }
