@@ -471,7 +471,7 @@ namespace Common
             if (_dgv_Using.Rows[ro].Cells[col].Value == null) return;
 
             _Frm_新条件.DataType = _dgv_Using.Columns[col].ValueType;
-            _Frm_新条件.cb_符号.Text = item_Text.Substring(item_Text.IndexOf(" ") + 1);
+            _Frm_新条件.cb_符号.Text = item_Text.Substring("本列查询".Length);
             _Frm_新条件.lb_列名.Text = _dgv_Using.Columns[col].HeaderText;
             _Frm_新条件.txt_dgv列名.Text = _dgv_Using.Columns[col].Name;
             _Frm_新条件.format = _dgv_Using.Columns[col].DefaultCellStyle.Format;

@@ -122,7 +122,7 @@ namespace Common.Tests
                 Assert.Equal(new[] { "张三" + Tag, "王五" + Tag }, Names(dgv));
 
                 string cell = null;
-                AddThrough(query, CellItem(dgv, 1, "姓名", "本列查询等于"), frm => Fill(frm, "等于", cell = frm.txt_条件值.Text));
+                AddThrough(query, CellItem(dgv, 1, "姓名", "本列查询等于"), frm => { Assert.Equal("等于", frm.cb_符号.Text); Fill(frm, "等于", cell = frm.txt_条件值.Text); });
                 Assert.Equal("王五" + Tag, cell);
                 Assert.Equal("(1=1 and 提成比例 > 0.02 and 姓名 = '王五" + Tag + "')", query.getWhere());
                 Assert.Equal(new[] { "王五" + Tag }, Names(dgv));
