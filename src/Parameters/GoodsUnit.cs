@@ -208,10 +208,7 @@ namespace Parameters
         public DataSet SelectBySqlWhere(string strWhere)
         {
             DataTable dt = Mapper.Rows(typeof(o_GoodsUnit), strWhere);
-            if (dt.Rows.Count == 0) return null;
-            DataSet ds = new DataSet();
-            ds.Tables.Add(dt);
-            return ds;
+            return dt.Rows.Count == 0 ? null : dt.DataSet;
         }
     }
 

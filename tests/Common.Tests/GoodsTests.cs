@@ -68,6 +68,11 @@ namespace Common.Tests
             }));
             Assert.Equal(31m, biz_GoodsUnit.Query_oByID(units[1].多单位ID.ToString()).零售价);
             Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
+
+            // The next new item's codes go on from the highest stored today.
+            FrmD_InputGoods next = NewGoods("");
+            string last = Mapper.First<o_GoodsUnit>("条码 like @p0 order by 条码 desc", System.DateTime.Today.ToString("yyMMdd") + "%").条码;
+            Ui.Run(next, () => Assert.Equal((long.Parse(last) + 1).ToString(), Row(next, 0).Cells["条码"].Value));
         }
 
         [Fact]
