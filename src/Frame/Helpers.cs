@@ -25,11 +25,12 @@ namespace Frame
     /// <summary>Enums shown in combo boxes by their member names.</summary>
     public static class biz_Enum
     {
-        /// <summary>Fills the combo with the names of the enum's members.</summary>
+        /// <summary>Fills the combo with the names of the enum's members, the first one selected as binding does.</summary>
         public static void DataBindings(ComboBox combo, Type enumType)
         {
             combo.Items.Clear();
             combo.Items.AddRange(Enum.GetNames(enumType));
+            combo.SelectedIndex = 0;
         }
 
         /// <summary>The member of the enum with that name.</summary>

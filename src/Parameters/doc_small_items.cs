@@ -11,6 +11,9 @@ namespace Parameters
         public string 名称 = "";
         public int 序号;
         public string 备注 = "";
+
+        /// <summary>The name, as a unit list's drop-down shows it and the grid keeps it.</summary>
+        public override string ToString() { return 名称; }
     }
 
     public class os_doc_small_items

@@ -14,6 +14,7 @@ namespace Common.Tests
             Ui.Answer = DialogResult.OK;
             base_db.dbFunction.ExecuteSQL("insert into OperatorRight (模块, 权限) select '价格管理', '零售价' where not exists (select 1 from OperatorRight where 权限 = '零售价')");
             base_db.dbFunction.ExecuteSQL("insert into OperatorRight (模块, 权限) select '价格管理', '批发价' where not exists (select 1 from OperatorRight where 权限 = '批发价')");
+            base_db.dbFunction.ExecuteSQL("insert into doc_small_items (类别, 名称) select '单位', '个' where not exists (select 1 from doc_small_items where 类别 = '单位')");
         }
 
         private static DataGridViewRow Row(Form frm, int i)
@@ -33,7 +34,8 @@ namespace Common.Tests
             Assert.Equal(DialogResult.OK, Ui.Run(frm, () =>
             {
                 Ui.Find<TextBox>(frm, "txt_品名").Text = "可口可乐";
-                Row(frm, 0).Cells["单位"].Value = "个";
+                // The base unit is picked from the unit list (小资料 of 类别 单位).
+                Row(frm, 0).Cells["单位"].Value = ((DataGridViewComboBoxColumn)Ui.Find<DataGridView>(frm, "dgv_GoodsUnit").Columns["单位"]).Items[0];
                 Row(frm, 0).Cells["Column_零售价"].Value = "2.5";
                 Row(frm, 1).Cells["Column_状态"].Value = 1;
                 Row(frm, 1).Cells["单位"].Value = "盒";
@@ -128,7 +130,11 @@ namespace Common.Tests
             Mapper.Insert(goods);
             Mapper.Insert(new o_GoodsUnit { 商品ID = goods.商品ID, 单位 = "个", 是否基本单位 = 1, 零售价 = 5, 参考价1 = 4, 最高售价 = 6, 最低售价 = 3 });
             Mapper.Insert(new o_GoodsUnit { 商品ID = goods.商品ID, 单位 = "盒", 零售价 = 50 });
-            FrmD_SetType frm = new FrmD_SetType();
+            FrmD_SetType frm = new FrmD_SetType { _type_销售价格 = FrmD_SetType.Type_销售价格.最低限价 };
+            // OK on the list as it opens takes its first kind.
+            Assert.Equal(DialogResult.OK, Ui.Run(frm, () => Ui.Click(frm, "btn_Ok")));
+            Assert.Equal(FrmD_SetType.Type_销售价格.售价, frm._type_销售价格);
+            frm = new FrmD_SetType();
             Assert.Equal(DialogResult.OK, Ui.Run(frm, () => { Ui.Find<ComboBox>(frm, "cb_统一售价列表").Text = "普通限价"; Ui.Click(frm, "btn_Ok"); }));
             Assert.Equal(FrmD_SetType.Type_销售价格.普通限价, frm._type_销售价格);
             Assert.Equal(6m, frm.Get_销售价格(frm._type_销售价格, goods));
