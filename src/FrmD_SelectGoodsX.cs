@@ -174,6 +174,7 @@ namespace Common
             if (_IniCode != "")
             {
                 set_分类树或编码查询(Type_商品选择方式.按编码);
+                txt_编码.Text = _IniCode;
             }
 
             if (Tree_Goods.Tree != null) Tree_Goods.Tree.Refresh_Tree();

@@ -66,8 +66,10 @@ namespace Common.Tests
             Assert.Equal(new[] { "1请确认当前商品选择正确" }, Ui.Messages);
 
             IDbRun("update Goods set 不计算库存 = 1 where 商品ID = " + 可乐);
+            // The caller's code (_IniCode) opens the dialog searching for it.
             FrmD_SelectGoodsX service = Select("销售出库", 仓库1);
-            Assert.Equal(DialogResult.OK, Ui.Run(service, () => { Search(service, "6902"); Ui.Click(service, "btn_Ok"); }));
+            service._IniCode = "6902";
+            Assert.Equal(DialogResult.OK, Ui.Run(service, () => Ui.Click(service, "btn_Ok")));
             Assert.Equal(可乐, service._oGoods.商品ID);
             Assert.Null(service._oNowLib);
         }
