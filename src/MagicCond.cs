@@ -67,10 +67,10 @@ namespace Common
         private void set控件数据类型()
         {
             // The operator list is rebuilt for each column type. Any type other than decimal,
-            // Double, string or DateTime leaves the list empty and no operator is selected.
+            // Double, int, string or DateTime leaves the list empty and no operator is selected.
             this.cb_符号.Items.Clear();
             if (_columnMsg.data_Type == typeof(decimal) ||
-                _columnMsg.data_Type == typeof(Double)
+                _columnMsg.data_Type == typeof(Double) || _columnMsg.data_Type == typeof(int)
                 )
             {
                 this.cb_符号.Items.AddRange(new object[] {

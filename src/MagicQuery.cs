@@ -521,7 +521,8 @@ namespace Common
         {
             MagicCond mc = new MagicCond();
             mc.columnMsg = myCol;
-            mc.cb_符号.Text = _Frm_新条件.cb_符号.Text;
+            // 两处的符号次序相同，文字不同（Like/相似于，开头/开头是）
+            mc.cb_符号.SelectedIndex = _Frm_新条件.cb_符号.SelectedIndex;
             mc.txt_条件值.Text = _Frm_新条件.txt_条件值.Text;
             mc.lb_列名.Text = _Frm_新条件.lb_列名.Text;
             mc.Dock = _is横向 ? DockStyle.Left : DockStyle.Top;

@@ -136,13 +136,14 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void getWhere_writes_sql_for_each_chip_word_joins_or_and_drops_bad_values()
+        public void getWhere_writes_sql_for_each_chip_word_joins_or_and_drops_bad_values_and_chips_take_the_dialogs_operator()
         {
             Seed("赵六", 0.02m);
             Host((query, dgv) =>
             {
-                AddThrough(query, MenuItem(query, "姓名"), frm => Fill(frm, "等于", "a'b"));
+                AddThrough(query, MenuItem(query, "姓名"), frm => Fill(frm, "开头", "a'b"));
                 MagicCond chip = Chip(query, "姓名");
+                Assert.Equal("开头是", chip.cb_符号.Text);
                 foreach (string[] word in new[] {
                     new[] { "等于", "= 'a''b'" }, new[] { "不等于", "<> 'a''b'" }, new[] { "相似于", "like 'a''b'" },
                     new[] { "开头是", "like 'a''b%'" }, new[] { "包含", "like '%a''b%'" } })
@@ -162,6 +163,9 @@ namespace Common.Tests
                 Chip(query, "提成比例").txt_条件值.Text = "abc";
                 Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1')", query.getWhere());
                 Assert.Equal("", Chip(query, "提成比例").txt_条件值.Text);
+
+                AddThrough(query, MenuItem(query, "员工id"), frm => Fill(frm, "大于", "0"));
+                Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1' and 员工id > 0)", query.getWhere());
             });
         }
 
