@@ -26,6 +26,21 @@ namespace DevComponents.DotNetBar
         public bool WordWrap { get; set; }
         public int PaddingLeft { get { return Padding.Left; } set { Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom); } }
         public int PaddingTop { get { return Padding.Top; } set { Padding = new Padding(Padding.Left, value, Padding.Right, Padding.Bottom); } }
+
+        /// <summary>
+        /// Draws the text placed by TextAlignment and TextLineAlignment, cut off at the edges:
+        /// Mono's Label leaves out a line that its height can't hold whole (a chip's column name).
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (StringFormat format = new StringFormat { Alignment = TextAlignment, LineAlignment = TextLineAlignment })
+            using (Brush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            {
+                if (!WordWrap) format.FormatFlags |= StringFormatFlags.NoWrap;
+                Rectangle area = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+                e.Graphics.DrawString(Text, Font, brush, area, format);
+            }
+        }
     }
 
     public class ButtonX : Button
