@@ -14,7 +14,7 @@ namespace Common
         public static T ADV_GetOBJS_1<T>(string id) where T : class, new()
         {
             T o = new T();
-            return Mapper.Load(o, id) ? o : null;
+            return !string.IsNullOrEmpty(id) && Mapper.Load(o, id) ? o : null;
         }
     }
 }

@@ -179,6 +179,7 @@ namespace Common.Tests
             Assert.Null(Preview(() => ToPrint.print_凭证("")));
             Assert.Contains("请选择业务", Ui.Messages);
             Assert.Null(Preview(() => ToPrint.print_凭证("-1")));
+            Assert.Null(Preview(() => ToPrint.print_凭证("", printType.prType_设计)));
 
             // get_Print_凭证's SQL is the placeholder 财务凭证打印 + id: the database rejects it.
             o_PingZheng pz = Made(new o_PingZheng { 金额 = 520.5m });
