@@ -4,11 +4,9 @@ using System.Windows.Forms;
 
 namespace Common
 {
-    /// <summary>A small status window that shows a message and closes itself shortly after.</summary>
+    /// <summary>A small status window that shows a message while work goes on and closes itself once the program is idle.</summary>
     public class CheckEnvClose : Form
     {
-        private readonly Timer _timer = new Timer { Interval = 500 };
-
         public CheckEnvClose(string message)
         {
             Label label = new Label { Dock = DockStyle.Fill, Text = message, TextAlign = ContentAlignment.MiddleCenter };
@@ -17,8 +15,13 @@ namespace Common
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Size = new Size(300, 60);
-            _timer.Tick += delegate { _timer.Stop(); Close(); };
-            Shown += delegate { _timer.Start(); };
+            Application.Idle += CloseWhenIdle;
+        }
+
+        private void CloseWhenIdle(object sender, EventArgs e)
+        {
+            Application.Idle -= CloseWhenIdle;
+            Close();
         }
     }
 }
