@@ -74,6 +74,13 @@ namespace Common
             // validation runs before Save reads the fields.
             btn_Ok.Focus();
 
+            if (txt_名称.Text.Trim() == "")
+            {
+                MessageBox.Show("名称不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                txt_名称.Focus();
+                return;
+            }
+
             if (Save())
             {
                 this.DialogResult = DialogResult.OK;
@@ -174,8 +181,9 @@ namespace Common
 
         /// <summary>
         /// Writes the fields into a new o_Supplier and updates the supplier (Update) or adds it
-        /// (any other type); on success _oSupplier is the saved record. The payable and the
-        /// prepayment are kept as they were.
+        /// (any other type); on success _oSupplier is the saved record. An update keeps the payable
+        /// and the prepayment as they were; a new or copied supplier's payable starts at its
+        /// opening payable.
         /// </summary>
         private bool Save()
         {
@@ -183,7 +191,6 @@ namespace Common
             if (_strOperatorType == i_StringResource.Update)
             {
                 o.ID_供应商 = int.Parse(ID_供应商);
-                o.应付额 = _oSupplier.应付额;
                 o.预付款 = _oSupplier.预付款;
             }
             o.拼音码 = txt_拼音码.Text;
@@ -194,6 +201,7 @@ namespace Common
             o.联系电话2 = txt_联系电话2.Text;
             o.传真 = txt_传真.Text;
             o.期初应付额 = DataType.strToDecimal(txt_期初应付额.Text);
+            o.应付额 = _strOperatorType == i_StringResource.Update ? _oSupplier.应付额 : o.期初应付额;
             o.供应商备注 = txt_供应商备注.Text;
             o.b_已停用 = chk_已停用.Checked ? 1 : 0;
             o.b_默认供应商 = chk_默认供应商.Checked ? 1 : 0;
@@ -208,6 +216,11 @@ namespace Common
                 _oSupplier = o;
             }
             return ok;
+        }
+
+        private void btn_生成拼音码_Click(object sender, EventArgs e)
+        {
+            txt_拼音码.Text = ComFunction.getPYCode(txt_名称.Text).ToUpper();
         }
     }
 }

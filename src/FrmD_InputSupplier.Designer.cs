@@ -414,6 +414,7 @@ namespace Common
             this.btn_生成拼音码.Size = new System.Drawing.Size(85, 23);
             this.btn_生成拼音码.TabStop = false;
             this.btn_生成拼音码.Text = "生成拼音码";
+            this.btn_生成拼音码.Click += new System.EventHandler(this.btn_生成拼音码_Click);
             // 
             // btn_小资料
             // 
@@ -422,6 +423,8 @@ namespace Common
             this.btn_小资料.Size = new System.Drawing.Size(25, 23);
             this.btn_小资料.TabStop = false;
             this.btn_小资料.Text = "...";
+            this.btn_小资料.Set_绑定MyComboBox = this.txt_供应商分类;
+            this.btn_小资料.Set_资料分类 = Small_Class.供应商分类;
             // 
             // chk_已停用
             // 

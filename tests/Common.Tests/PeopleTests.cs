@@ -157,14 +157,16 @@ namespace Common.Tests
             Sql("delete from Supplier; delete from doc_small_items; insert into doc_small_items (类别, 名称) values ('供应商分类', '布料'), ('供应商分类', '辅料')");
             Assert.Equal(DialogResult.OK, Supplier("新增", null, f =>
             {
+                Ui.Click(f, "btn_Ok");
                 Type(f, "txt_名称", "华丰布业");
-                Type(f, "txt_拼音码", "HFBY");
+                Ui.Click(f, "btn_生成拼音码");
                 Ui.Find<ComboBox>(f, "txt_供应商分类").Text = "辅料";
                 Type(f, "txt_期初应付额", "120.5");
                 Ui.Click(f, "btn_Ok");
             }));
+            Assert.Equal(new[] { "名称不能为空！" }, Ui.Messages);
             o_Supplier o = biz_Supplier.Query_osByCond("拼音码 = 'HFBY'").objs[0];
-            Assert.Equal("华丰布业 辅料 120.5000", o.名称 + " " + o.ClsID + " " + o.期初应付额);
+            Assert.Equal("华丰布业 辅料 120.5000 120.5000", o.名称 + " " + o.ClsID + " " + o.期初应付额 + " " + o.应付额);
 
             Sql("update Supplier set 应付额 = 80");
             Assert.Equal(DialogResult.OK, Supplier("修改", new o_Supplier(o.供应商ID.ToString()), f =>
