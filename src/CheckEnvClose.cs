@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Common
 {
-    /// <summary>A small status window that shows a message while work goes on and closes itself once the program is idle.</summary>
+    /// <summary>A small status window that shows a message and closes itself at the next pass of the message queue after it is shown.</summary>
     public class CheckEnvClose : Form
     {
         public CheckEnvClose(string message)
@@ -15,13 +15,9 @@ namespace Common
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Size = new Size(300, 60);
-            Application.Idle += CloseWhenIdle;
-        }
-
-        private void CloseWhenIdle(object sender, EventArgs e)
-        {
-            Application.Idle -= CloseWhenIdle;
-            Close();
+            // Queued, so the caller's DoEvents closes it while it can still be closed: Mono ignores
+            // Close() on a window that a modal dialog (the preview) has disabled.
+            Shown += delegate { BeginInvoke(new MethodInvoker(Close)); };
         }
     }
 }

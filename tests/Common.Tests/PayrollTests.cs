@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using Frame.Database;
 using Xunit;
 
@@ -77,6 +79,8 @@ namespace Common.Tests
 
             PrintOrderTests.Shown sheet = PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "2024", "5"));
             Assert.Equal(new[] { "王五" }, sheet.Column("姓名"));
+            // No 获得数据 status window is left over the preview (under Mono none can close while it is up).
+            Assert.Empty(Application.OpenForms.OfType<CheckEnvClose>());
             Assert.Equal(3100m, decimal.Parse(sheet.Column("应发工资")[0]));
             Assert.Empty(PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "2024", "6")).Rows.Rows);
             Assert.Null(PrintOrderTests.Print(() => ToPrint.print_工资单(帐套.ToString(), "二〇二四", "5")));
