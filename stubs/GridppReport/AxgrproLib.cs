@@ -1,6 +1,7 @@
 // Stand-in for Grid++Report's print viewer control (AxgrproLib), which can't be had here: it
 // shows the report plainly, its parameters as "name: value" lines above the detail rows with
-// the columns the data has, and a toolbar whose button hands the report to the printer.
+// the columns the data has, each as wide as the report's column (its width in centimetres, at
+// 96 pixels an inch), and a toolbar whose button hands the report to the printer.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -51,6 +52,10 @@ namespace AxgrproLib
                 _parameters.Items.Add(p.Key + ": " + p.Value);
             }
             _rows.DataSource = Report.DetailGrid.Recordset.Data;
+            foreach (grproLib.IGRColumn c in Report.DetailGrid.Columns)
+            {
+                if (_rows.Columns.Contains(c.Name)) _rows.Columns[c.Name].Width = (int)(c.Width * 96 / 2.54);
+            }
         }
 
         public override void Refresh()
