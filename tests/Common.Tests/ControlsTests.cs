@@ -38,10 +38,12 @@ namespace Common.Tests
                 Ui.Click(frm, "btn_删除");
                 code.Text = "a2";
                 Ui.Click(frm, "btn_新增");
+                code.Text = "6905";
+                Ui.Key(code, Keys.Enter, '\r');
                 Ui.Click(frm, "btn_Ok");
             });
             Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(",b,c,a2,", frm.txt_Hide.Text);
+            Assert.Equal(",b,c,a2,6905,", frm.txt_Hide.Text);
             Assert.Equal(new[] { "Frm标准单位_该条码已经存在！请檫写其他条码", "Frm标准单位_请先选中要删除的一条记录" }, Ui.Messages);
         }
 

@@ -77,6 +77,19 @@ namespace Common.Tests
             Find<Button>(root, name).PerformClick();
         }
 
+        /// <summary>
+        /// A key as the keyboard sends it: its key-down, then its character, both to the control
+        /// and each offered first to the form's keys, as the message loop does.
+        /// </summary>
+        public static void Key(Control control, Keys key, char c)
+        {
+            foreach (Message sent in new[] { Message.Create(control.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(control.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
+            {
+                Message m = sent;
+                if (!control.PreProcessMessage(ref m)) control.WindowTarget.OnMessage(ref m);
+            }
+        }
+
         private static void CloseMessageBoxes()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
