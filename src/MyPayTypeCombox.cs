@@ -22,6 +22,12 @@ namespace Common
         public bool is使用预收付款 { get; set; } = true;
         public bool b_显示全部 { get; set; }
 
+        /// <summary>Only a listed method can be picked; typed text is not taken.</summary>
+        public MyPayTypeCombox()
+        {
+            DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+        }
+
         /// <summary>Whose methods are listed; also named TypeObject and Enum_调用对象.</summary>
         public EnmuPayTypeObject 供应商顾客 { get; set; }
         public EnmuPayTypeObject TypeObject { get { return 供应商顾客; } set { 供应商顾客 = value; } }

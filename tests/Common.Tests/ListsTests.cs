@@ -159,6 +159,8 @@ namespace Common.Tests
                 Assert.DoesNotContain("汇款" + Tag, texts);
                 Assert.DoesNotContain("积分折现", texts);
                 combo.SetData(cash.资产分类ID);
+                // Typed text is not taken: the picked method stays.
+                Ui.Key(combo, Keys.X, 'x');
                 Ui.Click(frm, "btn_Ok");
             }));
             Assert.Equal(cash.资产分类ID.ToString(), frm.str_付款方式ID);
