@@ -177,7 +177,7 @@ namespace Common.Tests
                 DataGridView dgv = Ui.Find<DataGridView>(frm, "dgv_权限组明细");
                 dgv.ClearSelection();
                 Ui.Click(frm, "btn_Ok");
-                Assert.True(frm.Visible);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
                 Assert.Null(frm.out_选中的权限项);
                 dgv.Rows.Cast<DataGridViewRow>().Single(r => ((o_doc_small_items)r.DataBoundItem).MainID == item.MainID).Selected = true;
                 Ui.Click(frm, "btn_Ok");
