@@ -159,6 +159,8 @@ namespace Common.Tests
                 Assert.DoesNotContain("汇款" + Tag, texts);
                 Assert.DoesNotContain("积分折现", texts);
                 combo.SetData(cash.资产分类ID);
+                // Typed text is not taken: the picked method stays.
+                Ui.Key(combo, Keys.X, 'x');
                 Ui.Click(frm, "btn_Ok");
             }));
             Assert.Equal(cash.资产分类ID.ToString(), frm.str_付款方式ID);
@@ -175,7 +177,7 @@ namespace Common.Tests
                 DataGridView dgv = Ui.Find<DataGridView>(frm, "dgv_权限组明细");
                 dgv.ClearSelection();
                 Ui.Click(frm, "btn_Ok");
-                Assert.True(frm.Visible);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
                 Assert.Null(frm.out_选中的权限项);
                 dgv.Rows.Cast<DataGridViewRow>().Single(r => ((o_doc_small_items)r.DataBoundItem).MainID == item.MainID).Selected = true;
                 Ui.Click(frm, "btn_Ok");
