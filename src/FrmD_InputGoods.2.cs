@@ -132,7 +132,7 @@ namespace Common
             // starts read-only until enabled.
             if (oGoodsUnit.单位ID > 0 || newRowIndex == 0)
             {
-                this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col启用].Value = 1;
+                this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col启用].Value = true;
             }
             else
             {
@@ -164,6 +164,12 @@ namespace Common
             this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col条码].Value = oGoodsUnit.条码;
             this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col重量].Value = oGoodsUnit.重量;
             this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col盈亏单价].Value = oGoodsUnit.盈亏单价;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col参考价2].Value = oGoodsUnit.参考价2;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col参考价3].Value = oGoodsUnit.参考价3;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col进价].Value = oGoodsUnit.进货价;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col最低价].Value = oGoodsUnit.最低售价;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col最高价].Value = oGoodsUnit.最高售价;
+            this.dgv_GoodsUnit.Rows[newRowIndex].Cells[GlobalVar.dgv_GoodsUnit.col单位编码].Value = oGoodsUnit.单位编码;
         }
 
         #endregion

@@ -233,6 +233,8 @@ namespace Common
             obj.Barcode = Convert.ToString(this.dgv_GoodsUnit.Rows[rowIndex].Cells["条码"].Value);
             obj.WholesalePrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_批发价"].Value);
             obj.dc_unit_code = Convert.ToInt32(this.dgv_GoodsUnit.Rows[rowIndex].Cells["Column_唯一码"].Value);
+            obj.会员价 = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["会员价"].Value);
+            obj.商品折扣 = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[rowIndex].Cells["商品折扣"].Value);
 
             return obj;
         }

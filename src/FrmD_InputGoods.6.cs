@@ -51,7 +51,7 @@ namespace Common
                 // The value flips between 0 and 1; a row is left read-only once its stop value is
                 // 1.
                 stop = 1 - stop;
-                dgv_GoodsUnit.Rows[e.RowIndex].Cells[9].Value = stop;
+                dgv_GoodsUnit.Rows[e.RowIndex].Cells[9].Value = stop == 1;
                 setDgv_行只读(e.RowIndex, stop == 0);
             }
         }

@@ -34,6 +34,12 @@ namespace Common
             public const string col批发价 = "Column_批发价";
             public const string col会员价 = "会员价";
             public const string col参考价 = "单位参考价名_文字1";
+            public const string col参考价2 = "单位参考价名_文字2";
+            public const string col参考价3 = "单位参考价名_文字3";
+            public const string col进价 = "Column_进价";
+            public const string col最低价 = "Column_最低价";
+            public const string col最高价 = "Column_最高价";
+            public const string col单位编码 = "Column_唯一码";
             public const string col商品折扣 = "商品折扣";
             public const string col重量 = "重量";
             public const string col盈亏单价 = "盈亏单价";

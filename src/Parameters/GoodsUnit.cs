@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 
@@ -156,25 +157,36 @@ namespace Parameters
             return Mapper.First<o_GoodsUnit>(strCond, values);
         }
 
-        /// <summary>
-        /// How many document lines use the unit. No table of this library holds document lines
-        /// yet, so none does.
-        /// </summary>
+        /// <summary>How many document lines use the unit (多单位ID): see 行数.</summary>
         public static int getCountByUnitID(string 单位ID)
         {
-            return 0;
+            o_GoodsUnit unit = Query_oByID(单位ID);
+            return unit == null ? 0 : 行数(unit.商品ID, unit.单位);
+        }
+
+        /// <summary>
+        /// How many lines name the unit 单位 of the goods item: transfer lines (approved and
+        /// draft), purchase and sales order lines, stock lines that are not deleted, and sales
+        /// lines (by the goods item's name, the only goods column they have). The stock-in lines
+        /// hold no unit.
+        /// </summary>
+        internal static int 行数(int 商品ID, string 单位)
+        {
+            return Convert.ToInt32(Frame.Database.base_db.dbFunction.ExecuteScalar("select count(*) from ("
+                + "select 商品ID, 单位 from Piao_To_Detail union all select 商品ID, 单位 from Piao_To_Edit_Detail"
+                + " union all select 商品ID, Unit from dbo.t_Piao_In_Order_Line union all select 商品ID, Unit from dbo.t_Piao_Out_Order_Line"
+                + " union all select id_商品, 单位 from 库存 where sys_state <> '-1'"
+                + " union all select g.商品ID, d.单位 from Piao_Out_Detail d join Goods g on g.品名 = d.商品名称) l"
+                + " where 商品ID = @p0 and 单位 = @p1", 商品ID, 单位));
         }
     }
 
     public class db_GoodsUnit
     {
-        /// <summary>
-        /// Whether documents use the unit of the goods item. No table of this library holds
-        /// document lines yet, so none does.
-        /// </summary>
+        /// <summary>Whether document lines use the unit 单位名 of the goods item (biz_GoodsUnit.行数).</summary>
         public static bool IsUnitUsed(string 商品ID, string 单位名)
         {
-            return false;
+            return biz_GoodsUnit.行数(int.Parse(商品ID), 单位名) > 0;
         }
 
         public static bool ObjDelete(string id)

@@ -37,6 +37,7 @@ namespace Common.Tests
                 // The base unit is picked from the unit list (小资料 of 类别 单位).
                 Row(frm, 0).Cells["单位"].Value = ((DataGridViewComboBoxColumn)Ui.Find<DataGridView>(frm, "dgv_GoodsUnit").Columns["单位"]).Items[0];
                 Row(frm, 0).Cells["Column_零售价"].Value = "2.5";
+                Row(frm, 0).Cells["会员价"].Value = "2.4";
                 Row(frm, 1).Cells["Column_状态"].Value = 1;
                 Row(frm, 1).Cells["单位"].Value = "盒";
                 Row(frm, 1).Cells["Column_换算倍数"].Value = "12";
@@ -56,19 +57,31 @@ namespace Common.Tests
             Assert.Equal(new[] { 1, 0, 0 }, System.Array.ConvertAll(units, u => u.是否基本单位));
             Assert.Equal(12m, units[1].换算系数);
             Assert.Equal(100m, units[2].批发价);
+            Assert.Equal(2.4m, units[0].会员价);
             Assert.Equal(3, new System.Collections.Generic.HashSet<string>(System.Array.ConvertAll(units, u => u.条码)).Count);
             Assert.NotNull(new biz_Picture().检索_商品图片(goods.商品ID.ToString()));
 
+            // Prices the grid doesn't change stay as stored; 箱 is on a sales line, so it is in use.
+            base_db.dbFunction.ExecuteSQL("update GoodsUnit set 进货价 = 1.9, 参考价3 = 3.2, 商品折扣 = 0.95, 单位编码 = 7 where 多单位ID = @p0", units[1].多单位ID);
+            base_db.dbFunction.ExecuteSQL("insert into Piao_Out_Detail (商品名称, 单位) values ('可口可乐', '箱')");
             FrmD_InputGoods edit = new FrmD_InputGoods { _strOperatorType = "修改", _oGoods = goods };
             Assert.Equal(DialogResult.OK, Ui.Run(edit, () =>
             {
                 Assert.Equal("可口可乐", Ui.Find<TextBox>(edit, "txt_品名").Text);
                 Assert.Equal("盒", Row(edit, 1).Cells["单位"].Value);
+                Assert.Equal(true, Row(edit, 1).Cells["Column_状态"].Value);
+                Assert.Null(Row(edit, 1).Tag);
+                Assert.Equal(true, Row(edit, 2).Tag);
                 Assert.NotNull(Ui.Find<PictureBox>(edit, "pic_商品").Image);
                 Row(edit, 1).Cells["Column_零售价"].Value = "31";
+                Row(edit, 2).Cells["Column_状态"].Value = 0;
+                Ui.Click(edit, "btn_Ok");
+                // The form ticks the unit in use back on; OK again saves.
                 Ui.Click(edit, "btn_Ok");
             }));
-            Assert.Equal(31m, biz_GoodsUnit.Query_oByID(units[1].多单位ID.ToString()).零售价);
+            Assert.Equal("单位“箱”已被使用，不能删除！", Ui.Messages[0]);
+            o_GoodsUnit box = biz_GoodsUnit.Query_oByID(units[1].多单位ID.ToString());
+            Assert.Equal(new[] { 31m, 1.9m, 3.2m, 0.95m, 7m }, new[] { box.零售价, box.进货价, box.参考价3, box.商品折扣, box.单位编码 });
             Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
 
             // The next new item's codes go on from the highest stored today.
