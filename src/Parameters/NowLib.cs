@@ -84,7 +84,8 @@ namespace Parameters
         /// Goods with stock below 0 show only when 是否显示数量为0的 says 包含库存小于0. The rule,
         /// the transfer's warehouse text, the virtual-stock kind, the rule's warehouse, the store,
         /// the exact-match flag and the code are taken as the caller passes them; the filter
-        /// already holds the code.
+        /// already holds the code. Its LIKEs compare without regard to case (ILIKE), as SQL Server's
+        /// collation does.
         /// </summary>
         public DataSet 集合_店铺库存_by_编码(string typeSqlWhere, string 规则, string whereSQL_商品ID, int 仓库ID, string type_显示虚拟库存方式,
             int grClass_LibID, string 是否显示数量为0的, int 店铺ID, bool 精确, string 编码)
@@ -98,7 +99,7 @@ namespace Parameters
                 + " 0 as 税额, 0 as 税率"
                 + " from Goods g left join (select id_商品, sum(数量) as 数量, sum(数量 * 进价) as 成本 from 库存"
                 + " where sys_state <> '-1' and (@p0 = 0 or id_仓库Lib = @p0) group by id_商品) s on s.id_商品 = g.商品ID) t"
-                + " where 1=1 " + typeSqlWhere
+                + " where 1=1 " + typeSqlWhere.Replace(" like ", " ilike ")
                 + (是否显示数量为0的 == "包含库存小于0" ? "" : " and 数量 >= 0")
                 + " order by 编码, id";
             DataSet ds = base_db.dbFunction.ExecuteDataSet(sql, 仓库ID);

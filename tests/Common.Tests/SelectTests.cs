@@ -90,6 +90,12 @@ namespace Common.Tests
                 Assert.Equal(new[] { "可乐", "薯片" }, Names(frm));
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "饮料");
                 Assert.Equal(new[] { "可乐" }, Names(frm));
+
+                // Names are found in any case, as SQL Server's collation finds them.
+                IDbRun("update Goods set 品名 = 'Chips' where 商品ID = " + 薯片);
+                Ui.Find<RadioButton>(frm, "rb_按编码").Checked = true;
+                Ui.Find<TextBoxX>(frm, "txt_编码").Text = "hip";
+                Assert.Equal(new[] { "Chips" }, Names(frm));
             });
         }
 
