@@ -22,6 +22,8 @@ namespace Example
                 MagicQuery query = new MagicQuery { Name = "query", Dock = DockStyle.Top };
                 form.Controls.Add(dgv);
                 form.Controls.Add(query);
+                // In 横向 the bar widens itself for its chips: the form widens with it.
+                query.SizeChanged += delegate { if (query.Width > form.ClientSize.Width) form.ClientSize = new System.Drawing.Size(query.Width, form.ClientSize.Height); };
                 form.Load += delegate
                 {
                     dgv.DataSource = 员工(query.getWhere());

@@ -45,6 +45,8 @@ namespace Common
             set
             {
                 _is横向 = value;
+                // Under Mono a panel set to height 0 gets its old height back at the next layout; hidden, it takes no room.
+                panel_Bottom.Visible = !_is横向;
                 if (_is横向)
                 {
                     panel_Bottom.Height = 0;

@@ -115,6 +115,7 @@ namespace Common.Tests
             Seed("张三", 0.05m, "李四", 0.01m, "王五", 0.03m);
             Host((query, dgv) =>
             {
+                query.is横向 = true;
                 AddThrough(query, MenuItem(query, "提成比例"), frm => Fill(frm, "大于", "0.02"));
                 MagicCond chip = Chip(query, "提成比例");
                 Assert.Equal(new[] { "大于", "0.02" }, new[] { chip.cb_符号.Text, chip.txt_条件值.Text });
@@ -126,6 +127,8 @@ namespace Common.Tests
                 Assert.Equal("王五" + Tag, cell);
                 Assert.Equal("(1=1 and 提成比例 > 0.02 and 姓名 = '王五" + Tag + "')", query.getWhere());
                 Assert.Equal(new[] { "王五" + Tag }, Names(dgv));
+                query.PerformLayout(); // as when the strip widens: the bottom row stays out of it
+                Assert.Equal(query.Height, query.Panel_Conds.Height);
 
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(chip.lb_列名, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 8, 0) });
