@@ -158,4 +158,16 @@ namespace DevComponents.DotNetBar
             return MessageBox.Show(text);
         }
     }
+
+    /// <summary>
+    /// Mono also reports a mouse leave when a control appears under the mouse, so a control shown
+    /// on mouse enter and hidden on leave flickers: the mouse has left only when it is off it.
+    /// </summary>
+    internal static class MonoMouse
+    {
+        internal static bool IsOff(Control control)
+        {
+            return !control.ClientRectangle.Contains(control.PointToClient(Cursor.Position));
+        }
+    }
 }

@@ -18,6 +18,12 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle MonoLineStyleElement { get; private set; }
         public bool FocusHighlightEnabled { get; set; }
         public InputButtonSettings ButtonCustom { get; private set; }
+
+        /// <summary>The mouse leaves the box only when it is off the box (see MonoMouse).</summary>
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            if (MonoMouse.IsOff(this)) base.OnMouseLeave(e);
+        }
     }
 
     /// <summary>

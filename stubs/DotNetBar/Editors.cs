@@ -186,7 +186,7 @@ namespace DevComponents.Editors.DateTimeAdv
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
-            if (!ClientRectangle.Contains(PointToClient(Cursor.Position))) base.OnMouseLeave(e);
+            if (MonoMouse.IsOff(this)) base.OnMouseLeave(e);
         }
 
         private void SetFilled()

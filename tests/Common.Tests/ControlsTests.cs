@@ -142,6 +142,17 @@ namespace Common.Tests
                 Ui.Find<TextBox>(line, "txtBox").Text = "丙";
                 Assert.Equal("丙", Ui.Find<Label>(line, "label").Text);
                 Assert.Equal("丙", line.getText());
+
+                // The mouse resting on the label shows the box once; Mono's leave as it appears doesn't hide it.
+                TextBox box = Ui.Find<TextBox>(line, "txtBox");
+                int changes = 0;
+                System.Drawing.Point was = Cursor.Position;
+                box.VisibleChanged += delegate { if (++changes > 1) Cursor.Position = was; };
+                Cursor.Position = line.PointToScreen(new System.Drawing.Point(line.Width / 2, 5));
+                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Cursor.Position = was;
+                Assert.True(box.Visible);
+                Assert.Equal(1, changes);
             });
         }
     }
