@@ -234,10 +234,13 @@ namespace Common
                     if (str原条码 != str新条码 && check_条码已使用(_oGoods.商品ID.ToString(), str原条码))
                     {
                         // The original barcode is written back and the editor is refreshed. The
-                        // edit is not cancelled, so the cell can be left with the old value.
+                        // edit is not cancelled, so the cell can be left with the old value. Mono
+                        // commits the typed value after this handler, so it is written back again
+                        // once the commit is done.
                         this.dgv_GoodsUnit.Rows[e.RowIndex].Cells["条码"].Value = str原条码;
                         MessageBox.Show("条码“" + str原条码 + "”已经使用过，不能修改");
                         this.dgv_GoodsUnit.RefreshEdit();
+                        this.BeginInvoke(new MethodInvoker(() => this.dgv_GoodsUnit.Rows[e.RowIndex].Cells["条码"].Value = str原条码));
                         return;
                     }
                 }

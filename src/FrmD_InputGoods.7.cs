@@ -27,6 +27,9 @@ namespace Common
             {
                 show_基本商品资料();
             }
+            // 该商品使用过: the goods item being edited has stock lines that are not deleted.
+            if (_strOperatorType == "修改")
+                _该商品使用过 = Convert.ToInt32(Frame.Database.base_db.dbFunction.ExecuteScalar("select count(*) from 库存 where id_商品 = @p0 and sys_state <> '-1'", _oGoods.商品ID)) > 0;
             Show_多单位相关();
             string msg = set_条码();
             if (msg != "")

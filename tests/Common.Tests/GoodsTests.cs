@@ -64,6 +64,8 @@ namespace Common.Tests
             // Prices the grid doesn't change stay as stored; 箱 is on a sales line, so it is in use.
             base_db.dbFunction.ExecuteSQL("update GoodsUnit set 进货价 = 1.9, 参考价3 = 3.2, 商品折扣 = 0.95, 单位编码 = 7 where 多单位ID = @p0", units[1].多单位ID);
             base_db.dbFunction.ExecuteSQL("insert into Piao_Out_Detail (商品名称, 单位) values ('可口可乐', '箱')");
+            // A stock line makes the item used: 箱's barcode, in use, is put back as it is typed.
+            base_db.dbFunction.ExecuteSQL("insert into 库存 (id_商品, 单位) values (@p0, '箱')", goods.商品ID);
             FrmD_InputGoods edit = new FrmD_InputGoods { _strOperatorType = "修改", _oGoods = goods };
             Assert.Equal(DialogResult.OK, Ui.Run(edit, () =>
             {
@@ -73,13 +75,26 @@ namespace Common.Tests
                 Assert.Null(Row(edit, 1).Tag);
                 Assert.Equal(true, Row(edit, 2).Tag);
                 Assert.NotNull(Ui.Find<PictureBox>(edit, "pic_商品").Image);
+                DataGridView dgv = Ui.Find<DataGridView>(edit, "dgv_GoodsUnit");
+                dgv.CurrentCell = Row(edit, 2).Cells["条码"];
+                dgv.BeginEdit(false);
+                dgv.EditingControl.Text = "6909999";
+                dgv.CurrentCell = Row(edit, 2).Cells["Column_零售价"];
+                Application.DoEvents();
+                Assert.Equal("条码“" + units[2].条码 + "”已经使用过，不能修改", Ui.Messages[0]);
+                Assert.Equal(units[2].条码, Row(edit, 2).Cells["条码"].Value);
+                // The base unit's barcode takes the edit, but OK refuses it.
+                Row(edit, 0).Cells["条码"].Value = "6909998";
+                Ui.Click(edit, "btn_Ok");
+                Assert.Equal("该商品已经使用过，基本单位的条码不能修改", Ui.Messages[1]);
+                Row(edit, 0).Cells["条码"].Value = units[0].条码;
                 Row(edit, 1).Cells["Column_零售价"].Value = "31";
                 Row(edit, 2).Cells["Column_状态"].Value = 0;
                 Ui.Click(edit, "btn_Ok");
                 // The form ticks the unit in use back on; OK again saves.
                 Ui.Click(edit, "btn_Ok");
             }));
-            Assert.Equal("单位“箱”已被使用，不能删除！", Ui.Messages[0]);
+            Assert.Equal("单位“箱”已被使用，不能删除！", Ui.Messages[2]);
             o_GoodsUnit box = biz_GoodsUnit.Query_oByID(units[1].多单位ID.ToString());
             Assert.Equal(new[] { 31m, 1.9m, 3.2m, 0.95m, 7m }, new[] { box.零售价, box.进货价, box.参考价3, box.商品折扣, box.单位编码 });
             Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
