@@ -192,7 +192,7 @@ namespace Common
                 dr[Res.打印_打印时间] = DateTime.Now.ToString();
                 dr[Res.打印_金额大写] = ToChinese.NumberToChinese(decimal.Parse(dr[Res.db_Cash_InOut_金额].ToString()));
                 string remark = dr[Res.list_Public_remark].ToString();
-                dr[Res.db_Spell_each2other_pack_Save_字段_备注列] = remark.Substring(0, remark.Length - 4) + Res.打印_续打后缀;
+                dr[Res.db_Spell_each2other_pack_Save_字段_备注列] = (remark.Length < 4 ? remark : remark.Substring(0, remark.Length - 4)) + Res.打印_续打后缀;
             }
 
             frm.fill_From_DataTable(dt);

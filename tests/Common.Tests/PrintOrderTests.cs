@@ -218,6 +218,8 @@ namespace Common.Tests
             Shown s = Print(() => ToPrint.print_凭证清单打印(first.ToString()));
             Assert.Equal(new[] { "壹亿零壹元整" }, s.Column("金额大写"));
             Assert.Equal(new[] { "购货(续打)" }, s.Column("备注"));
+            int shortRemark = Id("insert into Cash_InOut (记录单号, 金额, 备注) values ((select max(记录单号) + 1 from Cash_InOut), 5, '运费') returning 记录单号");
+            Assert.Equal(new[] { "运费(续打)" }, Print(() => ToPrint.print_凭证清单打印(shortRemark.ToString())).Column("备注"));
             Assert.Null(Print(() => ToPrint.print_凭证清单打印("")));
         }
     }
