@@ -139,6 +139,7 @@ namespace Common
             {
                 PrintCaption = Str(82294);
                 r客户信息 = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(oRec.SalID.ToString());
+                if (r客户信息 == null) return;
                 CustomerName = r客户信息.Name;
                 nBalance = r客户信息.Yue;
                 Tel = r客户信息.Tel;
@@ -149,6 +150,7 @@ namespace Common
             {
                 PrintCaption = Str(82304);
                 o供应商信息 = (Parameters.o_Supplier)Parameters.Supplier.Supplier.GetValue(oRec.SalID.ToString());
+                if (o供应商信息 == null) return;
                 CustomerName = o供应商信息.Name;
                 nBalance = o供应商信息.Yue;
             }
@@ -156,6 +158,7 @@ namespace Common
             {
                 PrintCaption = Str(82304);
                 r客户信息 = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(oRec.SalID.ToString());
+                if (r客户信息 == null) return;
                 CustomerName = r客户信息.Name;
                 nBalance = r客户信息.Yue;
                 Tel = r客户信息.Tel;
@@ -207,6 +210,7 @@ namespace Common
             CustomerName = "";
             int salID = oPiaoOut.SalID;
             oCus = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(salID.ToString());
+            if (oCus == null) return;
             CustomerName = oCus.Name;
             pr = new Frm_PrintBase(Str(9174), Str(82294), printtype);
             // The customer-name field is filled with an empty string and hidden below. The name
