@@ -96,7 +96,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             }
             icount = 0;
             // With no data from either query, nothing is shown.
-            if (ds == null) return;
+            if (ds == null) { frmMain.Dispose(); return; }
 
             // Report parameters are built from column names of the merged table, so they follow
             // whatever columns the queries return.
@@ -130,6 +130,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
 
                 frmMain.ShowDialog();
             }
+            frmMain.Dispose();
         }
 
         /// <summary>
