@@ -128,11 +128,11 @@ namespace Common
             }
 
             // This runs after the cost-permission check and sets the cost column's visibility
-            // again. For purchase receipt and purchase return, the column shows even when the user
-            // lacks the view-cost right. The hidden-column list still names the column.
+            // again. For purchase receipt and purchase return, the column shows only to a user
+            // with the view-cost right; other document types hide it.
             if (_strType == "采购入库" || _strType == "采购退货")
             {
-                dgv_NowLib.Columns[NowLib._成本价].Visible = true;
+                dgv_NowLib.Columns[NowLib._成本价].Visible = ParameterInfo.Check_权限(Enum_权限.查看成本);
             }
             else
             {

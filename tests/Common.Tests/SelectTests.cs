@@ -123,6 +123,21 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void J23_purchase_hides_the_stock_cost_from_a_user_without_the_right()
+        {
+            IDbRun("insert into SysSetting (名称, 值) values ('权限_查看成本', '0')");
+            Frame.global_Set.LoadAll_ServerSetting();
+            DataGridView grid = Grid("数量");
+            FrmD_SelectGoodsX frm = Select("采购入库", 仓库1);
+            frm.set_批量添加(ref grid, "采购入库", 13);
+            bool shown = true;
+            Ui.Run(frm, () => shown = Ui.Find<DataGridView>(frm, "dgv_NowLib").Columns["成本价"].Visible);
+            IDbRun("delete from SysSetting where 名称 = '权限_查看成本'");
+            Frame.global_Set.LoadAll_ServerSetting();
+            Assert.False(shown);
+        }
+
+        [Fact]
         public void J24_adds_a_sale_line_with_quantity_price_and_amount()
         {
             DataGridView grid = Grid("序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
