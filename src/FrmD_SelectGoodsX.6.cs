@@ -72,10 +72,10 @@ namespace Common
             FrmD_设置查询方式 frm = new FrmD_设置查询方式();
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                // Setting true first makes the final assignment raise CheckedChanged when the mode
-                // is not 按编码, so the paired option gets checked.
+                // Setting true first switches to code search; the tree mode then checks its own
+                // option, which unchecks 按编码 and raises CheckedChanged for the tree.
                 rb_按编码.Checked = true;
-                rb_按编码.Checked = (frm._str_查询模式 == "按编码");
+                rb_按分类树.Checked = (frm._str_查询模式 != "按编码");
             }
             else
             {

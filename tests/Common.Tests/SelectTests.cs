@@ -100,6 +100,20 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void J23_settings_switch_the_search_to_the_category_tree()
+        {
+            FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
+            Ui.Run(frm, () =>
+            {
+                Search(frm, "6901");
+                OnDialog<FrmD_设置查询方式>(set => { Ui.Find<RadioButton>(set, "rb_按商品树").Checked = true; Ui.Click(set, "btn_Ok"); });
+                Ui.Click(frm, "btn_设置");
+                Assert.True(Ui.Find<RadioButton>(frm, "rb_按分类树").Checked);
+                Assert.False(Ui.Find<RadioButton>(frm, "rb_按编码").Checked);
+            });
+        }
+
+        [Fact]
         public void J23_unknown_code_shows_its_message_and_stays_open()
         {
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
@@ -167,7 +181,7 @@ namespace Common.Tests
             {
                 Ui.Find<CheckBox>(frm, "chk_批量添加商品").Checked = true;
                 Search(frm, "6901");
-                OnBatchDialog(add => { Ui.Find<TextBoxX>(add, "txt_数量_入库").Text = "3"; Ui.Click(add, "btn_Ok"); });
+                OnDialog<FrmD_批量添加商品>(add => { Ui.Find<TextBoxX>(add, "txt_数量_入库").Text = "3"; Ui.Click(add, "btn_Ok"); });
                 Ui.Click(frm, "btn_Ok");
                 Assert.True(frm.Visible);
             });
@@ -264,13 +278,13 @@ namespace Common.Tests
             return grid;
         }
 
-        /// <summary>Runs act on the batch-add dialog once it is open.</summary>
-        private static void OnBatchDialog(System.Action<Form> act)
+        /// <summary>Runs act on the dialog of type T once it is open.</summary>
+        private static void OnDialog<T>(System.Action<Form> act) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                Form add = Application.OpenForms.OfType<FrmD_批量添加商品>().FirstOrDefault(f => f.Visible);
+                Form add = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (add == null) return;
                 timer.Stop();
                 act(add);
