@@ -151,6 +151,7 @@ namespace Common
 
             frmD._is_领料出库_退货模式 = _is_领料出库_退货模式;
             frmD.ShowDialog();
+            frmD.Dispose();
             // In code-search mode, focus returns to the code box with its text selected, so the
             // next code typed replaces it.
             if (rb_按编码.Checked)
