@@ -24,6 +24,7 @@ namespace Common
         private DateTime BeginDate = DateTime.Now;
         private DateTime EndDate = DateTime.Now;
         private DateTime CurrentDate = DateTime.Now;
+        private bool IsCurrentDateSet = false;
         private bool IsHorizontal = true;
 
         /// <summary>
@@ -145,12 +146,17 @@ namespace Common
                 return;
             }
 
-            CurrentDate = DateTime.Now;
+            // A current date the host passed in before Load is kept.
+            if (!IsCurrentDateSet)
+            {
+                CurrentDate = DateTime.Now;
+            }
         }
 
         private void SetCurrentDate(DateTime SetValue)
         {
             CurrentDate = SetValue;
+            IsCurrentDateSet = true;
 
             // Formatting and parsing back drops the time part, so the range spans the whole day:
             // 00:00:00 through 23:59:59.

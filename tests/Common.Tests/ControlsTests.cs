@@ -89,7 +89,9 @@ namespace Common.Tests
         [Fact]
         public void J32_presets_set_the_range_and_the_calendar_button_opens_the_day_picker()
         {
-            DateInterval bar = new DateInterval();
+            // The presets count from the current date the host passes in, as a designer does before Load.
+            DateTime day = new DateTime(2024, 3, 15);
+            DateInterval bar = new DateInterval { _CurrentDate = day };
             int changes = 0;
             bar.ValueChanged += delegate { changes++; };
             Ui.Host(bar, () =>
@@ -99,13 +101,12 @@ namespace Common.Tests
                 Action<string> preset = text => typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Text == text)) });
                 preset("昨天");
-                Assert.Equal(today.AddDays(-1), bar._BeginDate);
-                Assert.Equal(today.AddDays(-1).AddHours(23).AddMinutes(59).AddSeconds(59), bar._EndDate);
+                Assert.Equal(day.AddDays(-1), bar._BeginDate);
+                Assert.Equal(day.AddDays(-1).AddHours(23).AddMinutes(59).AddSeconds(59), bar._EndDate);
                 Assert.True(changes >= 2);
                 preset("上月");
-                DateTime month = new DateTime(today.Year, today.Month, 1);
-                Assert.Equal(month.AddMonths(-1), bar._BeginDate);
-                Assert.Equal(month.AddSeconds(-1), bar._EndDate);
+                Assert.Equal(new DateTime(2024, 2, 1), bar._BeginDate);
+                Assert.Equal(new DateTime(2024, 2, 29, 23, 59, 59), bar._EndDate);
 
                 Timer timer = new Timer { Interval = 300 };
                 timer.Tick += delegate
