@@ -199,7 +199,7 @@ namespace Common
                     return "财务结转分类";
 
                 case Small_Class.付款方式:
-                    return "规格类型";
+                    return "付款方式";
             }
             return "";
         }

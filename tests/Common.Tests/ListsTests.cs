@@ -205,8 +205,9 @@ namespace Common.Tests
         [Fact]
         public void J38_small_doc_button_edits_the_list_and_rebinds_its_combo_keeping_the_text()
         {
-            string kept = "甲" + Tag, added = "乙" + Tag;
+            string kept = "甲" + Tag, added = "乙" + Tag, cash = "现金" + Tag;
             biz_doc_small_items.Add(new o_doc_small_items { 类别 = "往来单位", 名称 = kept });
+            biz_doc_small_items.Add(new o_doc_small_items { 类别 = "付款方式", 名称 = cash });
             MyComboBox combo = new MyComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             btn_SmallDoc button = new btn_SmallDoc { Set_绑定MyComboBox = combo, Set_资料分类 = Small_Class.单位, Left = 300 };
             Panel host = new Panel { Dock = DockStyle.Fill };
@@ -230,6 +231,12 @@ namespace Common.Tests
                 Ui.Click(button, "btn_小资料");
                 Assert.Contains(added, combo.Items.Cast<object>().Select(combo.GetItemText));
                 Assert.Equal(kept, combo.Text);
+
+                // The payment-method class lists and edits the payment methods.
+                button.Set_资料分类 = Small_Class.付款方式;
+                OnOpen<Frm_小资料>(list => Ui.Click(list, "btn_Ok"));
+                Ui.Click(button, "btn_小资料");
+                Assert.Contains(cash, combo.Items.Cast<object>().Select(combo.GetItemText));
             });
             Assert.NotNull(biz_doc_small_items.Query_osByCond("类别 = '往来单位' and 名称 = '" + added + "'"));
         }
