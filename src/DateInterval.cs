@@ -348,11 +348,13 @@ namespace Common
             // does not update BeginDate or EndDate.
             if (dlg.ShowDialog() == DialogResult.Cancel)
             {
+                dlg.Dispose();
                 return;
             }
 
             dtp_From.Value = dlg._dtFrom;
             dtp_To.Value = dlg._dtTo;
+            dlg.Dispose();
         }
         #endregion
 

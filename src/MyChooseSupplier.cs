@@ -50,11 +50,13 @@ namespace Common
             // can retype it.
             if (o.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
+                o.Dispose();
                 this.txt_供应商IME.SelectAll();
                 this.txt_供应商IME.Focus();
                 return;
             }
             _oSupplier = o.oSupplier;
+            o.Dispose();
             this.txt_供应商.Text = _oSupplier.名称;
             this.txt_供应商IME.Text = _oSupplier.拼音码;
             SetSupplierInfo();

@@ -134,6 +134,7 @@ namespace Common
             // The call is modal, so the refresh and the notification only run once the dialog has
             // closed.
             _小资料.ShowDialog();
+            _小资料.Dispose();
             // Assigning option to the combo box re-fetches its list for this class, so edits made
             // in the dialog show up.
             this._myComboBox_Using.option = text;
