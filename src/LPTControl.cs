@@ -56,7 +56,9 @@ namespace Common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Close()
 		{
-			return LPTControl.CloseHandle(this.iHandle);
+			bool result = LPTControl.CloseHandle(this.iHandle);
+			this.iHandle = -1;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -99,7 +101,7 @@ namespace Common
 
 		public readonly IntPtr HFILE_ERROR;
 
-		private int iHandle;
+		private int iHandle = -1;
 
 		private struct OVERLAPPED
 		{
