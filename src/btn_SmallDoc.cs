@@ -134,6 +134,7 @@ namespace Common
             // The call is modal, so the refresh and the notification only run once the dialog has
             // closed.
             _小资料.ShowDialog();
+            _小资料.Dispose();
             // Assigning option to the combo box re-fetches its list for this class, so edits made
             // in the dialog show up.
             this._myComboBox_Using.option = text;
@@ -199,7 +200,7 @@ namespace Common
                     return "财务结转分类";
 
                 case Small_Class.付款方式:
-                    return "规格类型";
+                    return "付款方式";
             }
             return "";
         }
