@@ -81,7 +81,7 @@ namespace Common
                 }
             }
 
-            if (cb_默认付款方式.SelectedIndex == -2 && !chk_是否允许欠款.Checked)
+            if (cb_默认付款方式.Text == "欠款" && !chk_是否允许欠款.Checked)
             {
                 if (
                     MessageBox.Show("默认付款方式为欠款，是否允许该顾客欠款？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk)

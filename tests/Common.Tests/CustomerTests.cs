@@ -113,6 +113,23 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void J1_credit_as_the_default_payment_asks_to_allow_credit()
+        {
+            int credit = Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into Finance_ZiChan (名称, 是否收款方式, 是否系统类型) values ('欠款', 1, 1) returning 资产分类ID"));
+            FrmD_InputCustomer add = Open(MyOpType.AddView, new o_Customer());
+            Assert.Equal(DialogResult.OK, Ui.Run(add, () =>
+            {
+                Fill(add, "孙七", "", "1990-05-01");
+                Ui.Find<MyPayTypeCombox>(add, "cb_默认付款方式").SetData(credit);
+                Ui.Find<CheckBox>(add, "chk_是否允许欠款").Checked = false;
+                Ui.Click(add, "btn_Ok");
+            }));
+            Assert.Equal(new[] { "默认付款方式为欠款，是否允许该顾客欠款？" }, Ui.Messages);
+            DataRow row = Row(add._oCustomer.顾客ID);
+            Assert.Equal("欠款 1", base_db.dbFunction.ExecuteScalar("select 名称 from Finance_ZiChan where 资产分类ID = @p0", row["默认付款方式"]) + " " + row["是否允许欠款"]);
+        }
+
+        [Fact]
         public void J3_a_new_node_takes_the_parent_code_and_the_next_number()
         {
             o_CustomerTree parent = new o_CustomerTree { 名称 = "批发", 分类编号 = "02", 序号 = 4 };
