@@ -330,14 +330,17 @@ namespace Common
                 }
                 else if (_strZiChanType == "收入")
                 {
-                    // Income categories hide the logo and never set it, so only the note, name and
-                    // courier flag are compared here.
+                    // Income categories hide the logo and never set it, so everything but the logo
+                    // is compared here.
                     int is快递 = cb_快递.Checked ? 1 : 0;
 
                     //未作修改
                     if (_oFinance_ZiChan.备注 == this.txt_备注.Text
                       && _oFinance_ZiChan.名称 == this.txt_名称.Text
+                      && _oFinance_ZiChan.是否付款方式 == (cb_付款方式.Checked == true ? 1 : 0)
+                      && _oFinance_ZiChan.是否收款方式 == (cb_收款方式.Checked == true ? 1 : 0)
                       && _oFinance_ZiChan.是否快递 == is快递
+                      && _oFinance_ZiChan.序号 == Frame.DataType.int_from_obj(this.txt_序号.Text)
                       )
                     {
                         this.DialogResult = DialogResult.Cancel;

@@ -207,9 +207,9 @@ namespace Common.Tests
             Assert.Equal("宏达辅料", ctl.getSupplier().名称);
         }
 
-        private static DialogResult ZiChan(string type, o_Finance_ZiChan o, Action<FrmD_InputZiChan> act)
+        private static DialogResult ZiChan(string type, o_Finance_ZiChan o, Action<FrmD_InputZiChan> act, string kind = "支出")
         {
-            FrmD_InputZiChan frm = new FrmD_InputZiChan { _strOperatorType = type, _strZiChanType = "支出", _oFinance_ZiChan = o };
+            FrmD_InputZiChan frm = new FrmD_InputZiChan { _strOperatorType = type, _strZiChanType = kind, _oFinance_ZiChan = o };
             return Ui.Run(frm, () => act(frm));
         }
 
@@ -230,6 +230,22 @@ namespace Common.Tests
             }));
             o = Mapper.First<o_Finance_ZiChan>("名称 = '工行卡'");
             Assert.Equal("工资卡 0 5", o.备注 + " " + o.是否收款方式 + " " + o.序号);
+        }
+
+        [Fact]
+        public void J12_an_income_category_edit_of_only_the_order_or_methods_is_saved()
+        {
+            Sql("delete from Finance_ZiChan; insert into Finance_ZiChan (名称, 序号, 是否付款方式) values ('房租', 4, 1)");
+            o_Finance_ZiChan o = Mapper.First<o_Finance_ZiChan>("名称 = '房租'");
+            Assert.Equal(DialogResult.OK, ZiChan("编辑", o, f =>
+            {
+                Type(f, "txt_序号", "9");
+                Ui.Find<CheckBox>(f, "cb_付款方式").Checked = false;
+                Ui.Find<CheckBox>(f, "cb_收款方式").Checked = true;
+                Ui.Click(f, "btn_Ok");
+            }, "收入"));
+            o = Mapper.First<o_Finance_ZiChan>("名称 = '房租'");
+            Assert.Equal("9 0 1", o.序号 + " " + o.是否付款方式 + " " + o.是否收款方式);
         }
 
         [Fact]
