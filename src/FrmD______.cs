@@ -196,7 +196,7 @@ namespace Common
 
         public Parameters.o_doc_small_items _odoc_small_items;
 
-        public string _strOperatorType;
+        public string _strOperatorType = "";
 
         public string _strObjectName = "小资料";
 
