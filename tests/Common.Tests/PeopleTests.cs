@@ -284,6 +284,7 @@ namespace Common.Tests
         [Fact]
         public void J21_lists_databases_switches_and_a_failed_switch_reverts()
         {
+            Assert.NotNull(Ui.Messages);
             string db = global_Set.sIniDataBase;
             try
             {
@@ -300,6 +301,7 @@ namespace Common.Tests
             finally
             {
                 global_Set.sIniDataBase = db;
+                global_Set.SaveAll_LocalSetting();
                 base_db.dbFunction.IniConnect(new Frame.Database.ConnectMsg());
             }
         }
