@@ -284,6 +284,7 @@ namespace Common.Tests
         [Fact]
         public void J21_lists_databases_switches_and_a_failed_switch_reverts()
         {
+            // Touching Ui loads Setting.ini and connects, so db is the test database.
             Assert.NotNull(Ui.Messages);
             string db = global_Set.sIniDataBase;
             try
