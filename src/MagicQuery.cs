@@ -318,7 +318,7 @@ namespace Common
         {
             if (_dgv_Using == null) return;
 
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
             ToolStripMenuItem item;
             columnMsg col;
             ToolStripSeparator item2;

@@ -198,7 +198,9 @@ namespace Common.Tests
             Seed("孙七", 0.02m);
             Host((query, dgv) =>
             {
-                Assert.DoesNotContain("添加 “身份证号", ((ContextMenuStrip)typeof(MagicQuery).GetField("menu_增加条件", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(query)).Items.Cast<ToolStripItem>().Select(i => i.Text));
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(MagicQuery).GetField("menu_增加条件", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(query);
+                query.refresh_Dgv所有列(); // again, as after the grid's columns change: each column once
+                Assert.Equal(new[] { "添加 “员工id", "添加 “姓名", "添加 “提成比例", "添加 “出生日期", "", "添加当前单元格内容查询" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 CellItem(dgv, 0, "身份证号", "本列查询等于").PerformClick();
                 Assert.Equal(new[] { "身份证号不能作为查询条件！" }, Ui.Messages);
                 Assert.Empty(query.Panel_Conds.Controls);
