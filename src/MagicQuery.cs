@@ -258,8 +258,9 @@ namespace Common
                 {
                     if ((format == "dd") || (format == "yyyy年MM月") || (format == "MM月dd日"))
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d+$"))
-                            return false;
+                        // 只显示日、年月或月日的列：纯数字按原样比较，否则须是日期
+                        if (System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d+$"))
+                            return true;
                     }
                     else
                     {

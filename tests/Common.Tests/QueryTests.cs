@@ -169,6 +169,11 @@ namespace Common.Tests
 
                 AddThrough(query, MenuItem(query, "员工id"), frm => Fill(frm, "大于", "0"));
                 Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1' and 员工id > 0)", query.getWhere());
+
+                dgv.Columns["出生日期"].DefaultCellStyle.Format = "yyyy年MM月"; // shown by year and month
+                AddThrough(query, CellItem(dgv, 0, "出生日期", "本列查询等于"), frm => Fill(frm, "等于", "1990-1-1"));
+                Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1' and 员工id > 0 and 出生日期 = '1990-1-1')", query.getWhere());
+                Assert.Equal(new[] { "赵六" + Tag }, Names(dgv));
             });
         }
 
