@@ -174,6 +174,8 @@ namespace Common
             this.btn_删除条件.TabIndex = 4;
             this.btn_删除条件.Text = "";
             this.btn_删除条件.Visible = false;
+            this.btn_删除条件.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lb_列名_MouseDown);
+            this.btn_删除条件.MouseLeave += new System.EventHandler(this.lb_列名_MouseLeave);
             // 
             // panel_Fill
             // 

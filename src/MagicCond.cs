@@ -130,7 +130,9 @@ namespace Common
 
         private void lb_列名_MouseLeave(object sender, EventArgs e)
         {
-            this.btn_删除条件.Visible = false;
+            // 删除按钮盖在列名上：鼠标移到按钮上不算离开，离开按钮时同此处理
+            if (!lb_列名.ClientRectangle.Contains(lb_列名.PointToClient(Cursor.Position)))
+                this.btn_删除条件.Visible = false;
 
         }
 
