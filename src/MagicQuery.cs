@@ -26,7 +26,7 @@ namespace Common
                 _dgv_Using = value;
                 if (_dgv_Using != null)
                 {
-                    _dgv_Using.ContextMenuStrip = menu_Dgv右键菜单;
+                    _dgv_Using.ContextMenuStrip = _is显示鼠标右键菜单 ? menu_Dgv右键菜单 : null;
                     _dgv_Using.CellMouseDown += new DataGridViewCellMouseEventHandler(dgv_CellMouseDown);
                     _dgv_Using.ShowCellToolTips = false;
                 }
