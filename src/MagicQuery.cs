@@ -432,7 +432,8 @@ namespace Common
             }
             _dgv_Using.ContextMenuStrip = menu_Dgv右键菜单;
 
-            if (e.Button != MouseButtons.Right) return;                                         //验证是右击            
+            // Mono 报的按键含其记作按下的左键：点掉条件时它已移除，收不到左键松开
+            if ((e.Button & MouseButtons.Right) == 0) return;                                   //验证是右击            
             if (e.RowIndex < 0) return;
             if (e.ColumnIndex < 0) return;
 
