@@ -26,7 +26,7 @@ namespace Common
                 _dgv_Using = value;
                 if (_dgv_Using != null)
                 {
-                    _dgv_Using.ContextMenuStrip = menu_Dgv右键菜单;
+                    _dgv_Using.ContextMenuStrip = _is显示鼠标右键菜单 ? menu_Dgv右键菜单 : null;
                     _dgv_Using.CellMouseDown += new DataGridViewCellMouseEventHandler(dgv_CellMouseDown);
                     _dgv_Using.ShowCellToolTips = false;
                 }
@@ -258,8 +258,9 @@ namespace Common
                 {
                     if ((format == "dd") || (format == "yyyy年MM月") || (format == "MM月dd日"))
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d+$"))
-                            return false;
+                        // 只显示日、年月或月日的列：纯数字按原样比较，否则须是日期
+                        if (System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d+$"))
+                            return true;
                     }
                     else
                     {
@@ -318,7 +319,7 @@ namespace Common
         {
             if (_dgv_Using == null) return;
 
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
             ToolStripMenuItem item;
             columnMsg col;
             ToolStripSeparator item2;
@@ -431,7 +432,8 @@ namespace Common
             }
             _dgv_Using.ContextMenuStrip = menu_Dgv右键菜单;
 
-            if (e.Button != MouseButtons.Right) return;                                         //验证是右击            
+            // Mono 报的按键含其记作按下的左键：点掉条件时它已移除，收不到左键松开
+            if ((e.Button & MouseButtons.Right) == 0) return;                                   //验证是右击            
             if (e.RowIndex < 0) return;
             if (e.ColumnIndex < 0) return;
 

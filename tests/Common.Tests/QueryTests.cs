@@ -169,6 +169,11 @@ namespace Common.Tests
 
                 AddThrough(query, MenuItem(query, "员工id"), frm => Fill(frm, "大于", "0"));
                 Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1' and 员工id > 0)", query.getWhere());
+
+                dgv.Columns["出生日期"].DefaultCellStyle.Format = "yyyy年MM月"; // shown by year and month
+                AddThrough(query, CellItem(dgv, 0, "出生日期", "本列查询等于"), frm => Fill(frm, "等于", "1990-1-1"));
+                Assert.Equal("(1=1 and 姓名 like '%c%' or 出生日期 >= '1990-1-1' and 员工id > 0 and 出生日期 = '1990-1-1')", query.getWhere());
+                Assert.Equal(new[] { "赵六" + Tag }, Names(dgv));
             });
         }
 
@@ -198,7 +203,9 @@ namespace Common.Tests
             Seed("孙七", 0.02m);
             Host((query, dgv) =>
             {
-                Assert.DoesNotContain("添加 “身份证号", ((ContextMenuStrip)typeof(MagicQuery).GetField("menu_增加条件", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(query)).Items.Cast<ToolStripItem>().Select(i => i.Text));
+                ContextMenuStrip menu = (ContextMenuStrip)typeof(MagicQuery).GetField("menu_增加条件", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(query);
+                query.refresh_Dgv所有列(); // again, as after the grid's columns change: each column once
+                Assert.Equal(new[] { "添加 “员工id", "添加 “姓名", "添加 “提成比例", "添加 “出生日期", "", "添加当前单元格内容查询" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
                 CellItem(dgv, 0, "身份证号", "本列查询等于").PerformClick();
                 Assert.Equal(new[] { "身份证号不能作为查询条件！" }, Ui.Messages);
                 Assert.Empty(query.Panel_Conds.Controls);
