@@ -130,7 +130,7 @@ namespace Common
 
         private void lb_列名_MouseLeave(object sender, EventArgs e)
         {
-            // 删除按钮盖在列名上：鼠标移到按钮上不算离开，离开按钮时同此处理
+            // The delete mark lies on the name: moving onto it is no leave; leaving the mark comes here too.
             if (!lb_列名.ClientRectangle.Contains(lb_列名.PointToClient(Cursor.Position)))
                 this.btn_删除条件.Visible = false;
 

@@ -258,7 +258,7 @@ namespace Common
                 {
                     if ((format == "dd") || (format == "yyyy年MM月") || (format == "MM月dd日"))
                     {
-                        // 只显示日、年月或月日的列：纯数字按原样比较，否则须是日期
+                        // A column shown as day, year-month or month-day takes digits as they are, else a date.
                         if (System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d+$"))
                             return true;
                     }
@@ -432,7 +432,7 @@ namespace Common
             }
             _dgv_Using.ContextMenuStrip = menu_Dgv右键菜单;
 
-            // Mono 报的按键含其记作按下的左键：点掉条件时它已移除，收不到左键松开
+            // Mono still reports the left button held when the chip clicked away never saw it released.
             if ((e.Button & MouseButtons.Right) == 0) return;                                   //验证是右击            
             if (e.RowIndex < 0) return;
             if (e.ColumnIndex < 0) return;
