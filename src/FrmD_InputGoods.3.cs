@@ -40,7 +40,7 @@ namespace Common
                 #region 首行必须是基本单位，其余行不能是基本单位
                 if (i行数 == 0)
                 {
-                    if (oGoodsUnit.换算系数 != 1 && oGoodsUnit.是否基本单位 != 1)
+                    if (oGoodsUnit.换算系数 != 1 || oGoodsUnit.是否基本单位 != 1)
                         return "第1行必须是基本单位，换算系数应为1";
                 }
                 else if (oGoodsUnit.是否基本单位 == 1)

@@ -118,6 +118,14 @@ namespace Common.Tests
             Assert.Contains("零售价不能小于0", SaveMessage("负价", f => Row(f, 0).Cells["Column_零售价"].Value = "-1"));
             Assert.Equal("基本单位不能删除！", SaveMessage("删基本", f => Row(f, 0).Cells["Column_状态"].Value = 0));
             Assert.Empty(Mapper.Select<o_Goods>("品名 in ('空表', '重码', '负价', '删基本')"));
+
+            // A stored item whose first unit is not the base unit is refused by the first-row rule.
+            base_db.dbFunction.ExecuteSQL("insert into Goods (品名) values ('无基本')");
+            o_Goods goods = Mapper.First<o_Goods>("品名 = '无基本'");
+            base_db.dbFunction.ExecuteSQL("insert into GoodsUnit (商品ID, 单位, 条码) values (@p0, '个', '6901001')", goods.商品ID);
+            FrmD_InputGoods edit = new FrmD_InputGoods { _strOperatorType = "修改", _oGoods = goods };
+            Ui.Run(edit, () => Ui.Click(edit, "btn_Ok"));
+            Assert.Equal("第1行必须是基本单位，换算系数应为1", Ui.Messages[Ui.Messages.Count - 1]);
         }
 
         private static string SaveMessage(string name, System.Action<Form> change)
