@@ -179,9 +179,11 @@ namespace Common
                 else
                 {
                     pic_商品.Image = null;
+                    _Is_新增or修改图片 = "1";
                 }
             }
-            if (_strOperatorType == "新增")//新增
+            // A copy stores no picture yet: deleting the one it shows only clears the form.
+            if (_strOperatorType != "修改")//新增、复制新增
             {
                 _Is_新增or修改图片 = "1";
             }

@@ -99,6 +99,15 @@ namespace Common.Tests
             Assert.Equal(new[] { 31m, 1.9m, 3.2m, 0.95m, 7m }, new[] { box.零售价, box.进货价, box.参考价3, box.商品折扣, box.单位编码 });
             Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
 
+            // A copy shows the item's picture; deleting it there leaves the item's own stored.
+            FrmD_InputGoods copy = new FrmD_InputGoods { _strOperatorType = "复制新增", _oGoods = goods };
+            Ui.Run(copy, () =>
+            {
+                Ui.Find<DevComponents.DotNetBar.TabControl>(copy, "tabControl_Main").SelectedTabIndex = 2;
+                Ui.Click(copy, "btn_删除图片");
+            });
+            Assert.NotNull(new biz_Picture().检索_商品图片(goods.商品ID.ToString()));
+
             // The next new item's codes go on from the highest stored today.
             FrmD_InputGoods next = NewGoods("");
             string last = Mapper.First<o_GoodsUnit>("条码 like @p0 order by 条码 desc", System.DateTime.Today.ToString("yyMMdd") + "%").条码;
