@@ -62,7 +62,7 @@ namespace Common
             {
                 // Left and Right move across the unit grid's cells even while a cell is being
                 // edited, instead of moving the caret inside the editor; keys outside the grid,
-                // and all other keys, return false.
+                // and all other keys, go on to the form's own handling.
                 if (dgv_GoodsUnit.IsCurrentCellInEditMode || dgv_GoodsUnit.Focused)
                 {
                     DgvHelper.MoveCurrentCell(dgv_GoodsUnit, -1, false);
@@ -77,7 +77,7 @@ namespace Common
                     return true;
                 }
             }
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
 
         }
 

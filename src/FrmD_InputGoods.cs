@@ -225,14 +225,14 @@ namespace Common
             {
                 string m_Path = dlg.FileName;
                 m_Img = Image.FromFile(m_Path);
-                // Takes the last three characters of the path in lower case. Only "bmp" is turned
-                // into a dotted form; for example, "a.BMP" gives ".bmp".
+                // Takes the last three characters of the path in lower case. The formats that
+                // Get_图片大小 knows get a leading dot; for example, "a.PNG" gives ".png".
                 _sPicType = dlg.FileName.Substring(dlg.FileName.Length - 3).ToLower();
                 // Resized to 640 before display, so the saved picture is the resized one.
                 m_Img = m_Img.ResizeImage(640);
-                if (_sPicType == "bmp")
+                if (_sPicType == "bmp" || _sPicType == "png" || _sPicType == "gif" || _sPicType == "jpg")
                 {
-                    _sPicType = ".bmp";
+                    _sPicType = "." + _sPicType;
                 }
                 _Is_保存图片 = true;
                 pic_商品.Image = m_Img;
