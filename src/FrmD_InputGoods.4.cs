@@ -135,7 +135,8 @@ namespace Common
             {
                 foreach (int int_多单位id in _list_多单位ID)
                 {
-                    // Deletes run one at a time. If one fails, the ones before it are not undone.
+                    // Deletes run one at a time. If one fails, btn_Ok_Click's transaction undoes
+                    // the ones before it.
                     if (!db_GoodsUnit.ObjDelete(int_多单位id.ToString()))
                     {
                         return "删除时，出现内部问题！" + int_多单位id.ToString();
@@ -186,7 +187,8 @@ namespace Common
             }
 
             // The whole save is checked at the end by counting base units in storage. Anything
-            // other than exactly one fails, but the deletes and writes already made stay applied.
+            // other than exactly one fails, and btn_Ok_Click's transaction undoes the deletes and
+            // writes already made.
             if (new db_GoodsUnit().getCount_基本单位(int_商品ID.ToString()) == 1) return "";
 
             return "保存失败！基本单位设置有误！";
