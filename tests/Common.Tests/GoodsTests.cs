@@ -99,6 +99,15 @@ namespace Common.Tests
             Assert.Equal(new[] { 31m, 1.9m, 3.2m, 0.95m, 7m }, new[] { box.零售价, box.进货价, box.参考价3, box.商品折扣, box.单位编码 });
             Assert.Equal(3, Mapper.Select<o_GoodsUnit>("商品ID = @p0", goods.商品ID).Length);
 
+            // A copy shows the item's picture; deleting it there leaves the item's own stored.
+            FrmD_InputGoods copy = new FrmD_InputGoods { _strOperatorType = "复制新增", _oGoods = goods };
+            Ui.Run(copy, () =>
+            {
+                Ui.Find<DevComponents.DotNetBar.TabControl>(copy, "tabControl_Main").SelectedTabIndex = 2;
+                Ui.Click(copy, "btn_删除图片");
+            });
+            Assert.NotNull(new biz_Picture().检索_商品图片(goods.商品ID.ToString()));
+
             // The next new item's codes go on from the highest stored today.
             FrmD_InputGoods next = NewGoods("");
             string last = Mapper.First<o_GoodsUnit>("条码 like @p0 order by 条码 desc", System.DateTime.Today.ToString("yyMMdd") + "%").条码;
@@ -118,6 +127,14 @@ namespace Common.Tests
             Assert.Contains("零售价不能小于0", SaveMessage("负价", f => Row(f, 0).Cells["Column_零售价"].Value = "-1"));
             Assert.Equal("基本单位不能删除！", SaveMessage("删基本", f => Row(f, 0).Cells["Column_状态"].Value = 0));
             Assert.Empty(Mapper.Select<o_Goods>("品名 in ('空表', '重码', '负价', '删基本')"));
+
+            // A stored item whose first unit is not the base unit is refused by the first-row rule.
+            base_db.dbFunction.ExecuteSQL("insert into Goods (品名) values ('无基本')");
+            o_Goods goods = Mapper.First<o_Goods>("品名 = '无基本'");
+            base_db.dbFunction.ExecuteSQL("insert into GoodsUnit (商品ID, 单位, 条码) values (@p0, '个', '6901001')", goods.商品ID);
+            FrmD_InputGoods edit = new FrmD_InputGoods { _strOperatorType = "修改", _oGoods = goods };
+            Ui.Run(edit, () => Ui.Click(edit, "btn_Ok"));
+            Assert.Equal("第1行必须是基本单位，换算系数应为1", Ui.Messages[Ui.Messages.Count - 1]);
         }
 
         private static string SaveMessage(string name, System.Action<Form> change)
