@@ -366,7 +366,7 @@ namespace Common
             this.btn_SmallDoc1.TabIndex = 24;
             this.btn_SmallDoc1.Set_绑定MyComboBox = this.cb_品牌;
             this.btn_SmallDoc1.Set_资料分类 = Small_Class.商品品牌;
-            this.cb_品牌.option = "商品品牌";
+            this.cb_品牌.option = "品牌管理";
             // 
             // label14
             // 
