@@ -40,7 +40,8 @@ namespace Common
 
             DataGridViewComboBoxCell myComboBoxCell = (DataGridViewComboBoxCell)item.Cells["单位"];
 
-            Parameters.o_GoodsUnit oGoodsUnit = (Parameters.o_GoodsUnit)myComboBoxCell.Items[myComboBoxCell.Items.IndexOf(oGoods.基本单位)];
+            int int_基本单位 = myComboBoxCell.Items.IndexOf(oGoods.基本单位);
+            Parameters.o_GoodsUnit oGoodsUnit = int_基本单位 < 0 ? null : (Parameters.o_GoodsUnit)myComboBoxCell.Items[int_基本单位];
             if (oGoodsUnit == null)
             {
                 MessageBox.Show("商品单位不存在，请检查商品资料！");
@@ -107,7 +108,8 @@ namespace Common
 
             DataGridViewComboBoxCell myComboBoxCell = (DataGridViewComboBoxCell)itemRow.Cells["单位"];
 
-            Parameters.o_GoodsUnit oGoodsUnit = (Parameters.o_GoodsUnit)myComboBoxCell.Items[myComboBoxCell.Items.IndexOf(oGoods.基本单位)];
+            int int_基本单位 = myComboBoxCell.Items.IndexOf(oGoods.基本单位);
+            Parameters.o_GoodsUnit oGoodsUnit = int_基本单位 < 0 ? null : (Parameters.o_GoodsUnit)myComboBoxCell.Items[int_基本单位];
             if (oGoodsUnit == null)
             {
                 MessageBox.Show("商品单位不存在，请检查商品资料！");

@@ -225,6 +225,19 @@ namespace Common.Tests
             Assert.Equal(1, grid.Rows.Count);
         }
 
+        [Fact]
+        public void J24_transfer_and_purchase_order_lines_need_the_base_unit_in_the_unit_list()
+        {
+            foreach (FrmD_批量添加商品.en_操作类型 kind in new[] { FrmD_批量添加商品.en_操作类型.调库, FrmD_批量添加商品.en_操作类型.采购订单 })
+            {
+                DataGridView grid = Grid("编号", "名称", "规格", "颜色", "*单位", "单件数量", "单价", "数量", "金额");
+                FrmD_批量添加商品 frm = Add(grid, kind, db_NowLib.Get(可乐库存.ToString()));
+                Ui.Run(frm, () => Ui.Click(frm, "btn_Ok"));
+                Assert.Equal(new[] { "商品单位不存在，请检查商品资料！" }, Ui.Messages);
+                Assert.Equal(1, grid.Rows.Count);
+            }
+        }
+
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
         {
             FrmD_批量添加商品 frm = new FrmD_批量添加商品();
