@@ -98,8 +98,8 @@ namespace Common
                 tab_Main.TabVisible = false;
                 tabItem_销售出库.Visible = true;
                 tab_Main.SelectedTab = tabItem_销售出库;
-                this.ActiveControl = temp.txt_数量_出库;
-                this.端口_当前输入框 = temp.txt_数量_出库;
+                this.ActiveControl = txt_数量_出库;
+                this.端口_当前输入框 = txt_数量_出库;
                 // _strType is assigned just above, so the branch taken here follows that
                 // assignment.
                 if (_strType == en_操作类型.销售出库 || _strType == en_操作类型.调库出库)

@@ -238,6 +238,19 @@ namespace Common.Tests
             }
         }
 
+        [Fact]
+        public void J24_a_delivery_notice_line_opens_in_the_quantity_box()
+        {
+            // Only constructed: closing it plays the alert sounds, which Mono without a sound
+            // device never finishes.
+            o_发货通知单_Detail line = new o_发货通知单_Detail { _oNowLib = db_NowLib.Get(可乐库存.ToString()), _oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位(可乐.ToString()) };
+            FrmD_批量添加商品 frm = null;
+            Ui.Host(new Label(), () => frm = new FrmD_批量添加商品(line, 0));
+            Assert.Empty(Ui.Messages);
+            Assert.Same(Ui.Find<TextBoxX>(frm, "txt_数量_出库"), frm.ActiveControl);
+            frm.Dispose();
+        }
+
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
         {
             FrmD_批量添加商品 frm = new FrmD_批量添加商品();
