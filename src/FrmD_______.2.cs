@@ -257,9 +257,9 @@ namespace Common
                 }
 
                 // The stock limit applies only to sales issues, only when negative stock is not
-                // allowed, and only when the local total is below 1. The limit is the lot quantity
-                // converted by the unit factor.
-                if (strType == en_操作类型.销售出库 && !f_App.IS允许负库存销售()
+                // allowed, only when there is a current stock lot, and only when the local total is
+                // below 1. The limit is the lot quantity converted by the unit factor.
+                if (strType == en_操作类型.销售出库 && !f_App.IS允许负库存销售() && _oNowLib != null
                     && SStock.Get商品本地总数(_oGoods) < 1)
                 {
                     decimal deci最大库存 = f_Goods.Get库存数量(_oNowLib.f_商品ID, _oNowLib.f_数量, f_GoodsUnit.Get系数(_oGoodsUnit));

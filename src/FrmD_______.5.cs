@@ -132,7 +132,7 @@ namespace Common
             this.set_销售序号(dgv_Main, row.Index);
 
             #region 区域库位
-            if (oGoods.不计库存 == 1)
+            if (oGoods.不计库存 == 1 || oNowLib == null)
             {
                 row.Cells["库位条码"].Value = "";
                 row.Cells["库位换算"].Value = 0;

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
+using Frame;
 using Frame.Database;
 using Parameters;
 using Xunit;
@@ -122,12 +123,18 @@ namespace Common.Tests
             Assert.Equal(new[] { "不能选择商品：请设置当前仓库编号" }, Ui.Messages);
         }
 
+        /// <summary>A sales document's line grid, with the further columns.</summary>
+        private static DataGridView SaleGrid(params string[] more)
+        {
+            return Grid(new[] { "序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
+                "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
+                "库位类型", "库位名称" }.Concat(more).ToArray());
+        }
+
         [Fact]
         public void J24_adds_a_sale_line_with_quantity_price_and_amount()
         {
-            DataGridView grid = Grid("序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
-                "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
-                "库位类型", "库位名称");
+            DataGridView grid = SaleGrid();
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
             Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
             DataGridViewRow row = grid.Rows[0];
@@ -249,6 +256,31 @@ namespace Common.Tests
             Assert.Empty(Ui.Messages);
             Assert.Same(Ui.Find<TextBoxX>(frm, "txt_数量_出库"), frm.ActiveControl);
             frm.Dispose();
+        }
+
+        [Fact]
+        public void J24_adds_a_sale_line_without_a_stock_line()
+        {
+            // A service item (no stock at all) where negative stock is not allowed, then a goods
+            // item that counts stock where it is.
+            IDbRun("delete from 库存; update Goods set 不计算库存 = 1 where 商品ID = " + 可乐);
+            foreach (string allow in new[] { "0", "1" })
+            {
+                global_Set.SaveServerSetting("Allow产生负库存", allow);
+                try
+                {
+                    DataGridView grid = SaleGrid();
+                    FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, null);
+                    Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
+                    Assert.Equal(6m, grid.Rows[0].Cells["金额"].Value);
+                    Assert.Equal(0, grid.Rows[0].Cells["库位数量"].Value);
+                }
+                finally
+                {
+                    global_Set.SaveServerSetting("Allow产生负库存", "0");
+                }
+                IDbRun("update Goods set 不计算库存 = 0");
+            }
         }
 
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
