@@ -236,7 +236,7 @@ namespace Common
                 switch (this._strType)
                 {
                     case en_操作类型.采购入库:
-                        if (GC.decimal2s(txt_进价_入库.Text) < 0)
+                        if (GC.decimal2s(txt_进价_入库.Text) <= 0)
                         {
                             错误提示_Right("进价不能为0");
                             e.Cancel = true;
