@@ -174,7 +174,7 @@ namespace Common
                     // 13 give a tax of 26.
                     decimal deci_税额 = Math.Round(deci_卖价 * deci_数量 * this._deci_税率_整数值 / 100, 3);
                     row.Cells["税额"].Value = deci_税额;
-                    row.Cells["未税金额"].Value = deci_金额 - deci_税额;
+                    row.Cells["未税金额"].Value = deci_金额;
                     row.Cells["含税单价"].Value = deci_卖价 * (this._deci_税率_整数值 / 100 + 1);
                 }
                 else

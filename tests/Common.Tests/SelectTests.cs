@@ -283,6 +283,26 @@ namespace Common.Tests
             }
         }
 
+        [Fact]
+        public void J24_a_taxed_sale_line_keeps_its_amount_as_the_untaxed_amount()
+        {
+            global_Set.SaveServerSetting("计税", "1");
+            try
+            {
+                DataGridView grid = SaleGrid("税率", "税额", "未税金额", "含税单价");
+                FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
+                Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
+                DataGridViewRow row = grid.Rows[0];
+                Assert.Equal(0.78m, row.Cells["税额"].Value);
+                Assert.Equal(6m, row.Cells["未税金额"].Value);
+                Assert.Equal(3.39m, row.Cells["含税单价"].Value);
+            }
+            finally
+            {
+                global_Set.SaveServerSetting("计税", "0");
+            }
+        }
+
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
         {
             FrmD_批量添加商品 frm = new FrmD_批量添加商品();
