@@ -103,7 +103,7 @@ namespace Common
                     }
 
 
-                    if (Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value) < 1)
+                    if (Convert.ToDecimal(dgv_Main.Rows[i].Cells["数量"].Value) == 0)
                     {
                         dgv_Main.Rows.Remove(dgv_Main.Rows[i]);
                         // Removing a row shifts the later rows up by one, so the index steps back

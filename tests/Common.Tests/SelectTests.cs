@@ -303,6 +303,16 @@ namespace Common.Tests
             }
         }
 
+        [Fact]
+        public void J24_a_loss_line_keeps_its_negative_quantity()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.报损, db_NowLib.Get(可乐库存.ToString()));
+            Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_入库").Text = "5"; Ui.Click(frm, "btn_Ok"); });
+            Assert.Equal(-5m, grid.Rows[0].Cells["数量"].Value);
+            Assert.Equal(-10m, grid.Rows[0].Cells["金额"].Value);
+        }
+
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
         {
             FrmD_批量添加商品 frm = new FrmD_批量添加商品();
