@@ -212,7 +212,7 @@ namespace Common
 
             //采购入库/入库 
             if (_strType == en_操作类型.采购入库 || _strType == en_操作类型.采购退货
-                || _strType == en_操作类型.报溢 || _strType == en_操作类型.报损)
+                || _strType == en_操作类型.报溢 || _strType == en_操作类型.报损 || _strType == en_操作类型.其他出入库_入库)
             {
                 //进价不为空
                 if (txt_进价_入库.Text.Trim() == "")

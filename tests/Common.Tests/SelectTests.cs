@@ -313,6 +313,20 @@ namespace Common.Tests
             Assert.Equal(-10m, grid.Rows[0].Cells["金额"].Value);
         }
 
+        [Fact]
+        public void J24_an_other_stock_in_line_needs_its_purchase_price()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.其他出入库_入库, null);
+            Ui.Run(frm, () =>
+            {
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            Assert.Equal(new[] { "请检查以下内容:\r\n进价不能为空\r\n" }, Ui.Messages);
+            Assert.Equal(1, grid.Rows.Count);
+        }
+
         private FrmD_批量添加商品 Add(DataGridView grid, FrmD_批量添加商品.en_操作类型 kind, o_NowLib line)
         {
             FrmD_批量添加商品 frm = new FrmD_批量添加商品();
