@@ -69,11 +69,12 @@ namespace Common
 
             o_GoodsUnit oGoodsUnit = (o_GoodsUnit)Get_o_GoodsUnit(cb, oGoods.ID);
 
-            // On this return the row has already been added and holds only the ID, name, spec and
-            // the optional code columns, so it stays in the grid half-filled.
+            // The row has already been added by this point, so it is taken out again before
+            // returning.
             if (oGoodsUnit == null)
             {
                 MessageBox.Show("商品单位错误");
+                dgv_Main.Rows.Remove(dgvRow);
                 return;
             }
 

@@ -63,10 +63,11 @@ namespace Common
             #region 单位
             DataGridViewComboBoxCell cbc_单位 = (DataGridViewComboBoxCell)row.Cells["数量单位"];
             o_GoodsUnit oGoodsUnit = (o_GoodsUnit)Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
-            // Returning here leaves the row already added with only product details filled in.
+            // The row already added is taken out again before returning.
             if (oGoodsUnit == null)
             {
                 Comm.MsgBoxHelper.MessageBoxError("商品单位资料不存在！");
+                dgv_Main.Rows.Remove(row);
                 return;
             }
             // The unit cells come from the field _oGoodsUnit, while volume and weight come from

@@ -45,6 +45,7 @@ namespace Common
             if (oGoodsUnit == null)
             {
                 MessageBox.Show("商品单位不存在，请检查商品资料！");
+                dgv_Main.Rows.Remove(item);
                 return;
             }
 
@@ -113,6 +114,7 @@ namespace Common
             if (oGoodsUnit == null)
             {
                 MessageBox.Show("商品单位不存在，请检查商品资料！");
+                dgv_Main.Rows.Remove(itemRow);
                 return;
             }
 

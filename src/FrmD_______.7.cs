@@ -60,11 +60,12 @@ namespace Common
             o_GoodsUnit oGoodsUnit = gs_ucDgvBase.S_o_GoodsUnit_计量单位绑定(cell计量单位, oGoods.ID);
             #endregion
 
-            // The row has already been added by this point, so returning here leaves it partly
-            // filled, with only ID, name, code and spec set.
+            // The row has already been added by this point, so it is taken out again before
+            // returning.
             if (oGoodsUnit == null)
             {
                 mCommon.ShowMessageBox("该商品没有设置计量单位!");
+                dgv_Main.Rows.Remove(row);
                 return;
             }
 
