@@ -63,10 +63,11 @@ namespace Common
             #region 单位
             DataGridViewComboBoxCell cbc_单位 = (DataGridViewComboBoxCell)row.Cells["数量单位"];
             o_GoodsUnit oGoodsUnit = (o_GoodsUnit)Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
-            // Returning here leaves the row already added with only product details filled in.
+            // The row already added is taken out again before returning.
             if (oGoodsUnit == null)
             {
                 Comm.MsgBoxHelper.MessageBoxError("商品单位资料不存在！");
+                dgv_Main.Rows.Remove(row);
                 return;
             }
             // The unit cells come from the field _oGoodsUnit, while volume and weight come from
@@ -132,7 +133,7 @@ namespace Common
             this.set_销售序号(dgv_Main, row.Index);
 
             #region 区域库位
-            if (oGoods.不计库存 == 1)
+            if (oGoods.不计库存 == 1 || oNowLib == null)
             {
                 row.Cells["库位条码"].Value = "";
                 row.Cells["库位换算"].Value = 0;
@@ -174,7 +175,7 @@ namespace Common
                     // 13 give a tax of 26.
                     decimal deci_税额 = Math.Round(deci_卖价 * deci_数量 * this._deci_税率_整数值 / 100, 3);
                     row.Cells["税额"].Value = deci_税额;
-                    row.Cells["未税金额"].Value = deci_金额 - deci_税额;
+                    row.Cells["未税金额"].Value = deci_金额;
                     row.Cells["含税单价"].Value = deci_卖价 * (this._deci_税率_整数值 / 100 + 1);
                 }
                 else

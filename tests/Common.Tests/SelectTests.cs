@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
+using Frame;
 using Frame.Database;
 using Parameters;
 using Xunit;
@@ -136,6 +137,14 @@ namespace Common.Tests
             Assert.Equal(new[] { "不能选择商品：请设置当前仓库编号" }, Ui.Messages);
         }
 
+        /// <summary>A sales document's line grid, with the further columns.</summary>
+        private static DataGridView SaleGrid(params string[] more)
+        {
+            return Grid(new[] { "序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
+                "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
+                "库位类型", "库位名称" }.Concat(more).ToArray());
+        }
+
         [Fact]
         public void J23_purchase_hides_the_stock_cost_from_a_user_without_the_right()
         {
@@ -154,9 +163,7 @@ namespace Common.Tests
         [Fact]
         public void J24_adds_a_sale_line_with_quantity_price_and_amount()
         {
-            DataGridView grid = Grid("序号", "商品编码", "商品名称", "规格", "所属供应商", "中间码", "*数量单位", "计量单位", "单位换算", "单位体积",
-                "单位重量", "数量", "价格", "单价", "金额", "促销方式", "序号行号", "区域编码", "库位数量", "库位条码", "库存单位", "库位换算", "库位编码",
-                "库位类型", "库位名称");
+            DataGridView grid = SaleGrid();
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
             Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
             DataGridViewRow row = grid.Rows[0];
@@ -251,6 +258,101 @@ namespace Common.Tests
                 Assert.True(frm.Visible);
             });
             Assert.Equal(new[] { "请检查以下内容:\r\n数量不能为空\r\n" }, Ui.Messages);
+            Assert.Equal(1, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void J24_transfer_and_purchase_order_lines_need_the_base_unit_in_the_unit_list()
+        {
+            foreach (FrmD_批量添加商品.en_操作类型 kind in new[] { FrmD_批量添加商品.en_操作类型.调库, FrmD_批量添加商品.en_操作类型.采购订单 })
+            {
+                DataGridView grid = Grid("编号", "名称", "规格", "颜色", "*单位", "单件数量", "单价", "数量", "金额");
+                FrmD_批量添加商品 frm = Add(grid, kind, db_NowLib.Get(可乐库存.ToString()));
+                Ui.Run(frm, () => Ui.Click(frm, "btn_Ok"));
+                Assert.Equal(new[] { "商品单位不存在，请检查商品资料！" }, Ui.Messages);
+                Assert.Equal(1, grid.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void J24_a_delivery_notice_line_opens_in_the_quantity_box()
+        {
+            // Only constructed: closing it plays the alert sounds, which Mono without a sound
+            // device never finishes.
+            o_发货通知单_Detail line = new o_发货通知单_Detail { _oNowLib = db_NowLib.Get(可乐库存.ToString()), _oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位(可乐.ToString()) };
+            FrmD_批量添加商品 frm = null;
+            Ui.Host(new Label(), () => frm = new FrmD_批量添加商品(line, 0));
+            Assert.Empty(Ui.Messages);
+            Assert.Same(Ui.Find<TextBoxX>(frm, "txt_数量_出库"), frm.ActiveControl);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void J24_adds_a_sale_line_without_a_stock_line()
+        {
+            // A service item (no stock at all) where negative stock is not allowed, then a goods
+            // item that counts stock where it is.
+            IDbRun("delete from 库存; update Goods set 不计算库存 = 1 where 商品ID = " + 可乐);
+            foreach (string allow in new[] { "0", "1" })
+            {
+                global_Set.SaveServerSetting("Allow产生负库存", allow);
+                try
+                {
+                    DataGridView grid = SaleGrid();
+                    FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, null);
+                    Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
+                    Assert.Equal(6m, grid.Rows[0].Cells["金额"].Value);
+                    Assert.Equal(0, grid.Rows[0].Cells["库位数量"].Value);
+                }
+                finally
+                {
+                    global_Set.SaveServerSetting("Allow产生负库存", "0");
+                }
+                IDbRun("update Goods set 不计算库存 = 0");
+            }
+        }
+
+        [Fact]
+        public void J24_a_taxed_sale_line_keeps_its_amount_as_the_untaxed_amount()
+        {
+            global_Set.SaveServerSetting("计税", "1");
+            try
+            {
+                DataGridView grid = SaleGrid("税率", "税额", "未税金额", "含税单价");
+                FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
+                Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_出库").Text = "2"; Ui.Click(frm, "btn_Ok"); });
+                DataGridViewRow row = grid.Rows[0];
+                Assert.Equal(0.78m, row.Cells["税额"].Value);
+                Assert.Equal(6m, row.Cells["未税金额"].Value);
+                Assert.Equal(3.39m, row.Cells["含税单价"].Value);
+            }
+            finally
+            {
+                global_Set.SaveServerSetting("计税", "0");
+            }
+        }
+
+        [Fact]
+        public void J24_a_loss_line_keeps_its_negative_quantity()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.报损, db_NowLib.Get(可乐库存.ToString()));
+            Ui.Run(frm, () => { Ui.Find<TextBoxX>(frm, "txt_数量_入库").Text = "5"; Ui.Click(frm, "btn_Ok"); });
+            Assert.Equal(-5m, grid.Rows[0].Cells["数量"].Value);
+            Assert.Equal(-10m, grid.Rows[0].Cells["金额"].Value);
+        }
+
+        [Fact]
+        public void J24_an_other_stock_in_line_needs_its_purchase_price()
+        {
+            DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
+            FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.其他出入库_入库, null);
+            Ui.Run(frm, () =>
+            {
+                Ui.Click(frm, "btn_Ok");
+                Assert.True(frm.Visible);
+            });
+            Assert.Equal(new[] { "请检查以下内容:\r\n进价不能为空\r\n" }, Ui.Messages);
             Assert.Equal(1, grid.Rows.Count);
         }
 
