@@ -237,7 +237,7 @@ CREATE TABLE Picture (
 );
 
 -- Prints of orders, transfers, sales lists, labels, finance records and production plans
--- (prints-2: ToPrint.4.cs, .6.cs, .7.cs), named as their SQL names them.
+-- (ToPrint.Orders.cs, .Lists.cs, .LabelsAndVouchers.cs), named as their SQL names them.
 -- Purchase orders (T5) with their lines, and the names the line query looks up.
 CREATE TABLE dbo.t_Piao_In_Order (
     Piao_In_Order_ID serial PRIMARY KEY,

@@ -1,4 +1,4 @@
-// The helpers of the sales-list print (ToPrint.6.cs): its SQL, connection, numbers and column names.
+// The helpers of the sales-list print (ToPrint.Lists.cs): its SQL, connection, numbers and column names.
 using System;
 using System.Data;
 using Frame.Database;

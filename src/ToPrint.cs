@@ -5,9 +5,14 @@ using System.Data.OleDb;
 using Parameters;
 using Frame;
 using System.Runtime.CompilerServices;
+using System.Data.SqlTypes;
+using RightManage;
 
 namespace Common
 {
+    /// <summary>
+    /// 打印
+    /// </summary>
     public static partial class ToPrint
     {
         /// <summary>

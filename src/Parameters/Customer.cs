@@ -6,7 +6,7 @@ namespace Parameters
 {
     /// <summary>
     /// A customer (顾客), table CD_Customer. The plain Chinese fields are stored; the s_/d_/i_/t_
-    /// names that FrmD_InputCustomer.2.cs reads are the same values under other names.
+    /// names that FrmD_InputCustomer.ShowTexts.cs reads are the same values under other names.
     /// </summary>
     [Table("CD_Customer")]
     public class o_Customer
@@ -54,7 +54,7 @@ namespace Parameters
             Mapper.Load(this, id);
         }
 
-        // The English names of the sales-order print (ToPrint.4.cs).
+        // The English names of the sales-order print (ToPrint.Orders.cs).
         public string CU_CustomerName { get { return 顾客名称; } set { 顾客名称 = value; } }
         public string CU_CustomerSimName { get { return 拼音码; } set { 拼音码 = value; } }
         public string CustomerCode { get { return 顾客条码; } set { 顾客条码 = value; } }

@@ -64,7 +64,7 @@ namespace Parameters
         public decimal ReferencePrice2 { get { return 参考价2; } set { 参考价2 = value; } }
         public decimal ReferencePrice3 { get { return 参考价3; } set { 参考价3 = value; } }
 
-        // The names of the label print (ToPrint.6.cs): the code, retail price and unit name are
+        // The names of the label print (ToPrint.Lists.cs): the code, retail price and unit name are
         // the stored ones; the others only travel with the label.
         public string goodsUnit_dh { get { return 条码; } set { 条码 = value; } }
         public string goodsUnit_包装 { get { return 单位; } set { 单位 = value; } }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Common.Tests
 {
-    /// <summary>T4-T8, T11, T13-T15: the prints of ToPrint.4.cs, .6.cs and .7.cs on rows made here.</summary>
+    /// <summary>T4-T8, T11, T13-T15: the prints of ToPrint.Orders.cs, .Lists.cs and .LabelsAndVouchers.cs on rows made here.</summary>
     public class PrintOrderTests
     {
         public PrintOrderTests()
