@@ -7,7 +7,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J29: Check_库存; each goods item's stock against its movements, then the serial-number counts.</summary>
+        /// <summary>Check_库存; each goods item's stock against its movements, then the serial-number counts.</summary>
         public static void Check_库存(string[] args)
         {
             Console.WriteLine("成本核算=" + global_Set.str_成本核算 + " 允许最大误差_成本=" + global_Set.str_允许最大误差_成本);
@@ -25,7 +25,7 @@ namespace Example
             }
         }
 
-        /// <summary>J30: Check_往来; each supplier's payable and prepayment, each customer's receivable and prepayment.</summary>
+        /// <summary>Check_往来; each supplier's payable and prepayment, each customer's receivable and prepayment.</summary>
         public static void Check_往来(string[] args)
         {
             foreach (DataRow r in CheckData.Get_所有供应商().Rows)
@@ -53,7 +53,7 @@ namespace Example
             return 统计金额 + (ok ? " ok" : " 不符");
         }
 
-        /// <summary>J31: Check_票据; the nine checks in order, each kind's count, then the six slots.</summary>
+        /// <summary>Check_票据; the nine checks in order, each kind's count, then the six slots.</summary>
         public static void Check_票据(string[] args)
         {
             int[] 错误 = new int[6];

@@ -6,7 +6,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J6: FrmD_EditTiaoMa [CODES], CODES as ",a,b,"</summary>
+        /// <summary>FrmD_EditTiaoMa [CODES], CODES as ",a,b,"</summary>
         public static void FrmD_EditTiaoMa(string[] args)
         {
             FrmD_EditTiaoMa frm = new FrmD_EditTiaoMa();
@@ -15,7 +15,7 @@ namespace Example
             Console.WriteLine("codes=" + frm.txt_Hide.Text);
         }
 
-        /// <summary>J18: FrmD_ChooseDays [FROM TO]</summary>
+        /// <summary>FrmD_ChooseDays [FROM TO]</summary>
         public static void FrmD_ChooseDays(string[] args)
         {
             FrmD_ChooseDays frm = new FrmD_ChooseDays();
@@ -28,7 +28,7 @@ namespace Example
             Console.WriteLine("from=" + frm._dtFrom.ToString("yyyy-MM-dd") + " to=" + frm._dtTo.ToString("yyyy-MM-dd"));
         }
 
-        /// <summary>J19: FrmD_购买促销数量</summary>
+        /// <summary>FrmD_购买促销数量</summary>
         public static void FrmD_购买促销数量(string[] args)
         {
             FrmD_购买促销数量 frm = new FrmD_购买促销数量();
@@ -36,7 +36,7 @@ namespace Example
             Console.WriteLine("quantity=" + frm._int_购买促销数量);
         }
 
-        /// <summary>J32: DateInterval [CURRENTDATE]</summary>
+        /// <summary>DateInterval [CURRENTDATE]</summary>
         public static void DateInterval(string[] args)
         {
             DateInterval bar = new DateInterval();
@@ -48,7 +48,7 @@ namespace Example
             Console.WriteLine("from=" + bar._BeginDate + " to=" + bar._EndDate);
         }
 
-        /// <summary>J36: MyDateTimeInput [DATE]</summary>
+        /// <summary>MyDateTimeInput [DATE]</summary>
         public static void MyDateTimeInput(string[] args)
         {
             MyDateTimeInput input = new MyDateTimeInput();
@@ -57,7 +57,7 @@ namespace Example
             Console.WriteLine("date=" + input.getDateTime().ToString("yyyy-MM-dd"));
         }
 
-        /// <summary>J37: MyTextBoxLine [TEXT]</summary>
+        /// <summary>MyTextBoxLine [TEXT]</summary>
         public static void MyTextBoxLine(string[] args)
         {
             MyTextBoxLine line = new MyTextBoxLine();

@@ -7,7 +7,7 @@ namespace Example
     public static partial class Jobs
     {
         /// <summary>
-        /// J1: FrmD_InputCustomer OP [顾客ID] — OP is the MyOpType value: 1 new, 2 edit, 3 copy,
+        /// FrmD_InputCustomer OP [顾客ID] — OP is the MyOpType value: 1 new, 2 edit, 3 copy,
         /// Query view. Prints the DialogResult and the saved customer.
         /// </summary>
         public static void FrmD_InputCustomer(string[] args)
@@ -28,7 +28,7 @@ namespace Example
         }
 
         /// <summary>
-        /// J3: FrmD_CustomerTree [上级分类ID] (new node) or FrmD_CustomerTree edit 分类ID. Prints the
+        /// FrmD_CustomerTree [上级分类ID] (new node) or FrmD_CustomerTree edit 分类ID. Prints the
         /// DialogResult and the node, which it then saves as the caller does.
         /// </summary>
         public static void FrmD_CustomerTree(string[] args)

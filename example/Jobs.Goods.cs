@@ -5,7 +5,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J39: Rule_公共付款 KIND CUSTOMERID WAREHOUSEID (ids set first, then InitRule)</summary>
+        /// <summary>Rule_公共付款 KIND CUSTOMERID WAREHOUSEID (ids set first, then InitRule)</summary>
         public static void Rule_公共付款(string[] args)
         {
             Rule_公共付款 rule = new Rule_公共付款((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Program.Arg(args, 0, "商品入库")));

@@ -7,7 +7,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J5: FrmD_InputGoods 新增|修改|复制新增 [GOODSID]</summary>
+        /// <summary>FrmD_InputGoods 新增|修改|复制新增 [GOODSID]</summary>
         public static void FrmD_InputGoods(string[] args)
         {
             string mode = Program.Arg(args, 0, "新增");
@@ -24,7 +24,7 @@ namespace Example
             Console.WriteLine("picture=" + (new biz_Picture().检索_商品图片(o.商品ID.ToString()) != null));
         }
 
-        /// <summary>J4: FrmD_GoodType [PARENTID] (new category; 0 = top level)</summary>
+        /// <summary>FrmD_GoodType [PARENTID] (new category; 0 = top level)</summary>
         public static void FrmD_GoodType(string[] args)
         {
             int parent = int.Parse(Program.Arg(args, 0, "0"));
@@ -37,7 +37,7 @@ namespace Example
             }
         }
 
-        /// <summary>J17: FrmD_SetType GOODSID (the chosen price kind, then that price of the goods item)</summary>
+        /// <summary>FrmD_SetType GOODSID (the chosen price kind, then that price of the goods item)</summary>
         public static void FrmD_SetType(string[] args)
         {
             FrmD_SetType frm = new FrmD_SetType();
@@ -46,7 +46,7 @@ namespace Example
             Console.WriteLine("_type_销售价格=" + frm._type_销售价格 + " price=" + frm.Get_销售价格(frm._type_销售价格, goods));
         }
 
-        /// <summary>J22: FrmD_商品图片 GOODSID (close it with its X)</summary>
+        /// <summary>FrmD_商品图片 GOODSID (close it with its X)</summary>
         public static void FrmD_商品图片(string[] args)
         {
             FrmD_商品图片 frm = new FrmD_商品图片();

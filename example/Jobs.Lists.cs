@@ -9,7 +9,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J2: FrmD_InputCustomerType 添加 | 修改 顾客类型ID</summary>
+        /// <summary>FrmD_InputCustomerType 添加 | 修改 顾客类型ID</summary>
         public static void FrmD_InputCustomerType(string[] args)
         {
             FrmD_InputCustomerType frm = new FrmD_InputCustomerType();
@@ -19,7 +19,7 @@ namespace Example
             if (frm._oCustomerType != null) Print(Mapper.First<o_CustomerType>("类型名称 = @p0", frm._oCustomerType.类型名称));
         }
 
-        /// <summary>J10: FrmD_InputSmallDoc Add | Modify 类别 [MainID]</summary>
+        /// <summary>FrmD_InputSmallDoc Add | Modify 类别 [MainID]</summary>
         public static void FrmD_InputSmallDoc(string[] args)
         {
             FrmD_InputSmallDoc frm = new FrmD_InputSmallDoc();
@@ -30,7 +30,7 @@ namespace Example
             Print(frm._oItem);
         }
 
-        /// <summary>J11: FrmD_添加小资料 添加 | 修改 类别 [MainID]</summary>
+        /// <summary>FrmD_添加小资料 添加 | 修改 类别 [MainID]</summary>
         public static void FrmD_添加小资料(string[] args)
         {
             FrmD_添加小资料 frm = new FrmD_添加小资料();
@@ -41,7 +41,7 @@ namespace Example
             Print(frm._odoc_small_items);
         }
 
-        /// <summary>J14: FrmD_Choose业务员</summary>
+        /// <summary>FrmD_Choose业务员</summary>
         public static void FrmD_Choose业务员(string[] args)
         {
             FrmD_Choose业务员 frm = new FrmD_Choose业务员();
@@ -49,7 +49,7 @@ namespace Example
             Console.WriteLine("str_业务员ID=" + frm.str_业务员ID);
         }
 
-        /// <summary>J15: FrmD_Choose默认付款方式</summary>
+        /// <summary>FrmD_Choose默认付款方式</summary>
         public static void FrmD_Choose默认付款方式(string[] args)
         {
             FrmD_Choose默认付款方式 frm = new FrmD_Choose默认付款方式();
@@ -57,7 +57,7 @@ namespace Example
             Console.WriteLine("str_付款方式ID=" + frm.str_付款方式ID);
         }
 
-        /// <summary>J16: FrmD_权限组项</summary>
+        /// <summary>FrmD_权限组项</summary>
         public static void FrmD_权限组项(string[] args)
         {
             FrmD_权限组项 frm = new FrmD_权限组项();
@@ -65,7 +65,7 @@ namespace Example
             Print(frm.out_选中的权限项);
         }
 
-        /// <summary>J35: MyComboxLabel EmployeeName | CustomerType | shop | 类别 [ID to select]</summary>
+        /// <summary>MyComboxLabel EmployeeName | CustomerType | shop | 类别 [ID to select]</summary>
         public static void MyComboxLabel(string[] args)
         {
             MyComboxLabel label = new MyComboxLabel { Location = new System.Drawing.Point(20, 20), Width = 200 };
@@ -85,7 +85,7 @@ namespace Example
             form.ShowDialog();
         }
 
-        /// <summary>J38: btn_SmallDoc Small_Class [text of the combo]</summary>
+        /// <summary>btn_SmallDoc Small_Class [text of the combo]</summary>
         public static void btn_SmallDoc(string[] args)
         {
             btn_SmallDoc button = new btn_SmallDoc { Location = new System.Drawing.Point(230, 20) };

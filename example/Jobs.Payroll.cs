@@ -9,7 +9,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J27: 计算并保存_工资项 帐套ID 年 月 [屏蔽遇零 0|1]; prints the result and the month's stored amounts.</summary>
+        /// <summary>计算并保存_工资项 帐套ID 年 月 [屏蔽遇零 0|1]; prints the result and the month's stored amounts.</summary>
         public static void 计算并保存_工资项(string[] args)
         {
             int 帐套ID = int.Parse(Program.Arg(args, 0, "1")), 年 = int.Parse(Program.Arg(args, 1, DateTime.Today.Year.ToString())),
@@ -27,13 +27,13 @@ namespace Example
             }
         }
 
-        /// <summary>T12 (with J26): print_工资单 帐套ID 年 月 [-close]; the sheet's width box and 保存 are J26.</summary>
+        /// <summary>print_工资单 帐套ID 年 月 [-close]; the sheet's preview has the width box and 保存.</summary>
         public static void print_工资单(string[] args)
         {
             Preview(args, () => ToPrint.print_工资单(Program.Arg(args, 0), Program.Arg(args, 1), Program.Arg(args, 2)));
         }
 
-        /// <summary>J40: class_促销明细 促销ID 买品或赠品或特价 多单位ID 促销价 数量 商品ID; prints the record.</summary>
+        /// <summary>class_促销明细 促销ID 买品或赠品或特价 多单位ID 促销价 数量 商品ID; prints the record.</summary>
         public static void class_促销明细(string[] args)
         {
             class_促销明细 line = new class_促销明细();
@@ -50,13 +50,13 @@ namespace Example
                 + " 促销价=" + line.促销价 + " 数量=" + line.数量 + " 商品ID=" + line.商品ID);
         }
 
-        /// <summary>J28: check_工资帐套顺序 帐套ID; prints the items that use one computed later.</summary>
+        /// <summary>check_工资帐套顺序 帐套ID; prints the items that use one computed later.</summary>
         public static void check_工资帐套顺序(string[] args)
         {
             Console.WriteLine("result=" + Common_工资.check_工资帐套顺序(Program.Arg(args, 0, "1")));
         }
 
-        /// <summary>J28: check_计算公式 公式 帐套ID; prints the syntax check and the unknown names.</summary>
+        /// <summary>check_计算公式 公式 帐套ID; prints the syntax check and the unknown names.</summary>
         public static void check_计算公式(string[] args)
         {
             int 帐套ID = int.Parse(Program.Arg(args, 1, "1"));

@@ -9,7 +9,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J7: FrmD_InputEmployee 新增|修改 [员工ID] [SHOPID] [员工类型]; prints the employee and the tickets under its old and new names</summary>
+        /// <summary>FrmD_InputEmployee 新增|修改 [员工ID] [SHOPID] [员工类型]; prints the employee and the tickets under its old and new names</summary>
         public static void FrmD_InputEmployee(string[] args)
         {
             FrmD_InputEmployee frm = new FrmD_InputEmployee();
@@ -31,7 +31,7 @@ namespace Example
             }
         }
 
-        /// <summary>J8: FrmD_InputLib 新增|修改 [仓库ID] [SHOPID]</summary>
+        /// <summary>FrmD_InputLib 新增|修改 [仓库ID] [SHOPID]</summary>
         public static void FrmD_InputLib(string[] args)
         {
             FrmD_InputLib frm = new FrmD_InputLib();
@@ -45,7 +45,7 @@ namespace Example
                 + " 门店ID=" + o.门店ID + " 已停用=" + o.已停用);
         }
 
-        /// <summary>J9: FrmD_InputSupplier 新增|修改|复制|查看 [供应商ID]</summary>
+        /// <summary>FrmD_InputSupplier 新增|修改|复制|查看 [供应商ID]</summary>
         public static void FrmD_InputSupplier(string[] args)
         {
             FrmD_InputSupplier frm = new FrmD_InputSupplier();
@@ -55,7 +55,7 @@ namespace Example
             if (frm.DialogResult == DialogResult.OK) PrintSupplier(new o_Supplier(frm._oSupplier.ID_供应商.ToString()));
         }
 
-        /// <summary>J34: MyChooseSupplier [供应商ID] on a plain form; prints getSupplier() when the form closes</summary>
+        /// <summary>MyChooseSupplier [供应商ID] on a plain form; prints getSupplier() when the form closes</summary>
         public static void MyChooseSupplier(string[] args)
         {
             MyChooseSupplier ctl = new MyChooseSupplier { Location = new System.Drawing.Point(20, 20) };
@@ -77,7 +77,7 @@ namespace Example
                 + " 已停用=" + o.b_已停用 + " 默认=" + o.b_默认供应商 + " 默认付款=" + o.DefaultPayTypeID + " 备注=" + o.供应商备注);
         }
 
-        /// <summary>J12: FrmD_InputZiChan 新增|编辑 收入|支出 [资产分类ID]</summary>
+        /// <summary>FrmD_InputZiChan 新增|编辑 收入|支出 [资产分类ID]</summary>
         public static void FrmD_InputZiChan(string[] args)
         {
             FrmD_InputZiChan frm = new FrmD_InputZiChan();
@@ -92,7 +92,7 @@ namespace Example
             }
         }
 
-        /// <summary>J13: FrmD_rec_NowLib_serial SERIAL [REMARK]</summary>
+        /// <summary>FrmD_rec_NowLib_serial SERIAL [REMARK]</summary>
         public static void FrmD_rec_NowLib_serial(string[] args)
         {
             FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial();
@@ -102,7 +102,7 @@ namespace Example
             Console.WriteLine("备注=" + base_db.dbFunction.ExecuteScalar("select 备注 from NowLib_Serial where 序列号 = @p0", frm.str_序列号));
         }
 
-        /// <summary>J21: Frm_帐套; prints the database connected afterwards</summary>
+        /// <summary>Frm_帐套; prints the database connected afterwards</summary>
         public static void Frm_帐套(string[] args)
         {
             Frm_帐套 frm = new Frm_帐套();

@@ -5,7 +5,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J25: FrmI_EditReport [TEMPLATE.grf]</summary>
+        /// <summary>FrmI_EditReport [TEMPLATE.grf]</summary>
         public static void FrmI_EditReport(string[] args)
         {
             FrmI_EditReport frm = new FrmI_EditReport();

@@ -10,37 +10,37 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>T5: print_采购订单打印 ORDERID [-close]</summary>
+        /// <summary>print_采购订单打印 ORDERID [-close]</summary>
         public static void print_采购订单打印(string[] args)
         {
             Preview(args, () => ToPrint.print_采购订单打印(int.Parse(Program.Arg(args, 0, "0"))));
         }
 
-        /// <summary>T6: print_销售订单打印 ORDERID [-close]</summary>
+        /// <summary>print_销售订单打印 ORDERID [-close]</summary>
         public static void print_销售订单打印(string[] args)
         {
             Preview(args, () => ToPrint.print_销售订单打印(int.Parse(Program.Arg(args, 0, "0"))));
         }
 
-        /// <summary>T7: print_调库单 PIAOTOID 1|0 (approved or draft) [-close]</summary>
+        /// <summary>print_调库单 PIAOTOID 1|0 (approved or draft) [-close]</summary>
         public static void print_调库单(string[] args)
         {
             Preview(args, () => ToPrint.print_调库单(int.Parse(Program.Arg(args, 0, "0")), Program.Arg(args, 1, "1") == "1", printType.prType_预览_打印));
         }
 
-        /// <summary>T8: print_盘点单_类型 PANDIANPIID LIBID TYPE (有票盘点, 小票盘点, 无票盘点) [-close]</summary>
+        /// <summary>print_盘点单_类型 PANDIANPIID LIBID TYPE (有票盘点, 小票盘点, 无票盘点) [-close]</summary>
         public static void print_盘点单_类型(string[] args)
         {
             Preview(args, () => ToPrint.print_盘点单(int.Parse(Program.Arg(args, 0, "0")), int.Parse(Program.Arg(args, 1, "0")), Program.Arg(args, 2)));
         }
 
-        /// <summary>T11: print_销售清单打印 ",ID1,ID2," [-close]</summary>
+        /// <summary>print_销售清单打印 ",ID1,ID2," [-close]</summary>
         public static void print_销售清单打印(string[] args)
         {
             Preview(args, () => ToPrint.print_销售清单打印(Program.Arg(args, 0)));
         }
 
-        /// <summary>T13: print_价签_表格 BARCODE=QTY... [-close]: the units of those codes in a grid, all selected</summary>
+        /// <summary>print_价签_表格 BARCODE=QTY... [-close]: the units of those codes in a grid, all selected</summary>
         public static void print_价签_表格(string[] args)
         {
             DataGridView dgv = new DataGridView { AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
@@ -59,7 +59,7 @@ namespace Example
             }
         }
 
-        /// <summary>T13: print_价签 1|0 (copies by quantity) UNITID=QTY... [-close]</summary>
+        /// <summary>print_价签 1|0 (copies by quantity) UNITID=QTY... [-close]</summary>
         public static void print_价签(string[] args)
         {
             Dictionary<o_GoodsUnit, decimal> dic = new Dictionary<o_GoodsUnit, decimal>();
@@ -70,13 +70,13 @@ namespace Example
             Preview(args, () => ToPrint.print_价签(dic, Program.Arg(args, 0, "1") == "1"));
         }
 
-        /// <summary>T14: print_收入支出打印 费用记录ID [-close]</summary>
+        /// <summary>print_收入支出打印 费用记录ID [-close]</summary>
         public static void print_收入支出打印(string[] args)
         {
             Preview(args, () => ToPrint.print_收入支出打印(Program.Arg(args, 0)));
         }
 
-        /// <summary>T15: print_生产计划单 产品计划ID 成品商品ID [部门供应商ID] [-close]; Uses.Account from the user name</summary>
+        /// <summary>print_生产计划单 产品计划ID 成品商品ID [部门供应商ID] [-close]; Uses.Account from the user name</summary>
         public static void print_生产计划单(string[] args)
         {
             Uses.Account = Environment.UserName;
@@ -86,7 +86,7 @@ namespace Example
             Preview(args, () => ToPrint.print_生产计划单(goods, dept, plan));
         }
 
-        /// <summary>T4: print_凭证清单打印 "ID1,ID2" [-close]</summary>
+        /// <summary>print_凭证清单打印 "ID1,ID2" [-close]</summary>
         public static void print_凭证清单打印(string[] args)
         {
             Preview(args, () => ToPrint.print_凭证清单打印(Program.Arg(args, 0)));

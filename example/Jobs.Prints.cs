@@ -20,35 +20,35 @@ namespace Example
             return list.Split(',').Where(s => s != "").Select(int.Parse).ToList();
         }
 
-        /// <summary>T1: print_入库单 SHEETID [PRINTTYPE] (a posted bill)</summary>
+        /// <summary>print_入库单 SHEETID [PRINTTYPE] (a posted bill)</summary>
         public static void print_入库单(string[] args)
         {
             ToPrint.print_入库单(int.Parse(Program.Arg(args, 0)), "", PrintType(Program.Arg(args, 1)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T1: print_入库单_草稿 SHEETID [TYPE] (a draft; TYPE 新商品入库 picks its procedure)</summary>
+        /// <summary>print_入库单_草稿 SHEETID [TYPE] (a draft; TYPE 新商品入库 picks its procedure)</summary>
         public static void print_入库单_草稿(string[] args)
         {
             ToPrint.print_入库单_草稿(int.Parse(Program.Arg(args, 0)), Program.Arg(args, 1));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T1: print_入库单_重复打印 ID,ID,…</summary>
+        /// <summary>print_入库单_重复打印 ID,ID,…</summary>
         public static void print_入库单_重复打印(string[] args)
         {
             ToPrint.print_入库单_重复打印(Ids(Program.Arg(args, 0)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T2: print_销售单 PIAOOUTID [审核] [PRINTTYPE]</summary>
+        /// <summary>print_销售单 PIAOOUTID [审核] [PRINTTYPE]</summary>
         public static void print_销售单(string[] args)
         {
             ToPrint.print_销售单(int.Parse(Program.Arg(args, 0)), "", Program.Arg(args, 1) == "审核", PrintType(Program.Arg(args, 2)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T2: print_POS小票 PIAOOUTID [预览] [大写]</summary>
+        /// <summary>print_POS小票 PIAOOUTID [预览] [大写]</summary>
         public static void print_POS小票(string[] args)
         {
             ToPrint.print_POS小票(int.Parse(Program.Arg(args, 0)), Frame.global_Set.sReportTitle1, Frame.global_Set.sReportTitle2,
@@ -56,49 +56,49 @@ namespace Example
             Console.WriteLine("printed");
         }
 
-        /// <summary>T2: print_销售单_重复打印 ID,ID,…</summary>
+        /// <summary>print_销售单_重复打印 ID,ID,…</summary>
         public static void print_销售单_重复打印(string[] args)
         {
             ToPrint.print_销售单_重复打印(Ids(Program.Arg(args, 0)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T3: print_凭证 F_ID [PRINTTYPE]</summary>
+        /// <summary>print_凭证 F_ID [PRINTTYPE]</summary>
         public static void print_凭证(string[] args)
         {
             ToPrint.print_凭证(Program.Arg(args, 0), PrintType(Program.Arg(args, 1)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T3: get_Print_凭证 凭证ID: the voucher's rows with the amount in words</summary>
+        /// <summary>get_Print_凭证 凭证ID: the voucher's rows with the amount in words</summary>
         public static void get_Print_凭证(string[] args)
         {
             DataTable dt = ToPrint.get_Print_凭证(Program.Arg(args, 0));
             Console.WriteLine(dt == null ? "null" : dt.Rows.Count + " rows");
         }
 
-        /// <summary>T8: print_盘点单 PANDIANPIID LIBID TYPE [SQLCOND]</summary>
+        /// <summary>print_盘点单 PANDIANPIID LIBID TYPE [SQLCOND]</summary>
         public static void print_盘点单(string[] args)
         {
             ToPrint.print_盘点单(int.Parse(Program.Arg(args, 0)), int.Parse(Program.Arg(args, 1)), Program.Arg(args, 2), Program.Arg(args, 3));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T9: print_收付款 YINGSF_REC_ID [PRINTTYPE] (a receipt or payment record)</summary>
+        /// <summary>print_收付款 YINGSF_REC_ID [PRINTTYPE] (a receipt or payment record)</summary>
         public static void print_收付款(string[] args)
         {
             ToPrint.print_收付款(Mapper.First<o_YingSF_Rec>("ID = @p0", int.Parse(Program.Arg(args, 0))), PrintType(Program.Arg(args, 1)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T9: print_收付款_出库 PIAOOUTID (the sales ticket's receipt)</summary>
+        /// <summary>print_收付款_出库 PIAOOUTID (the sales ticket's receipt)</summary>
         public static void print_收付款_出库(string[] args)
         {
             ToPrint.print_收付款((o_Piao_Out)Frame.global_Set.o_商贸.Get_Object("o_Piao_Out", Program.Arg(args, 0)));
             Console.WriteLine("printed");
         }
 
-        /// <summary>T10: print_采购清单打印 IDS (as the caller passes them, e.g. ",1,2,")</summary>
+        /// <summary>print_采购清单打印 IDS (as the caller passes them, e.g. ",1,2,")</summary>
         public static void print_采购清单打印(string[] args)
         {
             ToPrint.print_采购清单打印(Program.Arg(args, 0));

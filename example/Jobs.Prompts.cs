@@ -6,7 +6,7 @@ namespace Example
 {
     public static partial class Jobs
     {
-        /// <summary>J20: FrmD_提示选择 INFO DETAILS OKTEXT</summary>
+        /// <summary>FrmD_提示选择 INFO DETAILS OKTEXT</summary>
         public static void FrmD_提示选择(string[] args)
         {
             FrmD_提示选择 frm = new FrmD_提示选择();

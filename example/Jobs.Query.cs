@@ -9,7 +9,7 @@ namespace Example
     public static partial class Jobs
     {
         /// <summary>
-        /// J33: MagicQuery [横向] - the query bar over a grid of the employees; each query event
+        /// MagicQuery [横向] - the query bar over a grid of the employees; each query event
         /// prints getWhere() and fills the grid with the rows it selects. 身份证号 is 不可查询.
         /// </summary>
         public static void MagicQuery(string[] args)

@@ -9,7 +9,7 @@ namespace Example
     public static partial class Jobs
     {
         /// <summary>
-        /// J23: FrmD_SelectGoodsX KIND WAREHOUSEID [CODE] [批量]: a document of kind KIND (销售出库,
+        /// FrmD_SelectGoodsX KIND WAREHOUSEID [CODE] [批量]: a document of kind KIND (销售出库,
         /// 采购入库, 调库…) picks goods; with 批量 the batch box adds lines to the document's grid.
         /// </summary>
         public static void FrmD_SelectGoodsX(string[] args)
@@ -28,7 +28,7 @@ namespace Example
             打印表格(grid);
         }
 
-        /// <summary>J24: FrmD_批量添加商品 KIND GOODSID [STOCKID]: adds one line of the goods item to a document grid of kind KIND.</summary>
+        /// <summary>FrmD_批量添加商品 KIND GOODSID [STOCKID]: adds one line of the goods item to a document grid of kind KIND.</summary>
         public static void FrmD_批量添加商品(string[] args)
         {
             string kind = Program.Arg(args, 0, "销售出库");

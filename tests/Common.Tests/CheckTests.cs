@@ -37,7 +37,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J29_whole_month_average_compares_the_quantity_of_stock_and_movements_only()
+        public void Check_库存_whole_month_average_compares_the_quantity_of_stock_and_movements_only()
         {
             成本核算("全月平均", "0");
             Assert.True(库存相符(10, 5, 12, 60, -2, -10));
@@ -46,7 +46,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J29_moving_average_compares_quantity_exactly_and_amount_within_the_tolerance()
+        public void Check_库存_moving_average_compares_quantity_exactly_and_amount_within_the_tolerance()
         {
             成本核算("移动", "0.05");
             Assert.True(库存相符(4, 2.505m, 4, 10));
@@ -58,7 +58,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J29_a_serial_number_count_other_than_the_stock_fails()
+        public void Check_库存_a_serial_number_count_other_than_the_stock_fails()
         {
             int 商品 = Id("insert into Goods (品名, 启用序列号) values ('序列号', 1) returning 商品ID");
             // A deleted stock line (sys_state -1) is not stock.
@@ -74,7 +74,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J30_a_suppliers_payable_and_prepayment_are_rebuilt_from_its_bills_and_payments()
+        public void Check_往来_a_suppliers_payable_and_prepayment_are_rebuilt_from_its_bills_and_payments()
         {
             int 供应商 = Id("insert into Supplier (供应商名称, 期初应付额, 应付额, 预付款) values ('甲', 200, 500, 50) returning 供应商ID");
             Db.ExecuteSQL("insert into Piao_In (供应商Id, 票据金额, 未付金额) values (@p0, 400, 300)", 供应商);
@@ -94,7 +94,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J30_a_customers_receivable_and_prepayment_are_rebuilt_from_its_tickets_and_receipts()
+        public void Check_往来_a_customers_receivable_and_prepayment_are_rebuilt_from_its_tickets_and_receipts()
         {
             int 顾客 = Id("insert into CD_Customer (顾客名称, 期初应收额, 应收余额, 预收款) values ('丙', 100, 150, 20) returning 顾客ID");
             Db.ExecuteSQL("insert into Piao_Out (PiaoNo, SalID, Money) values (@p1, @p0, 70)", 顾客, "T" + 顾客);
@@ -113,7 +113,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J31_empty_bills_and_bills_whose_amount_differs_from_their_lines_are_counted_per_kind()
+        public void Check_票据_empty_bills_and_bills_whose_amount_differs_from_their_lines_are_counted_per_kind()
         {
             int[] 前 = new int[6], 后 = new int[6];
             for (int i = 1; i <= 9; i++) CheckData.Check_票据(i, ref 前);

@@ -18,7 +18,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J6_codes_are_added_renamed_and_deleted_in_the_comma_text()
+        public void FrmD_EditTiaoMa_codes_are_added_renamed_and_deleted_in_the_comma_text()
         {
             FrmD_EditTiaoMa frm = new FrmD_EditTiaoMa();
             frm.txt_Hide.Text = "a,b";
@@ -48,7 +48,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J18_returns_the_picked_range_and_future_days_cannot_be_picked()
+        public void FrmD_ChooseDays_returns_the_picked_range_and_future_days_cannot_be_picked()
         {
             FrmD_ChooseDays frm = new FrmD_ChooseDays();
             DateTime today = DateTime.Today;
@@ -68,7 +68,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J19_a_quantity_below_1_is_refused_and_the_dialog_stays()
+        public void FrmD_购买促销数量_a_quantity_below_1_is_refused_and_the_dialog_stays()
         {
             FrmD_购买促销数量 frm = new FrmD_购买促销数量();
             DialogResult result = Ui.Run(frm, () =>
@@ -87,7 +87,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J32_presets_set_the_range_and_the_calendar_button_opens_the_day_picker()
+        public void DateInterval_presets_set_the_range_and_the_calendar_button_opens_the_day_picker()
         {
             // The presets count from the current date the host passes in, as a designer does before Load.
             DateTime day = new DateTime(2024, 3, 15);
@@ -124,7 +124,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J36_J37_the_labels_show_what_the_editors_hold()
+        public void MyDateTimeInput_and_MyTextBoxLine_labels_show_what_their_editors_hold()
         {
             MyDateTimeInput date = new MyDateTimeInput();
             Ui.Host(date, () =>

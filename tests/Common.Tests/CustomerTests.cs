@@ -43,7 +43,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J1_a_new_customer_is_added_then_edited()
+        public void FrmD_InputCustomer_a_new_customer_is_added_then_edited()
         {
             FrmD_InputCustomer add = Open(MyOpType.AddView, new o_Customer());
             Assert.Equal(DialogResult.OK, Ui.Run(add, () =>
@@ -77,7 +77,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J1_the_view_is_read_only()
+        public void FrmD_InputCustomer_the_view_is_read_only()
         {
             o_Customer c = new o_Customer { 顾客名称 = "李四", 开户日期 = DateTime.Today };
             biz_Customer.Add(c, ref c.顾客ID);
@@ -92,7 +92,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J1_empty_name_duplicate_barcode_and_wrong_date_are_refused()
+        public void FrmD_InputCustomer_empty_name_duplicate_barcode_and_wrong_date_are_refused()
         {
             o_Customer c = new o_Customer { 顾客名称 = "王五", 顾客条码 = "C009" };
             biz_Customer.Add(c, ref c.顾客ID);
@@ -113,7 +113,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J1_credit_as_the_default_payment_asks_to_allow_credit()
+        public void FrmD_InputCustomer_credit_as_the_default_payment_asks_to_allow_credit()
         {
             int credit = Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into Finance_ZiChan (名称, 是否收款方式, 是否系统类型) values ('欠款', 1, 1) returning 资产分类ID"));
             FrmD_InputCustomer add = Open(MyOpType.AddView, new o_Customer());
@@ -130,7 +130,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J3_a_new_node_takes_the_parent_code_and_the_next_number()
+        public void FrmD_CustomerTree_a_new_node_takes_the_parent_code_and_the_next_number()
         {
             o_CustomerTree parent = new o_CustomerTree { 名称 = "批发", 分类编号 = "02", 序号 = 4 };
             Mapper.Insert(parent);
@@ -148,7 +148,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J3_an_empty_or_duplicate_name_keeps_the_dialog_open()
+        public void FrmD_CustomerTree_an_empty_or_duplicate_name_keeps_the_dialog_open()
         {
             Mapper.Insert(new o_CustomerTree { 名称 = "零售", 分类编号 = "01", 序号 = 1 });
             foreach (string name in new[] { " ", "零售" })

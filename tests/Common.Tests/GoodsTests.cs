@@ -28,7 +28,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J5_goods_with_three_units_and_a_picture_is_saved_and_edited_again()
+        public void FrmD_InputGoods_goods_with_three_units_and_a_picture_is_saved_and_edited_again()
         {
             FrmD_InputGoods frm = NewGoods("");
             Assert.Equal(DialogResult.OK, Ui.Run(frm, () =>
@@ -115,7 +115,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J5_unit_grid_rules_show_their_messages_and_save_nothing()
+        public void FrmD_InputGoods_unit_grid_rules_show_their_messages_and_save_nothing()
         {
             Assert.Equal("请至少填写一行商品单位", SaveMessage("空表", f => Ui.Find<DataGridView>(f, "dgv_GoodsUnit").Rows.Clear()));
             Assert.Contains("不可添加重复的商品条码", SaveMessage("重码", f =>
@@ -150,7 +150,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J4_new_category_gets_the_next_code_under_its_parent_and_a_unique_name()
+        public void FrmD_GoodType_new_category_gets_the_next_code_under_its_parent_and_a_unique_name()
         {
             base_db.dbFunction.ExecuteSQL("delete from GoodsType");
             FrmD_GoodType frm = new FrmD_GoodType();
@@ -169,7 +169,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J17_returns_the_chosen_price_of_the_base_unit()
+        public void FrmD_SetType_returns_the_chosen_price_of_the_base_unit()
         {
             o_Goods goods = new o_Goods { 品名 = "定价" };
             Mapper.Insert(goods);
@@ -189,7 +189,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J22_shows_the_stored_picture_and_no_picture_for_none()
+        public void FrmD_商品图片_shows_the_stored_picture_and_no_picture_for_none()
         {
             string msg = "";
             Assert.True(biz_Picture.add_商品图片(900001, new Bitmap(30, 20), ref msg));

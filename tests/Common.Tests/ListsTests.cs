@@ -38,7 +38,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J2_customer_type_is_added_and_modified_and_bad_input_is_refused()
+        public void FrmD_InputCustomerType_customer_type_is_added_and_modified_and_bad_input_is_refused()
         {
             string name = "批发" + Tag;
             FrmD_InputCustomerType add = new FrmD_InputCustomerType { _strOperatorType = clsConst.OPERATOR_ADD };
@@ -76,7 +76,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J10_small_doc_dialog_checks_its_inputs_and_its_save_rests_on_hidden_text()
+        public void FrmD_InputSmallDoc_small_doc_dialog_checks_its_inputs_and_its_save_rests_on_hidden_text()
         {
             FrmD_InputSmallDoc other = new FrmD_InputSmallDoc { _strOperatorType = "Modify", _strSmallDocType = "往来单位", _oItem = new o_doc_small_items { 类别 = "品牌管理" } };
             Ui.Run(other, () => Assert.False(Ui.Find<Panel>(other, "panel_Edit").Enabled));
@@ -95,7 +95,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J11_small_doc_is_added_and_modified_and_a_duplicate_refused()
+        public void FrmD_添加小资料_small_doc_is_added_and_modified_and_a_duplicate_refused()
         {
             string cls = "品牌管理", name = "名牌" + Tag;
             FrmD_添加小资料 add = new FrmD_添加小资料 { _strOperatorType = FrmBase.const_strOperatorType_Add, _strObjectName = cls };
@@ -128,7 +128,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J14_salesperson_picker_returns_the_chosen_employees_id()
+        public void FrmD_Choose业务员_salesperson_picker_returns_the_chosen_employees_id()
         {
             o_Employee employee = new o_Employee { 姓名 = "业务员" + Tag };
             Mapper.Insert(employee);
@@ -144,7 +144,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J15_payment_method_picker_lists_the_customers_methods_and_returns_the_id()
+        public void FrmD_Choose默认付款方式_payment_method_picker_lists_the_customers_methods_and_returns_the_id()
         {
             o_Finance_ZiChan cash = new o_Finance_ZiChan { 名称 = "现金" + Tag, 是否收款方式 = 1 };
             Mapper.Insert(cash);
@@ -167,7 +167,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J16_permission_item_picker_returns_the_chosen_row_and_stays_open_without_one()
+        public void FrmD_权限组项_permission_item_picker_returns_the_chosen_row_and_stays_open_without_one()
         {
             o_doc_small_items item = new o_doc_small_items { 类别 = "权限组", 名称 = "查看进价" + Tag };
             biz_doc_small_items.Add(item);
@@ -186,7 +186,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J35_combo_label_lists_a_content_type_and_returns_the_chosen_value()
+        public void MyComboxLabel_combo_label_lists_a_content_type_and_returns_the_chosen_value()
         {
             o_CustomerType type = new o_CustomerType { 类型名称 = "零售" + Tag, 折扣 = 1 };
             biz_CustomerType.Add(type);
@@ -203,7 +203,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J38_small_doc_button_edits_the_list_and_rebinds_its_combo_keeping_the_text()
+        public void btn_SmallDoc_small_doc_button_edits_the_list_and_rebinds_its_combo_keeping_the_text()
         {
             string kept = "甲" + Tag, added = "乙" + Tag, cash = "现金" + Tag;
             biz_doc_small_items.Add(new o_doc_small_items { 类别 = "往来单位", 名称 = kept });

@@ -15,7 +15,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J26_width_goes_to_every_column_but_the_picture_and_is_remembered()
+        public void Frm_Print_工资单_width_goes_to_every_column_but_the_picture_and_is_remembered()
         {
             Assert.NotNull(Ui.Messages);
             CommonX.SaveReg("Print", "设置", "工资单背景图", "");

@@ -30,7 +30,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J27_items_are_computed_in_order_from_employee_fields_and_earlier_items_and_recomputing_replaces_them()
+        public void 计算并保存_工资项_items_are_computed_in_order_from_employee_fields_and_earlier_items_and_recomputing_replaces_them()
         {
             int 帐套 = 新帐套(new[] { "3", "应发工资", "1", "基本工资 + 工龄工资 + 提成比例*1000" }, new[] { "1", "基本工资", "0", "" },
                 new[] { "2", "工龄工资", "1", "工龄*50 + 年龄/4" }, new[] { "4", "扣款", "1", "应发工资 - 应发工资" });
@@ -48,7 +48,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J27_a_failing_formula_stops_the_run_with_its_name_and_later_items_stay_empty()
+        public void 计算并保存_工资项_a_failing_formula_stops_the_run_with_its_name_and_later_items_stay_empty()
         {
             int 帐套 = 新帐套(new[] { "1", "奖金", "1", "姓名*2" }, new[] { "2", "实发工资", "1", "1 + 1" });
             Assert.StartsWith("工资项[奖金]计算错误！", Common_工资.计算并保存_工资项(帐套, 2024, 5, false));
@@ -59,7 +59,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J28_names_items_that_use_one_computed_later_or_unknown_and_checks_the_syntax()
+        public void check_工资帐套顺序_and_check_计算公式_names_items_that_use_one_computed_later_or_unknown_and_checks_the_syntax()
         {
             int 帐套 = 新帐套(new[] { "1", "应发工资", "1", "基本工资 + 奖金" }, new[] { "0", "基本工资", "0", "" }, new[] { "2", "奖金", "1", "工龄*10" });
             Assert.Equal("应发工资：【奖金】\r\n以上项目未添加或应放置在本项目之前计算。", Common_工资.check_工资帐套顺序(帐套.ToString()));
@@ -70,7 +70,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T12_the_sheet_has_a_column_per_item_and_a_row_per_employee_of_the_month()
+        public void print_工资单_the_sheet_has_a_column_per_item_and_a_row_per_employee_of_the_month()
         {
             int 帐套 = 新帐套(new[] { "1", "基本工资", "0", "" }, new[] { "2", "应发工资", "1", "基本工资 + 100" });
             Common_工资.计算并保存_工资项(帐套, 2024, 5, false);

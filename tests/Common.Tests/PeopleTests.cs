@@ -58,7 +58,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J7_employee_is_added_then_renamed_and_tickets_follow_the_choice()
+        public void FrmD_InputEmployee_employee_is_added_then_renamed_and_tickets_follow_the_choice()
         {
             Shops();
             Sql("delete from Employee; delete from Piao_Out");
@@ -81,7 +81,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J7_empty_or_taken_name_is_refused()
+        public void FrmD_InputEmployee_empty_or_taken_name_is_refused()
         {
             Shops();
             Sql("delete from Employee; insert into Employee (姓名, 门店ID) values ('钱七', 1)");
@@ -96,7 +96,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J8_warehouse_is_added_and_edited()
+        public void FrmD_InputLib_warehouse_is_added_and_edited()
         {
             Shops();
             Sql("delete from Lib; delete from NowLib");
@@ -122,7 +122,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J8_no_store_empty_or_taken_name_and_a_warehouse_in_use_are_refused()
+        public void FrmD_InputLib_no_store_empty_or_taken_name_and_a_warehouse_in_use_are_refused()
         {
             Shops();
             Sql("delete from Lib; delete from NowLib; insert into Lib (仓库名称, 门店ID) values ('甲库', 1), ('乙库', 1)");
@@ -152,7 +152,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J9_supplier_is_added_edited_and_viewed_read_only()
+        public void FrmD_InputSupplier_supplier_is_added_edited_and_viewed_read_only()
         {
             Sql("delete from Supplier; delete from doc_small_items; insert into doc_small_items (类别, 名称) values ('供应商分类', '布料'), ('供应商分类', '辅料')");
             Assert.Equal(DialogResult.OK, Supplier("新增", null, f =>
@@ -188,7 +188,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J34_supplier_is_picked_by_pinyin()
+        public void MyChooseSupplier_supplier_is_picked_by_pinyin()
         {
             Sql("delete from Supplier; insert into Supplier (供应商名称, 拼音码, 联系人) values ('华丰布业', 'HFBY', '王'), ('宏达辅料', 'HDFL', '李'), ('永新', 'YX', '赵')");
             MyChooseSupplier ctl = new MyChooseSupplier();
@@ -214,7 +214,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J12_finance_category_is_added_and_edited_an_unchanged_edit_cancels()
+        public void FrmD_InputZiChan_finance_category_is_added_and_edited_an_unchanged_edit_cancels()
         {
             Sql("delete from Finance_ZiChan; insert into Finance_ZiChan (名称, 序号) values ('现金', 4)");
             Assert.Equal(DialogResult.OK, ZiChan("新增", null, f => { Type(f, "txt_名称", "工行卡"); Ui.Click(f, "btn_Ok"); }));
@@ -233,7 +233,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J12_an_income_category_edit_of_only_the_order_or_methods_is_saved()
+        public void FrmD_InputZiChan_an_income_category_edit_of_only_the_order_or_methods_is_saved()
         {
             Sql("delete from Finance_ZiChan; insert into Finance_ZiChan (名称, 序号, 是否付款方式) values ('房租', 4, 1)");
             o_Finance_ZiChan o = Mapper.First<o_Finance_ZiChan>("名称 = '房租'");
@@ -249,7 +249,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J12_a_failed_save_shows_the_error_and_stays_open()
+        public void FrmD_InputZiChan_a_failed_save_shows_the_error_and_stays_open()
         {
             Sql("delete from Finance_ZiChan");
             Assert.Equal(DialogResult.Cancel, ZiChan("新增", null, f => { Type(f, "txt_名称", new string('长', 101)); Ui.Click(f, "btn_Ok"); }));
@@ -264,7 +264,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J13_serial_remark_is_saved()
+        public void FrmD_rec_NowLib_serial_serial_remark_is_saved()
         {
             Sql("delete from NowLib_Serial; insert into NowLib_Serial (序列号, 备注) values ('SN001', '旧')");
             Assert.Equal(DialogResult.OK, Serial("SN001", f => { Type(f, "txt_备注", "返修"); Ui.Click(f, "btn_Ok"); }));
@@ -272,7 +272,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J13_an_empty_or_unknown_serial_is_refused_and_the_dialog_stays()
+        public void FrmD_rec_NowLib_serial_an_empty_or_unknown_serial_is_refused_and_the_dialog_stays()
         {
             Sql("delete from NowLib_Serial");
             Assert.Equal(DialogResult.Cancel, Serial("", f => Ui.Click(f, "btn_Ok")));
@@ -282,7 +282,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J21_lists_databases_switches_and_a_failed_switch_reverts()
+        public void Frm_帐套_lists_databases_switches_and_a_failed_switch_reverts()
         {
             // Touching Ui loads Setting.ini and connects, so db is the test database.
             Assert.NotNull(Ui.Messages);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Common.Tests
 {
-    /// <summary>The prints of bills (T1, T2, T3, T8, T9, T10) on bills made in the test database.</summary>
+    /// <summary>The prints of bills (stock-in bills, sales slips, vouchers, stock-takes, receipts, purchase lists) on bills made in the test database.</summary>
     public class PrintBillTests
     {
         /// <summary>What a preview showed: its template name, caption, parameters, rows, and template text in design mode.</summary>
@@ -72,7 +72,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T1_stock_in_bill_previews_its_header_bank_details_and_amount_in_words()
+        public void print_入库单_stock_in_bill_previews_its_header_bank_details_and_amount_in_words()
         {
             Setting("报表脚注3", "验收签字");
             o_Supplier sup = Made(new o_Supplier { 供应商名称 = "华东五金", 开户行 = "工商银行", 银行账号 = "6222001", 账户余额 = 1500.5m });
@@ -96,7 +96,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T1_draft_kind_picks_the_template_and_no_bill_or_direct_print_opens_nothing()
+        public void print_入库单_draft_kind_picks_the_template_and_no_bill_or_direct_print_opens_nothing()
         {
             string kind = "报损出库" + DateTime.Now.Ticks;
             base_db.dbFunction.ExecuteSQL("insert into LibInOut_Type (入库Type, a_出入库状态) values (@p0, '报损')", kind);
@@ -126,7 +126,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T2_sales_slip_shows_customer_lines_titles_and_POS_receipt_prints_directly()
+        public void print_销售单_sales_slip_shows_customer_lines_titles_and_POS_receipt_prints_directly()
         {
             Setting("报表标题1", "示范商贸");
             o_Customer cus = Made(new o_Customer { 顾客名称 = "张三商店" });
@@ -159,7 +159,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T3_voucher_prints_its_record_shows_its_template_in_design_and_needs_an_id()
+        public void print_凭证_voucher_prints_its_record_shows_its_template_in_design_and_needs_an_id()
         {
             o_CanPrint rec = Made(new o_CanPrint { F_PrintName = "凭证" + DateTime.Now.Ticks });
             string template = Path.Combine(Frm_PrintBase.ReportFolder, rec.F_PrintName + ".grf");
@@ -188,7 +188,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T8_stock_take_sheet_takes_the_stock_takes_date_when_its_batch_has_none()
+        public void print_盘点单_stock_take_sheet_takes_the_stock_takes_date_when_its_batch_has_none()
         {
             o_PanDian pd = Made(new o_PanDian { 盘点日期 = new DateTime(2026, 11, 30) });
             o_PanDianPi pi = Made(new o_PanDianPi { 盘点ID = pd.盘点ID, LibID = 1, Remark = "月末盘点" });
@@ -205,7 +205,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T9_receipt_prints_the_customer_and_the_amount_in_words()
+        public void print_收付款_receipt_prints_the_customer_and_the_amount_in_words()
         {
             o_Customer cus = Made(new o_Customer { 顾客名称 = "李四", 固定电话 = "021-555", 应收余额 = 88.8m });
             Shot shot = Preview(() => ToPrint.print_收付款(new o_YingSF_Rec { SalID = cus.顾客ID, LibType = "客户", RecNo = "SK01", PRICE = 250.3m }, printType.prType_预览_打印));
@@ -226,7 +226,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T10_purchase_list_sums_the_bills_it_names()
+        public void print_采购清单打印_purchase_list_sums_the_bills_it_names()
         {
             o_Piao_In a = Made(new o_Piao_In { 合计金额 = 10.5m });
             o_Piao_In b = Made(new o_Piao_In { 合计金额 = 2 });

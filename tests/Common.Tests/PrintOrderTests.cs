@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Common.Tests
 {
-    /// <summary>T4-T8, T11, T13-T15: the prints of ToPrint.Orders.cs, .Lists.cs and .LabelsAndVouchers.cs on rows made here.</summary>
+    /// <summary>The prints of ToPrint.Orders.cs, .Lists.cs and .LabelsAndVouchers.cs on rows made here.</summary>
     public class PrintOrderTests
     {
         public PrintOrderTests()
@@ -61,7 +61,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T5_purchase_order_shows_order_supplier_and_its_lines_with_looked_up_names()
+        public void print_采购订单打印_purchase_order_shows_order_supplier_and_its_lines_with_looked_up_names()
         {
             int supplier = Id("insert into Supplier (供应商名称, 联系人) values ('华东五金', '王经理') returning 供应商ID");
             int order = Id("insert into dbo.t_Piao_In_Order (Supplier_ID, PiaoInOrderCode, Order_Date) values (@p0, 'CG-1', '2024-03-05') returning Piao_In_Order_ID", supplier);
@@ -84,7 +84,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T6_sales_order_shows_customer_and_lines_in_insert_order_with_the_customer_code()
+        public void print_销售订单打印_sales_order_shows_customer_and_lines_in_insert_order_with_the_customer_code()
         {
             int customer = Id("insert into CD_Customer (顾客名称, 顾客条码, 联系人) values ('城西超市', 'KH9', '李店长') returning 顾客ID");
             int list = Id("insert into dbo.t_tmpFormpiaList (CUstomer_ID) values (@p0) returning tmpFormpiaList_ID", customer);
@@ -102,7 +102,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T7_transfer_reads_the_approved_or_the_draft_copy_in_line_order()
+        public void print_调库单_transfer_reads_the_approved_or_the_draft_copy_in_line_order()
         {
             int to = Id("insert into Piao_To (PiaoToCode, UserNameTo, TotalNumber) values ('DB-1', '孙八', 12.5) returning PiaoTo_ID");
             Id("insert into Piao_To_Detail (PiaoTo_ID, 计价位次, 计价量_调入) values (@p0, 2, 2.5), (@p0, 1, 10) returning 1", to);
@@ -120,7 +120,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T8_only_counts_with_tickets_print_a_stock_take_sheet()
+        public void print_盘点单_only_counts_with_tickets_print_a_stock_take_sheet()
         {
             Assert.NotNull(Print(() => ToPrint.print_盘点单(1, 1, "有票盘点")));
             Assert.NotNull(Print(() => ToPrint.print_盘点单(1, 1, "小票盘点")));
@@ -128,7 +128,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T11_sales_list_lists_the_lines_of_the_bills_named_and_their_total()
+        public void print_销售清单打印_sales_list_lists_the_lines_of_the_bills_named_and_their_total()
         {
             int customer = Id("insert into CD_Customer (顾客名称) values ('往来甲') returning 顾客ID");
             int lib = Id("insert into Lib (仓库名称) values ('总仓') returning 仓库ID");
@@ -154,7 +154,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T13_price_labels_print_one_per_selected_unit_times_its_quantity()
+        public void print_价签_price_labels_print_one_per_selected_unit_times_its_quantity()
         {
             int goods = Goods("价签品", "T13-" + Guid.NewGuid().ToString("N").Substring(0, 8), 45);
             o_GoodsUnit unit = biz_GoodsUnit.Query_oByCond("商品ID = @p0", goods);
@@ -181,7 +181,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T14_income_expense_slip_titles_by_kind_and_writes_the_amount_in_words()
+        public void print_收入支出打印_income_expense_slip_titles_by_kind_and_writes_the_amount_in_words()
         {
             string id = "T14-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Id("insert into Finance_Record (费用记录ID, 录单人, 录单日期, 金额, 类型) values (@p0, '郑一', '2024-07-01', 1005.5, '支出'), (@p0 || 'b', '郑一', '2024-07-01', 100, '收入') returning 1", id);
@@ -195,7 +195,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T15_production_plan_shows_the_plan_and_the_materials_it_needs()
+        public void print_生产计划单_production_plan_shows_the_plan_and_the_materials_it_needs()
         {
             int product = Goods("成品", "T15-" + Guid.NewGuid().ToString("N").Substring(0, 8), 1);
             string plan = "JH" + product;
@@ -212,7 +212,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void T4_voucher_list_prints_the_lines_named_with_amounts_in_words()
+        public void print_凭证清单打印_voucher_list_prints_the_lines_named_with_amounts_in_words()
         {
             int first = Id("insert into Cash_InOut (记录单号, 金额, 备注) values ((select coalesce(max(记录单号), 0) + 1 from Cash_InOut), 100000001, '购货(未打)'), (0, 0.05, '另一笔款') returning 记录单号");
             Shown s = Print(() => ToPrint.print_凭证清单打印(first.ToString()));

@@ -21,7 +21,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J25_saves_a_template_and_opens_it_again()
+        public void FrmI_EditReport_saves_a_template_and_opens_it_again()
         {
             string path = Template("Title=入库单");
             FrmI_EditReport frm = new FrmI_EditReport { _reportPath = path };

@@ -6,7 +6,7 @@ namespace Common.Tests
     public class PromptTests
     {
         [Fact]
-        public void J20_prompt_shows_texts_and_returns_the_button_chosen()
+        public void FrmD_提示选择_prompt_shows_texts_and_returns_the_button_chosen()
         {
             FrmD_提示选择 frm = new FrmD_提示选择 { _strInfo = "删除该商品？", _str详细信息 = "已有库存", _btnOk_text = "删除" };
             DialogResult result = Ui.Run(frm, () =>

@@ -110,7 +110,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J33_conditions_from_menu_and_cell_become_chips_that_filter_the_grid_until_removed()
+        public void MagicQuery_conditions_from_menu_and_cell_become_chips_that_filter_the_grid_until_removed()
         {
             Seed("张三", 0.05m, "李四", 0.01m, "王五", 0.03m);
             Host((query, dgv) =>

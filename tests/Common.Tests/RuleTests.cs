@@ -15,7 +15,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J39_rule_gives_the_filter_of_a_document_kind()
+        public void Rule_公共付款_rule_gives_the_filter_of_a_document_kind()
         {
             Rule_公共付款 rule = new Rule_公共付款(enum_选择商品类型.商品资料);
             Assert.Equal("", rule.InitRule(0, 2));
@@ -26,7 +26,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J39_sales_need_their_customer_or_warehouse_set_first()
+        public void Rule_公共付款_sales_need_their_customer_or_warehouse_set_first()
         {
             Rule_公共付款 back = new Rule_公共付款(enum_选择商品类型.销售退货);
             Assert.Equal("请设置ComClass_BuyGoods_顾客的编号", back.InitRule(7, 1));
@@ -40,7 +40,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J39_settings_open_negative_stock_and_gate_virtual_stock()
+        public void Rule_公共付款_settings_open_negative_stock_and_gate_virtual_stock()
         {
             Setting("Allow产生负库存", "1");
             Setting("is_显示虚拟库存", "0");

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Common.Tests
 {
-    /// <summary>J23 FrmD_SelectGoodsX and J24 FrmD_批量添加商品 over goods 可乐 (瓶 6901, 箱 6902) and 薯片 (袋 6903).</summary>
+    /// <summary>FrmD_SelectGoodsX and FrmD_批量添加商品 over goods 可乐 (瓶 6901, 箱 6902) and 薯片 (袋 6903).</summary>
     public class SelectTests
     {
         private readonly int 仓库1, 仓库2, 可乐, 薯片, 可乐库存;
@@ -51,7 +51,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_finds_goods_by_code_and_returns_them()
+        public void FrmD_SelectGoodsX_finds_goods_by_code_and_returns_them()
         {
             // The stock-line condition glues the store ID onto the goods ID where its text was
             // elided, so no stock line shows, and a goods item that counts stock can't be taken.
@@ -76,7 +76,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_finds_goods_by_name_and_through_the_category_tree()
+        public void FrmD_SelectGoodsX_finds_goods_by_name_and_through_the_category_tree()
         {
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
             Ui.Run(frm, () =>
@@ -101,7 +101,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_settings_switch_the_search_to_the_category_tree()
+        public void FrmD_SelectGoodsX_settings_switch_the_search_to_the_category_tree()
         {
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
             Ui.Run(frm, () =>
@@ -115,7 +115,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_unknown_code_shows_its_message_and_stays_open()
+        public void FrmD_SelectGoodsX_unknown_code_shows_its_message_and_stays_open()
         {
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库1);
             Ui.Run(frm, () =>
@@ -129,7 +129,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_needs_a_rule_and_the_warehouse_its_document_takes_from()
+        public void FrmD_SelectGoodsX_needs_a_rule_and_the_warehouse_its_document_takes_from()
         {
             Ui.Run(new FrmD_SelectGoodsX(), () => { });
             Assert.Equal(new[] { "未指定单据规则，无法选择商品！" }, Ui.Messages);
@@ -146,7 +146,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_purchase_hides_the_stock_cost_from_a_user_without_the_right()
+        public void FrmD_SelectGoodsX_purchase_hides_the_stock_cost_from_a_user_without_the_right()
         {
             IDbRun("insert into SysSetting (名称, 值) values ('权限_查看成本', '0')");
             Frame.global_Set.LoadAll_ServerSetting();
@@ -161,7 +161,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_adds_a_sale_line_with_quantity_price_and_amount()
+        public void FrmD_批量添加商品_adds_a_sale_line_with_quantity_price_and_amount()
         {
             DataGridView grid = SaleGrid();
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
@@ -176,7 +176,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_batch_mode_opens_J24_which_adds_a_purchase_line()
+        public void FrmD_SelectGoodsX_batch_mode_opens_FrmD_批量添加商品_which_adds_a_purchase_line()
         {
             DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
             // Without a stock line (its condition rests on elided text) only a document that allows
@@ -198,7 +198,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J23_batch_mode_needs_a_stock_line_for_a_sale()
+        public void FrmD_SelectGoodsX_batch_mode_needs_a_stock_line_for_a_sale()
         {
             DataGridView grid = Grid("数量");
             FrmD_SelectGoodsX frm = Select("销售出库", 仓库2);
@@ -213,7 +213,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_adds_a_purchase_line_with_the_purchase_price_and_amount()
+        public void FrmD_批量添加商品_adds_a_purchase_line_with_the_purchase_price_and_amount()
         {
             DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.采购入库, null);
@@ -231,7 +231,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_adds_a_transfer_line_priced_at_the_stock_cost()
+        public void FrmD_批量添加商品_adds_a_transfer_line_priced_at_the_stock_cost()
         {
             DataGridView grid = Grid("编号", "名称", "规格", "颜色", "*单位", "单件数量", "数量", "单价", "金额", "库房");
             DataGridViewComboBoxColumn unit = (DataGridViewComboBoxColumn)grid.Columns["单位"];
@@ -247,7 +247,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_refuses_an_empty_quantity()
+        public void FrmD_批量添加商品_refuses_an_empty_quantity()
         {
             DataGridView grid = Grid("数量");
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.销售出库, db_NowLib.Get(可乐库存.ToString()));
@@ -262,7 +262,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_transfer_and_purchase_order_lines_need_the_base_unit_in_the_unit_list()
+        public void FrmD_批量添加商品_transfer_and_purchase_order_lines_need_the_base_unit_in_the_unit_list()
         {
             foreach (FrmD_批量添加商品.en_操作类型 kind in new[] { FrmD_批量添加商品.en_操作类型.调库, FrmD_批量添加商品.en_操作类型.采购订单 })
             {
@@ -275,7 +275,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_a_delivery_notice_line_opens_in_the_quantity_box()
+        public void FrmD_批量添加商品_a_delivery_notice_line_opens_in_the_quantity_box()
         {
             // Only constructed: closing it plays the alert sounds, which Mono without a sound
             // device never finishes.
@@ -288,7 +288,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_adds_a_sale_line_without_a_stock_line()
+        public void FrmD_批量添加商品_adds_a_sale_line_without_a_stock_line()
         {
             // A service item (no stock at all) where negative stock is not allowed, then a goods
             // item that counts stock where it is.
@@ -313,7 +313,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_a_taxed_sale_line_keeps_its_amount_as_the_untaxed_amount()
+        public void FrmD_批量添加商品_a_taxed_sale_line_keeps_its_amount_as_the_untaxed_amount()
         {
             global_Set.SaveServerSetting("计税", "1");
             try
@@ -333,7 +333,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_a_loss_line_keeps_its_negative_quantity()
+        public void FrmD_批量添加商品_a_loss_line_keeps_its_negative_quantity()
         {
             DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.报损, db_NowLib.Get(可乐库存.ToString()));
@@ -343,7 +343,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void J24_an_other_stock_in_line_needs_its_purchase_price()
+        public void FrmD_批量添加商品_an_other_stock_in_line_needs_its_purchase_price()
         {
             DataGridView grid = Grid("商品ID", "商品名称", "规格", "*单位", "数量", "进价", "金额");
             FrmD_批量添加商品 frm = Add(grid, FrmD_批量添加商品.en_操作类型.其他出入库_入库, null);
