@@ -73,7 +73,7 @@ CREATE TABLE Finance_ZiChan (
     是否系统类型 int NOT NULL DEFAULT 0
 );
 
--- People and places (issue 8): the current operator's rights, sales tickets as FrmD_InputEmployee's
+-- People and places: the current operator's rights, sales tickets as FrmD_InputEmployee's
 -- SQL names them, warehouses, the current-record table, suppliers, stock serial numbers.
 CREATE TABLE OperatorRight (
     ID serial PRIMARY KEY,
@@ -182,7 +182,7 @@ CREATE TABLE CustomerTree (
     序号 int NOT NULL DEFAULT 0
 );
 
--- Goods (issue 6): goods items, their units with barcodes and prices (多单位), goods categories
+-- Goods: goods items, their units with barcodes and prices (多单位), goods categories
 -- (a tree coded by 分类编号), pictures by group and name (group 商品编号, name = 商品ID).
 CREATE TABLE Goods (
     商品ID serial PRIMARY KEY,
@@ -238,7 +238,7 @@ CREATE TABLE Picture (
 
 -- Prints of orders, transfers, sales lists, labels, finance records and production plans
 -- (ToPrint.Orders.cs, .Lists.cs, .LabelsAndVouchers.cs), named as their SQL names them.
--- Purchase orders (T5) with their lines, and the names the line query looks up.
+-- Purchase orders with their lines, and the names the line query looks up.
 CREATE TABLE dbo.t_Piao_In_Order (
     Piao_In_Order_ID serial PRIMARY KEY,
     Supplier_ID int NOT NULL DEFAULT 0,
@@ -279,7 +279,7 @@ CREATE VIEW dbo.v_PiaoInOrderLinesDescribe AS
            l.Unit, l.Quantity, l.Price, round(l.Quantity * l.Price, 2) AS Amount, l.work_line_line_id, l.Process_ID
     FROM dbo.t_Piao_In_Order_Line l LEFT JOIN Goods g ON g.商品ID = l.商品ID;
 
--- Sales orders (T6) with their lines; t_Customer is CD_Customer under the names of that SQL.
+-- Sales orders with their lines; t_Customer is CD_Customer under the names of that SQL.
 CREATE TABLE dbo.t_Piao_Out_Order (
     PiaoOutOrderID serial PRIMARY KEY,
     Customer_ID int NOT NULL DEFAULT 0,
@@ -311,7 +311,7 @@ CREATE VIEW dbo.v_PiaoOutOrderLinesDescribe AS
 CREATE VIEW dbo.t_Customer AS
     SELECT 顾客ID AS CU_Customer_Id, 顾客条码 AS customerCode, 顾客名称 AS CU_CustomerName FROM CD_Customer;
 
--- Stock transfers (T7): approved (Piao_To) and drafts (Piao_To_Edit), their lines and the views of them.
+-- Stock transfers: approved (Piao_To) and drafts (Piao_To_Edit), their lines and the views of them.
 CREATE TABLE Piao_To (
     PiaoTo_ID serial PRIMARY KEY,
     PiaoToCode varchar(50) NOT NULL DEFAULT '',
@@ -344,7 +344,7 @@ CREATE VIEW dbo.v_Piao_ToSell AS
 CREATE VIEW dbo.v_Piao_To_EditSell AS
     SELECT d.*, g.品名, g.规格, round(d.计价量 * d.单价, 2) AS 金额 FROM Piao_To_Edit_Detail d LEFT JOIN Goods g ON g.商品ID = d.商品ID;
 
--- Sales lists (T11): sales, lent-out and retail-return bills and their lines. The partners, warehouses,
+-- Sales lists: sales, lent-out and retail-return bills and their lines. The partners, warehouses,
 -- employees and categories are the stored ones under that SQL's names; goods and goodsUnit are the
 -- tables Goods and GoodsUnit (PostgreSQL folds the names), with generated columns over their values.
 CREATE VIEW unit AS SELECT 顾客ID AS unit_ID, 顾客名称 AS unit_名称 FROM CD_Customer;
@@ -391,7 +391,7 @@ CREATE TABLE info_ShipBill (
     sd_数量 numeric(18,4) NOT NULL DEFAULT 0
 );
 
--- Income and expense records (T14).
+-- Income and expense records.
 CREATE TABLE Finance_Record (
     费用记录ID varchar(30) PRIMARY KEY,
     录单人 varchar(50) NOT NULL DEFAULT '',
@@ -402,7 +402,7 @@ CREATE TABLE Finance_Record (
     类型 varchar(20) NOT NULL DEFAULT ''
 );
 
--- Cash-journal lines of vouchers (T4), by 记录单号.
+-- Cash-journal lines of vouchers, by 记录单号.
 CREATE TABLE Cash_InOut (
     ID serial PRIMARY KEY,
     记录单号 int NOT NULL DEFAULT 0,
@@ -410,7 +410,7 @@ CREATE TABLE Cash_InOut (
     备注 varchar(200) NOT NULL DEFAULT ''
 );
 
--- Production plans (T15) and their materials; 计划日期 9999-01-01 means none.
+-- Production plans and their materials; 计划日期 9999-01-01 means none.
 CREATE TABLE ProducePlan (
     产品计划ID varchar(30) PRIMARY KEY,
     成品颜色 varchar(50) NOT NULL DEFAULT '',
@@ -469,7 +469,7 @@ CREATE TABLE info_Sal (
     sal_月 int NOT NULL
 );
 
--- Prints of bills (prints-1): stock-in bills posted and draft, stock in/out kinds, vouchers,
+-- Prints of bills: stock-in bills posted and draft, stock in/out kinds, vouchers,
 -- printable records, receipts and payments, stock-takes, sales-ticket lines; suppliers' bank
 -- details as the stock-in print reads them.
 CREATE TABLE Piao_In (
@@ -556,7 +556,7 @@ ALTER TABLE Supplier
     ADD COLUMN 行联行号 varchar(50) NOT NULL DEFAULT '',
     ADD COLUMN 账户余额 numeric(18,4) NOT NULL DEFAULT 0;
 
--- Data checks (issue 10, CheckData). Stock lines (库存) as far as the stock checks read them: the
+-- Data checks (CheckData). Stock lines (库存) as far as the stock checks read them: the
 -- goods item, quantity and cost price; sys_state '-1' is a deleted line. Stock movements
 -- (出入库记录) of each goods item: in positive, out negative, 金额 at cost.
 CREATE TABLE 库存 (
