@@ -17,7 +17,7 @@ namespace Common
         /// <returns>返回计算成功或错误原因</returns>
         public static string 计算并保存_工资项(int 工资帐套ID, int 工资年, int 工资月, bool is屏蔽遇零)
         {
-            Parameters.os_SalaryGroup_Items os = (Parameters.os_SalaryGroup_Items)biz_SalaryGroup_Items.Query_osByCond(string.Format("where 工资帐套ID={0}", 工资帐套ID));
+            Parameters.os_SalaryGroup_Items os = biz_SalaryGroup_Items.Query_osByCond(string.Format("where 工资帐套ID={0}", 工资帐套ID));
             if (os == null)
             {
                 return "未找到该工资帐套的工资项！";
@@ -120,15 +120,15 @@ namespace Common
             // A string that cannot be parsed leaves the id as 0.
             int.TryParse(str_帐套工资ID, out 帐套工资ID);
             Parameters.os_SalaryGroup_Items os;
-            os = ((Parameters.os_SalaryGroup_Items)(Parameters.biz_SalaryGroup_Items.
-                Query_osByCond("Where 工资帐套ID=" + 帐套工资ID+" order by 顺序号")));
+            os = Parameters.biz_SalaryGroup_Items.
+                Query_osByCond("Where 工资帐套ID=" + 帐套工资ID+" order by 顺序号");
             if (os == null)
             {
                 return "未找到该工资帐套的工资项！";
             }
             Parameters.o_SalaryGroup_Items o;
             string 错误信息 = "";
-            string str_员工字段集合 = ((Parameters.db_Worker)new Parameters.db_Worker()).员工字段集合;
+            string str_员工字段集合 = new Parameters.db_Worker().员工字段集合;
             List<Parameters.o_SalaryGroup_Items> 已核算的的集合 = new List<Parameters.o_SalaryGroup_Items>();
             for (int i = 0; i < os.objs.Length; i++)
             {
