@@ -71,11 +71,11 @@ namespace Common
             // The amount is compared as an absolute difference against the configured cost
             // tolerance, e.g. stored 100.00 against rebuilt 99.98 gives 0.02, which passes if the
             // tolerance is 0.05. Quantity must still match exactly.
-            decimal deci = Math.Abs(deci_统计金额 - deci_库存金额);
+            decimal deci_误差 = Math.Abs(deci_统计金额 - deci_库存金额);
 
             if (deci_统计数量 != deci_库存数量) { return false; }
 
-            if (deci > Frame.DataType.strToDecimal(
+            if (deci_误差 > Frame.DataType.strToDecimal(
                 Frame.global_Set.str_允许最大误差_成本))//超出允许误差
             {
                 return false;
@@ -290,7 +290,7 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int Check_票据(int i, ref int[] Array_错误)
         {
-            int temp_int = 0;
+            int int_错误数 = 0;
             // Accumulates per-kind counts: cases 1, 4, 6, 7, 8 and 9 overwrite their slot, while
             // 2, 3 and 5 add to it, so for slot 0 case 1 must run before 2 and 3, and for slot 1
             // case 4 before 5, or the earlier counts are lost or stale totals keep growing.
@@ -298,56 +298,56 @@ namespace Common
             switch (i)
             {
                 case 1://采购-采购票
-                    temp_int = new Parameters.db_Piao_In().Select_空票_采购票();
-                    Array_错误[0] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_In().Select_空票_采购票();
+                    Array_错误[0] = int_错误数;
                     break;
 
                 case 2://新商品入库-草稿单
-                    temp_int = new Parameters.db_Piao_In().Select_空票_采购票_新商品入库草稿();
-                    Array_错误[0]=Array_错误[0] + temp_int;
+                    int_错误数 = new Parameters.db_Piao_In().Select_空票_采购票_新商品入库草稿();
+                    Array_错误[0]=Array_错误[0] + int_错误数;
                     break;
 
                 case 3://采购票金额错误
-                    temp_int = new Parameters.db_Piao_In().Select_票金额错误();
-                    Array_错误[0] = Array_错误[0] + temp_int;
+                    int_错误数 = new Parameters.db_Piao_In().Select_票金额错误();
+                    Array_错误[0] = Array_错误[0] + int_错误数;
                     break;
 
                 case 4://销售-杂票
-                    temp_int = new Parameters.db_Piao_Out().Select_空票();
-                    Array_错误[1] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_Out().Select_空票();
+                    Array_错误[1] = int_错误数;
                     break;
 
                 case 5://杂票金额错误
-                    temp_int = new Parameters.db_Piao_Out().Select_票金额错误();
-                    Array_错误[1] = Array_错误[1] + temp_int;
+                    int_错误数 = new Parameters.db_Piao_Out().Select_票金额错误();
+                    Array_错误[1] = Array_错误[1] + int_错误数;
                     break;
 
                 case 6://组装-组装票
-                    temp_int = new Parameters.db_Piao_To().Select_空票();
-                    Array_错误[2] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_To().Select_空票();
+                    Array_错误[2] = int_错误数;
                     break;
 
                 case 7://盘点-盘点票
-                    temp_int = new Parameters.db_Piao_Change().Select_空票();
-                    Array_错误[3] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_Change().Select_空票();
+                    Array_错误[3] = int_错误数;
                     break;
 
                 case 8://换货-换入换出
-                    temp_int = new Parameters.db_Piao_In_Order().Select_空票();
-                    Array_错误[4] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_In_Order().Select_空票();
+                    Array_错误[4] = int_错误数;
                     break;
 
                 case 9://销售卖出-售出票
-                    temp_int = new Parameters.db_Piao_Out_Order().Select_空票();
-                    Array_错误[5] = temp_int;
+                    int_错误数 = new Parameters.db_Piao_Out_Order().Select_空票();
+                    Array_错误[5] = int_错误数;
                     break;
 
                 default:
-                    temp_int = 0;
+                    int_错误数 = 0;
                     break;
 
             }
-            return temp_int;
+            return int_错误数;
         }
 
 
