@@ -71,7 +71,7 @@ namespace Common
             }
 
             rb_按编码.Text = "按编码";
-            string strMode = (string)CommonFunction.ReadIniValue("Setting.ini", "FrmD_SelectGoodsX", "编码查询方式", "编码");
+            string strMode = CommonFunction.ReadIniValue("Setting.ini", "FrmD_SelectGoodsX", "编码查询方式", "编码");
             if (strMode != "")
             {
                 rb_按编码.Text = strMode + "查询";

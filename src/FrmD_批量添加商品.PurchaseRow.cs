@@ -40,7 +40,7 @@ namespace Common
 
             // Rows.Add inserts above the grid's trailing new-row placeholder, so the row just
             // added is second from the end. This assumes the grid keeps that placeholder row.
-            DataGridViewRow dgvRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            DataGridViewRow dgvRow = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             dgvRow.Cells[dgv_Main.Columns[clm_商品ID.Name].Index].Value = oGoods.ID;
 

@@ -62,7 +62,7 @@ namespace Common
 
             #region 单位
             DataGridViewComboBoxCell cbc_单位 = (DataGridViewComboBoxCell)row.Cells["数量单位"];
-            o_GoodsUnit oGoodsUnit = (o_GoodsUnit)Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
+            o_GoodsUnit oGoodsUnit = Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
             // The row already added is taken out again before returning.
             if (oGoodsUnit == null)
             {
