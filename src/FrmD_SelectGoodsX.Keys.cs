@@ -24,9 +24,7 @@ namespace Common
             // false after acting, so the focused control still receives those keys.
             string Obj_Value = null;
 
-            Keys key = keyData;
-
-            switch (key)
+            switch (keyData)
             {
                 case Keys.Right:
 

@@ -59,8 +59,7 @@ namespace Common
                 }
             }
 
-            Parameters.db_NowLib db = new Parameters.db_NowLib();
-            DataSet ds = db.集合_店铺库存_by_编码(_typeSqlWhere, 规则, whereSQL_商品ID, Fun.grNowLibID_双版型(_rule), Frame.global_Set.type_显示虚拟库存方式, Fun.grClass_LibID(_rule), 是否显示数量为0的, get_当前店铺ID(), value, 编码);
+            DataSet ds = new Parameters.db_NowLib().集合_店铺库存_by_编码(_typeSqlWhere, 规则, whereSQL_商品ID, Fun.grNowLibID_双版型(_rule), Frame.global_Set.type_显示虚拟库存方式, Fun.grClass_LibID(_rule), 是否显示数量为0的, get_当前店铺ID(), value, 编码);
 
             if (ds != null)
             {

@@ -66,8 +66,7 @@ namespace Common
 
             // The custom button of the code box shows only while the goods list is the active
             // area, whatever control name was passed in.
-            bool b = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
-            txt_编码.ButtonCustom.Visible = b;
+            txt_编码.ButtonCustom.Visible = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
         }
 
         /// <summary>
@@ -98,8 +97,7 @@ namespace Common
             arr[4] = "0";
 
             o_HistoryPrice oHistoryPrice = null;
-            string strCheckUpdateName = string.Concat(arr);
-            oHistoryPrice = (o_HistoryPrice)Frame.obj_OperatePublic.GetObject(strCheckUpdateName);
+            oHistoryPrice = (o_HistoryPrice)Frame.obj_OperatePublic.GetObject(string.Concat(arr));
 
             // A missing cached entry gives empty text while the box still shows. Prices drop
             // trailing zeros, so 12.50 shows as "12.5".

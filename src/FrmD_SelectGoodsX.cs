@@ -61,8 +61,7 @@ namespace Common
             // label shows all warehouses.
             if (_rule.get_仓库ID() > 0)
             {
-                int lid = _rule.get_仓库ID();
-                _oLib = (o_Lib)ParameterInfo.GetLibByID(lid.ToString());
+                _oLib = (o_Lib)ParameterInfo.GetLibByID(_rule.get_仓库ID().ToString());
                 if (_oLib == null)
                 {
                     MessageBoxEx.Show("找不到仓库，仓库ID：" + _rule.get_仓库ID().ToString());

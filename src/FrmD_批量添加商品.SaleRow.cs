@@ -158,8 +158,7 @@ namespace Common
                 if (dgv_Main.Columns.Contains("生产日期") && oNowLib.生产日期 > DateTime.Now.AddYears(-10))
                     row.Cells["生产日期"].Value = oNowLib.生产日期;
 
-                int int_库位编码 = oNowLib.库位编码;
-                o_Lib oLib = (o_Lib)Comm.DataRender.SearchOne_Lib(int_库位编码.ToString());
+                o_Lib oLib = (o_Lib)Comm.DataRender.SearchOne_Lib(oNowLib.库位编码.ToString());
                 if (oLib != null)
                     row.Cells["库位名称"].Value = oLib.库位名称;
             }
