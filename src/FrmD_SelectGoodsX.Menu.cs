@@ -203,7 +203,7 @@ namespace Common
         {
             // Copying and editing both need the goods-entry right; without it only a message is
             // shown.
-            if (CanLogGive(Parameters.Enum_权限.商品资料录入))
+            if (has_权限(Parameters.Enum_权限.商品资料录入))
             {
                 if (dgv_Goods.RowCount < 1)
                 {
@@ -250,7 +250,7 @@ namespace Common
         /// </summary>
         void MenuItem_修改商品信息_Click(object sender, EventArgs e)
         {
-            if (CanLogGive(Parameters.Enum_权限.商品资料录入))
+            if (has_权限(Parameters.Enum_权限.商品资料录入))
             {
                 if (dgv_Goods.RowCount < 1)
                 {

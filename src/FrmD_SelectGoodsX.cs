@@ -269,7 +269,7 @@ namespace Common
             return RightManage.权限.Check(right);
         }
 
-        private bool CanLogGive(Enum_权限 right)
+        private bool has_权限(Enum_权限 right)
         {
             return RightManage.权限.Check(right);
         }
