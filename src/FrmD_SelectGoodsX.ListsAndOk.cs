@@ -22,7 +22,7 @@ namespace Common
             txt_编码.SelectionStart = txt_编码.Text.Length;
 
             bool is_一口价入库 = panel_Goods.Style.Border == eBorderType.SingleLine;
-            checkAndCorrent_文本框(txt_编码.Text, is_一口价入库);
+            checkAndCorrect_文本框(txt_编码.Text, is_一口价入库);
 
             if (_Is_可以刷新_商品资料列表 == false)
             {

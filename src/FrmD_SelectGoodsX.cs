@@ -258,7 +258,7 @@ namespace Common
         /// Keeps the code box free of the spaces a scanner or a paste brings. During a fixed-price
         /// receipt (the goods list active) the code is taken as typed.
         /// </summary>
-        private void checkAndCorrent_文本框(string text, bool is_一口价入库)
+        private void checkAndCorrect_文本框(string text, bool is_一口价入库)
         {
             if (is_一口价入库 || text == text.Trim()) return;
             txt_编码.Text = text.Trim();
