@@ -272,7 +272,7 @@ namespace Common
 
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
-            decimal deci_最近进货价 = setCurrentValue_Lib("商品表_含成本").ToDecimal();
+            decimal deci_最近进货价 = getCurrentValue_Lib("商品表_含成本").ToDecimal();
             lb_进价.Text = "";
             // A zero cost is treated as unknown and shows no purchase-price label.
             if (deci_最近进货价 != 0)

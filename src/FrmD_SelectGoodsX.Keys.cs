@@ -99,7 +99,7 @@ namespace Common
 
                     // The quantity shown next to the price is read from the current selection row.
                     // A value of zero or less leaves the label empty, and 2.5 shows as "  x2.50".
-                    var b_数量 = setCurrentValue_Lib("数量").ToDecimal();
+                    var b_数量 = getCurrentValue_Lib("数量").ToDecimal();
 
                     lb_进价.Text = "";
 

@@ -68,7 +68,7 @@ namespace Common
                 _商品ID = 0;
             }
 
-            setCurrentValue_Lib(c_model.id);
+            getCurrentValue_Lib(c_model.id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,7 +167,7 @@ namespace Common
                 return false;
             }
             decimal d销售 = oo.销售价;
-            decimal d进价 = ConvertExtend.ToDecimal(setCurrentValue_Lib("c_进价"));
+            decimal d进价 = ConvertExtend.ToDecimal(getCurrentValue_Lib("c_进价"));
 
             if (check_修改销售价权(d进价, d销售) == false)
             {

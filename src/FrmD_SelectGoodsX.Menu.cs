@@ -112,7 +112,7 @@ namespace Common
         /// </summary>
         /// <param name="CellName"></param>
         /// <returns></returns>
-        string setCurrentValue_Good(string CellName)
+        string getCurrentValue_Good(string CellName)
         {
             string returnValue = "";
             // This returns a goods field only when both the goods list and the stock list have a
@@ -132,7 +132,7 @@ namespace Common
         /// </summary>
         /// <param name="CellName"></param>
         /// <returns></returns>
-        string setCurrentValue_Lib(string CellName)
+        string getCurrentValue_Lib(string CellName)
         {
             string returnValue = "";
             // This needs a selected row in both lists, just like the goods-field reader, even
