@@ -22,7 +22,7 @@ namespace Common
             // Returning true tells WinForms the key was consumed, so the focused control never
             // sees it; returning false lets normal handling go on. Return and F2 fall through to
             // false after acting, so the focused control still receives those keys.
-            string Obj_Value = null;
+            string caption = null;
 
             switch (keyData)
             {
@@ -48,17 +48,17 @@ namespace Common
                     // wraps.
                     rb_按编码.Checked = true;
 
-                    Obj_Value = "商品编码";
+                    caption = "商品编码";
                     if (this.rb_按编码.Text == "商品编码")
                     {
-                        Obj_Value = "查询方式2";
+                        caption = "查询方式2";
                     }
                     else if (this.rb_按编码.Text == "查询方式2")
                     {
-                        Obj_Value = "查询方式3";
+                        caption = "查询方式3";
                     }
 
-                    this.rb_按编码.Text = Obj_Value;
+                    this.rb_按编码.Text = caption;
 
                     // The goods list is refreshed after the label changes, because the label text
                     // is what selects the search mode.

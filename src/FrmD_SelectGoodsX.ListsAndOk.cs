@@ -44,10 +44,10 @@ namespace Common
 
             string 编码 = txt_编码.Text;
 
-            bool value = false;
+            bool is_精确 = false;
             if (rb_按编码.Checked && rb_按编码.Text == "")
             {
-                value = true;
+                is_精确 = true;
             }
 
             string 是否显示数量为0的 = "";
@@ -59,7 +59,7 @@ namespace Common
                 }
             }
 
-            DataSet ds = new Parameters.db_NowLib().集合_店铺库存_by_编码(_typeSqlWhere, 规则, whereSQL_商品ID, Fun.grNowLibID_双版型(_rule), Frame.global_Set.type_显示虚拟库存方式, Fun.grClass_LibID(_rule), 是否显示数量为0的, get_当前店铺ID(), value, 编码);
+            DataSet ds = new Parameters.db_NowLib().集合_店铺库存_by_编码(_typeSqlWhere, 规则, whereSQL_商品ID, Fun.grNowLibID_双版型(_rule), Frame.global_Set.type_显示虚拟库存方式, Fun.grClass_LibID(_rule), 是否显示数量为0的, get_当前店铺ID(), is_精确, 编码);
 
             if (ds != null)
             {
@@ -124,8 +124,8 @@ namespace Common
 
             for (int i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                decimal d = ConvertExtend.ToDecimal(dgv_NowLib.Rows[i].Cells["数量"].Value.ToString());
-                if (d > 0)
+                decimal deci_数量 = ConvertExtend.ToDecimal(dgv_NowLib.Rows[i].Cells["数量"].Value.ToString());
+                if (deci_数量 > 0)
                 {
                     dgv_NowLib.Rows[i].Selected = true;
                     is_已选中 = true;
@@ -160,13 +160,13 @@ namespace Common
                 return false;
             }
 
-            Parameters.o_GoodsUnit oo = ConvertExtend.set_Get_GoodsUnit(_oGoods.ID基本单位.ToString());
-            if (oo == null)
+            Parameters.o_GoodsUnit oBaseUnit = ConvertExtend.set_Get_GoodsUnit(_oGoods.ID基本单位.ToString());
+            if (oBaseUnit == null)
             {
                 MessageBox.Show(_oGoods.名称 + "的销售价不能为零");
                 return false;
             }
-            decimal d销售 = oo.销售价;
+            decimal d销售 = oBaseUnit.销售价;
             decimal d进价 = ConvertExtend.ToDecimal(getCurrentValue_Lib("c_进价"));
 
             if (check_修改销售价权(d进价, d销售) == false)
@@ -231,16 +231,16 @@ namespace Common
             if (rb_按编码.Checked && rb_按编码.Text == "")
             {
                 string 编码 = txt_编码.Text.Replace("'", "''");
-                string r;
+                string 条件;
                 if (get_是否精确匹配())
                 {
-                    r = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
+                    条件 = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
                 }
                 else
                 {
-                    r = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
+                    条件 = string.Concat(new object[] { "", int_id_商品, "", 编码, "" });
                 }
-                _oGoodsUnit = ConvertExtend.set_Get_GoodsUnit_by_条件(r);
+                _oGoodsUnit = ConvertExtend.set_Get_GoodsUnit_by_条件(条件);
             }
 
             _oGoods = ConvertExtend.set_Get_Goods(int_id_商品.ToString());

@@ -85,13 +85,13 @@ namespace Common
 
             panel_History.Visible = true;
 
-            string s = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
+            string 商品ID = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
 
             // The lookup key is "com", then the goods ID, an empty part, the mode number and "0",
             // joined with no separator. For example, goods 57 in mode 2 gives "com5720".
             string[] arr = new string[5];
             arr[0] = "com";
-            arr[1] = s;
+            arr[1] = 商品ID;
             arr[2] = "";
             arr[3] = _rule.get_历史价方式().ToString();
             arr[4] = "0";
