@@ -40,12 +40,12 @@ namespace Common
                 return;
             }
 
-            o_Goods _oGoods = (o_Goods)bll_商品.Get_商品(int_商品ID.ToString());
-            if (_oGoods == null)
+            o_Goods oGoods = (o_Goods)bll_商品.Get_商品(int_商品ID.ToString());
+            if (oGoods == null)
             {
                 return;
             }
-            o_GoodsUnit _oGoodsUnit = null;
+            o_GoodsUnit oGoodsUnit = null;
             string st_条件 = "";
             // Doubling single quotes keeps a typed quote from ending the SQL string literal in the
             // condition built below.
@@ -62,30 +62,30 @@ namespace Common
             // it falls back to the goods' default unit.
             if (rb_按编码.Checked && rb_按编码.Text.Equals("按编码"))
             {
-                _oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位_按条件(st_条件);
+                oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位_按条件(st_条件);
             }
-            if (_oGoodsUnit == null)
+            if (oGoodsUnit == null)
             {
-                _oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位(int_商品ID.ToString());
+                oGoodsUnit = (o_GoodsUnit)bll_商品.Get_商品单位(int_商品ID.ToString());
             }
-            if (_oGoodsUnit == null)
+            if (oGoodsUnit == null)
             {
                 return;
             }
 
-            o_NowLib _oNowLib = null;
+            o_NowLib oNowLib = null;
             var row = dgv_NowLib.CurrentRow;
             if (row != null && row.Cells[c_model.id].Value != null)
             {
-                int lib = ValueConvert.ToInt32(row.Cells[c_model.id].Value);
-                if (lib > 0)
+                int 库存ID = ValueConvert.ToInt32(row.Cells[c_model.id].Value);
+                if (库存ID > 0)
                 {
-                    _oNowLib = (o_NowLib)bll_库存.Get_库存(lib.ToString());
+                    oNowLib = (o_NowLib)bll_库存.Get_库存(库存ID.ToString());
                 }
             }
             // A stock line is required only when negative stock is not allowed and the goods is
             // not a service item (_int_服务类 < 1).
-            if (!_rule.is_允许负库存 && _oNowLib == null && _oGoods._int_服务类 < 1)
+            if (!_rule.is_允许负库存 && oNowLib == null && oGoods._int_服务类 < 1)
             {
                 MessageBox.Show("请先选择库存！");
                 return;
@@ -95,11 +95,11 @@ namespace Common
             // The main document grid is passed by ref so the batch dialog can add rows to the
             // calling document.
             frmD.Set_Dgv(ref _dgv_Main, _deci_税率_整数值);
-            frmD._oGoods = _oGoods;
+            frmD._oGoods = oGoods;
             frmD._IS清空商品ID为空 = _IS清空商品ID为空;
-            frmD._oNowLib = _oNowLib;
+            frmD._oNowLib = oNowLib;
             frmD._sCustomerID = _rule._int_customer_id.ToString();
-            frmD._oGoodsUnit = _oGoodsUnit;
+            frmD._oGoodsUnit = oGoodsUnit;
             // Only the listed document type strings are mapped. Any other value leaves
             // frmD._strType at its default. "调库" and "调拨" both map to 调库.
             if (_strType.Equals("销售订单"))
