@@ -60,7 +60,7 @@ namespace Common
         private DataGridViewColumn clm_税额;
         private DataGridViewColumn clm_价税合计;
         private DataGridViewColumn clm_税进价;
-        private DataGridViewColumn _otherSource_oGoods_reserve1;
+        private DataGridViewColumn clm_Reserve1;
 
         private void InitializeComponent()
         {
@@ -123,7 +123,7 @@ namespace Common
             this.clm_税额 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clm_价税合计 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clm_税进价 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this._otherSource_oGoods_reserve1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clm_Reserve1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel_Main.SuspendLayout();
             this.tab_Main.SuspendLayout();
             this.tabControlPanel1.SuspendLayout();
@@ -157,7 +157,7 @@ namespace Common
             this.clm_税额.Name = "税额";
             this.clm_价税合计.Name = "价税合计";
             this.clm_税进价.Name = "税进价";
-            this._otherSource_oGoods_reserve1.Name = "Reserve1";
+            this.clm_Reserve1.Name = "Reserve1";
             // 
             // lb_进价_入库
             // 

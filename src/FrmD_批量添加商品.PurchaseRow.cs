@@ -23,10 +23,10 @@ namespace Common
         /// <param name="oGoods"></param>
         /// <param name="deci_进价"></param>
         /// <param name="deci_数量"></param>
-        /// <param name="deci_批号"></param>
+        /// <param name="str_批号"></param>
         /// <param name="oNowlib"></param>
         /// <param name="int_仓库ID_其他入库"></param>
-        private void Add_NewRow_采购_其他出入库(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib, int int_仓库ID_其他入库)
+        private void Add_NewRow_采购_其他出入库(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string str_批号, o_NowLib oNowlib, int int_仓库ID_其他入库)
         {
 
             // A null item adds nothing, so the grid keeps exactly its previous rows.
@@ -58,9 +58,9 @@ namespace Common
                 dgvRow.Cells[dgv_Main.Columns[clm_货号.Name].Index].Value = oGoods.GoodsNO;
             }
 
-            if (dgv_Main.Columns.Contains(_otherSource_oGoods_reserve1.Name))
+            if (dgv_Main.Columns.Contains(clm_Reserve1.Name))
             {
-                dgvRow.Cells[_otherSource_oGoods_reserve1.Name].Value = oGoods.Reserve1;
+                dgvRow.Cells[clm_Reserve1.Name].Value = oGoods.Reserve1;
             }
 
 
@@ -213,7 +213,7 @@ namespace Common
 
             if (dgv_Main.Columns.Contains(clm_批次号.Name))
             {
-                dgvRow.Cells[clm_批次号.Name].Value = deci_批号;
+                dgvRow.Cells[clm_批次号.Name].Value = str_批号;
             }
 
             if (dgv_Main.Columns.Contains(clm_进价.Name))
