@@ -324,11 +324,11 @@ this.txt_数量_出库.Text, this.rb_正常销售.Checked ? "正常销售" : "�
             }
         }
 
-        private void 错误提示_Right(string temp)
+        private void 错误提示_Right(string message)
         {
             try
             {
-                Txt_Right(temp, 3000);
+                Txt_Right(message, 3000);
                 Function.c_Function.f_播放错误提示音10002();
             }
             catch (Exception ex)

@@ -122,8 +122,8 @@ namespace Common
             // The check reads the customer ID already stored through set_顾客ID, not the arguments
             // passed here, so a sales return needs set_顾客ID called first. A non-empty result is
             // returned before any setting is applied, leaving the previous values in place.
-            string S = check_输入的参数();
-            if (S != "") return S;
+            string msg = check_输入的参数();
+            if (msg != "") return msg;
             // Each case passes setAll the goods filter, then whether out-of-stock goods may be
             // added, whether goods not counted in stock are shown, whether virtual stock is shown,
             // whether the batch-add button is shown, and whether purchase-history prices are
@@ -169,7 +169,7 @@ namespace Common
                 default:
                     break;
             }
-            return S;
+            return msg;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string check_输入的参数()
