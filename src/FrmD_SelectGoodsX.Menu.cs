@@ -66,8 +66,7 @@ namespace Common
 
             // The custom button of the code box shows only while the goods list is the active
             // area, whatever control name was passed in.
-            bool b = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
-            txt_编码.ButtonCustom.Visible = b;
+            txt_编码.ButtonCustom.Visible = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
         }
 
         /// <summary>
@@ -86,20 +85,19 @@ namespace Common
 
             panel_History.Visible = true;
 
-            string s = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
+            string 商品ID = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
 
             // The lookup key is "com", then the goods ID, an empty part, the mode number and "0",
             // joined with no separator. For example, goods 57 in mode 2 gives "com5720".
             string[] arr = new string[5];
             arr[0] = "com";
-            arr[1] = s;
+            arr[1] = 商品ID;
             arr[2] = "";
             arr[3] = _rule.get_历史价方式().ToString();
             arr[4] = "0";
 
             o_HistoryPrice oHistoryPrice = null;
-            string strCheckUpdateName = string.Concat(arr);
-            oHistoryPrice = (o_HistoryPrice)Frame.obj_OperatePublic.GetObject(strCheckUpdateName);
+            oHistoryPrice = (o_HistoryPrice)Frame.obj_OperatePublic.GetObject(string.Concat(arr));
 
             // A missing cached entry gives empty text while the box still shows. Prices drop
             // trailing zeros, so 12.50 shows as "12.5".
@@ -114,7 +112,7 @@ namespace Common
         /// </summary>
         /// <param name="CellName"></param>
         /// <returns></returns>
-        string setCurrentValue_Good(string CellName)
+        string getCurrentValue_Good(string CellName)
         {
             string returnValue = "";
             // This returns a goods field only when both the goods list and the stock list have a
@@ -134,7 +132,7 @@ namespace Common
         /// </summary>
         /// <param name="CellName"></param>
         /// <returns></returns>
-        string setCurrentValue_Lib(string CellName)
+        string getCurrentValue_Lib(string CellName)
         {
             string returnValue = "";
             // This needs a selected row in both lists, just like the goods-field reader, even
@@ -205,7 +203,7 @@ namespace Common
         {
             // Copying and editing both need the goods-entry right; without it only a message is
             // shown.
-            if (CanLogGive(Parameters.Enum_权限.商品资料录入))
+            if (has_权限(Parameters.Enum_权限.商品资料录入))
             {
                 if (dgv_Goods.RowCount < 1)
                 {
@@ -252,7 +250,7 @@ namespace Common
         /// </summary>
         void MenuItem_修改商品信息_Click(object sender, EventArgs e)
         {
-            if (CanLogGive(Parameters.Enum_权限.商品资料录入))
+            if (has_权限(Parameters.Enum_权限.商品资料录入))
             {
                 if (dgv_Goods.RowCount < 1)
                 {

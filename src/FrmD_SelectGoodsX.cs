@@ -61,8 +61,7 @@ namespace Common
             // label shows all warehouses.
             if (_rule.get_仓库ID() > 0)
             {
-                int lid = _rule.get_仓库ID();
-                _oLib = (o_Lib)ParameterInfo.GetLibByID(lid.ToString());
+                _oLib = (o_Lib)ParameterInfo.GetLibByID(_rule.get_仓库ID().ToString());
                 if (_oLib == null)
                 {
                     MessageBoxEx.Show("找不到仓库，仓库ID：" + _rule.get_仓库ID().ToString());
@@ -71,7 +70,7 @@ namespace Common
             }
 
             rb_按编码.Text = "按编码";
-            string strMode = (string)CommonFunction.ReadIniValue("Setting.ini", "FrmD_SelectGoodsX", "编码查询方式", "编码");
+            string strMode = CommonFunction.ReadIniValue("Setting.ini", "FrmD_SelectGoodsX", "编码查询方式", "编码");
             if (strMode != "")
             {
                 rb_按编码.Text = strMode + "查询";
@@ -259,7 +258,7 @@ namespace Common
         /// Keeps the code box free of the spaces a scanner or a paste brings. During a fixed-price
         /// receipt (the goods list active) the code is taken as typed.
         /// </summary>
-        private void checkAndCorrent_文本框(string text, bool is_一口价入库)
+        private void checkAndCorrect_文本框(string text, bool is_一口价入库)
         {
             if (is_一口价入库 || text == text.Trim()) return;
             txt_编码.Text = text.Trim();
@@ -270,7 +269,7 @@ namespace Common
             return RightManage.权限.Check(right);
         }
 
-        private bool CanLogGive(Enum_权限 right)
+        private bool has_权限(Enum_权限 right)
         {
             return RightManage.权限.Check(right);
         }

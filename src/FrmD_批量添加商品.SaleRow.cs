@@ -62,7 +62,7 @@ namespace Common
 
             #region 单位
             DataGridViewComboBoxCell cbc_单位 = (DataGridViewComboBoxCell)row.Cells["数量单位"];
-            o_GoodsUnit oGoodsUnit = (o_GoodsUnit)Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
+            o_GoodsUnit oGoodsUnit = Comm.DataRender.Load_商品单位(cbc_单位, oGoods.商品编码);
             // The row already added is taken out again before returning.
             if (oGoodsUnit == null)
             {
@@ -158,8 +158,7 @@ namespace Common
                 if (dgv_Main.Columns.Contains("生产日期") && oNowLib.生产日期 > DateTime.Now.AddYears(-10))
                     row.Cells["生产日期"].Value = oNowLib.生产日期;
 
-                int int_库位编码 = oNowLib.库位编码;
-                o_Lib oLib = (o_Lib)Comm.DataRender.SearchOne_Lib(int_库位编码.ToString());
+                o_Lib oLib = (o_Lib)Comm.DataRender.SearchOne_Lib(oNowLib.库位编码.ToString());
                 if (oLib != null)
                     row.Cells["库位名称"].Value = oLib.库位名称;
             }
