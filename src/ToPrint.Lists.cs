@@ -21,9 +21,9 @@ namespace Common
             // An empty ID list returns before any form or query is created.
             if (str_多票ID == "") return;
 
-            string str_编码 = "";
+            string sql_出库明细 = "";
             DataSet ds;
-            string str_条码;
+            string sql_退货明细;
             decimal icount;
             Frm_PrintBase frmMain;
 
@@ -35,8 +35,8 @@ namespace Common
             string str_ID = (str_多票ID ?? "").Replace("'", "''");
             //主程序
             frmMain = new Frm_PrintBase("单据清单", "", printType.prType_预览_打印);
-            str_条码 = "";
-            str_编码 = @"
+            sql_退货明细 = "";
+            sql_出库明细 = @"
 select sh.ship_编码, u.unit_名称 as 往来单位名称, wl.wareLoc_名称 as 出库仓库 ,sh.ship_操作时间,m.empl_名称 as 操作员, sh.ship_类型 into #a
 from ship sh
 inner join unit u on sh.unit_ID = u.unit_ID 
@@ -66,9 +66,9 @@ left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
 left join goodsBrand c on b.goodsBrand_ID=c.goodsBrand_ID 
 left join goodsClass d on b.goodsClassChild_ID=d.goodsClass_ID
 left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
-            ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_编码);
+            ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_出库明细);
 
-            str_条码 = @"select a.*, b.goods_产地 as 产地简称,b.goods_名称 商品名称, e.goodsClass_名称 商品大类名称,c.goodsBrand_名称 商品品牌名称, d.goodsClass_名称 商品小类名称, g.goodsUnit_名称 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计  from #c a
+            sql_退货明细 = @"select a.*, b.goods_产地 as 产地简称,b.goods_名称 商品名称, e.goodsClass_名称 商品大类名称,c.goodsBrand_名称 商品品牌名称, d.goodsClass_名称 商品小类名称, g.goodsUnit_名称 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计  from #c a
 inner join info_ShipBill f on a.ship_编码=f.ship_编码 COLLATE Chinese_PRC_CS_AI
 left join goods b on f.goods_ID=b.goods_ID
 left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
@@ -80,12 +80,12 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             // table.
             if (ds == null)
             {
-                ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_条码);
+                ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_退货明细);
             }
             else
             {
                 DataSet ds1;
-                ds1 = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_条码);
+                ds1 = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_退货明细);
                 if (ds1 != null)
                 {
                     foreach (DataRow dr in ds1.Tables[0].Rows)
@@ -153,7 +153,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             }
 
             string repFileName = "RpSalary.frx";
-            string str_编码 = "";
+            string sql_工资 = "";
             Frm_Print_工资单 frmMain;
 
             long n_帐套ID, n_年, n_月;
@@ -163,9 +163,9 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                 return;
 
             frmMain = new Frm_Print_工资单(repFileName, "工资单", printType.prType_预览_打印);
-            str_编码 = @"select * from info_Sal
+            sql_工资 = @"select * from info_Sal
 where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_月=" + n_月 + " order by sal_员工ID asc";
-            DataSet ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_编码);
+            DataSet ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_工资);
             if (ds == null) return;
 
             DataTable dt = new DataTable();
