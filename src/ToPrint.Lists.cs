@@ -250,16 +250,16 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
             }
 
 
-            Dictionary<o_GoodsUnit, decimal> lst_b = new Dictionary<o_GoodsUnit, decimal>();
+            Dictionary<o_GoodsUnit, decimal> dic_价签 = new Dictionary<o_GoodsUnit, decimal>();
 
             o_GoodsUnit o_Goods_Unit;
-            decimal mCurrentStock;
+            decimal m销售数量;
             o_GoodsUnit objModel;
             o_Goods objModel_Root;
             foreach (DataGridViewRow r in dgv_Main.SelectedRows)
             {
                 o_Goods_Unit = new o_GoodsUnit();
-                mCurrentStock = 0;
+                m销售数量 = 0;
 
                 o_Goods_Unit.goodsUnit_dh = r.Cells["规格代号"].Value.ToString();
 
@@ -280,21 +280,21 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
                 if (dgv_Main.Columns.Contains("现有库存"))
                     o_Goods_Unit.goodsUnit_产地 = r.Cells["现有库存"].Value == DBNull.Value ? "" : r.Cells["现有库存"].Value.ToString();
                 // The sales quantity of the row is the value paired with this label entry.
-                mCurrentStock = G_decimal(r.Cells["销售数量"].Value.ToString());
+                m销售数量 = G_decimal(r.Cells["销售数量"].Value.ToString());
                 o_Goods_Unit.goodsUnit_包装 = r.Cells["规格名称"].Value.ToString();
 
 
                 // Each selected row adds a newly created object as its key, so every row gets its
                 // own entry.
-                lst_b.Add(o_Goods_Unit, mCurrentStock);
+                dic_价签.Add(o_Goods_Unit, m销售数量);
             }
-            if (lst_b.Count < 1)
+            if (dic_价签.Count < 1)
             {
                 return;
             }
 
             // The collected labels are handed to the overload that takes the dictionary.
-            print_价签(lst_b, true);
+            print_价签(dic_价签, true);
 
         }
 
