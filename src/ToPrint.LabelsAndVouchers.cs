@@ -103,9 +103,9 @@ namespace Common
 
 
             //事项
-            decimal str_金额 = Convert.ToDecimal(dr[Res.db_Finance_Record_金额]);
-            print.ValueEmmit(Res.打印_单据头字段_事项, ToChinese.NumberToChinese(str_金额, false)); //事项
-            print.ValueEmmit(Res.打印_单据头字段_金额, (str_金额).ToString("0.00元"));
+            decimal dec_金额 = Convert.ToDecimal(dr[Res.db_Finance_Record_金额]);
+            print.ValueEmmit(Res.打印_单据头字段_事项, ToChinese.NumberToChinese(dec_金额, false)); //事项
+            print.ValueEmmit(Res.打印_单据头字段_金额, (dec_金额).ToString("0.00元"));
 
             string str_类型 = dr[Res.db_Finance_Record_类型].ToString();
             if (str_类型 == "收入")
