@@ -236,7 +236,7 @@ namespace Common
         {
             Frm_PrintBase pr;
             string sql;
-            decimal sOneRecPrice;
+            decimal n合计金额;
             // Only the empty string is rejected. A null value goes on into the query text and into
             // get_money_SUM.
             if (str_多票ID == "")
@@ -252,8 +252,8 @@ namespace Common
             sql = sql + Str(51484) + (Str(84004) + str_多票ID + Str(19256));
             pr.pReport(sql);
             // The total comes from a separate database sum, not from the rows of the report query.
-            sOneRecPrice = new Parameters.db_Piao_In().get_money_SUM(str_多票ID);
-            pr.SetParameter(Str(70596), sOneRecPrice.ToString(Str(740)));
+            n合计金额 = new Parameters.db_Piao_In().get_money_SUM(str_多票ID);
+            pr.SetParameter(Str(70596), n合计金额.ToString(Str(740)));
             pr.SetCompanyParameter(Str(13160), public_function.GetCompanyInfo(1));
             pr.SetCompanyParameter(Str(13130), public_function.GetCompanyInfo(2));
             pr.SetCompanyParameter(Str(13100), public_function.GetCompanyInfo(3));
