@@ -68,20 +68,20 @@ namespace Common
             // A null or empty list prints nothing.
             if (ids == null || ids.Count == 0) return;
 
-            string strs = "20191216-本代码十分暴力，请伙伴不要随意更改";
-            string sysByIds = "";
+            string sql = "20191216-本代码十分暴力，请伙伴不要随意更改";
+            string str_IDs = "";
             // Joins the ids with commas, trimming the last one; for example [3, 7] gives "3,7".
             foreach (int item in ids)
             {
-                sysByIds += item.ToString() + ",";
+                str_IDs += item.ToString() + ",";
             }
 
-            sysByIds = sysByIds.TrimEnd(',');
+            str_IDs = str_IDs.TrimEnd(',');
 
-            strs = strs.Replace("{}", sysByIds);
+            sql = sql.Replace("{}", str_IDs);
 
             Frm_PrintBase printForm = new Frm_PrintBase("", "", printType.prType_预览_打印);
-            printForm.fill_From_SQL(strs);
+            printForm.fill_From_SQL(sql);
             printForm.ShowDialog();
         }
 

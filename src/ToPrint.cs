@@ -39,17 +39,17 @@ namespace Common
         {
             if (null == ids || ids.Count ==0)
                 return;
-            string str = "入库单重复打印";
-            string sqlstr = "";
+            string sql = "入库单重复打印";
+            string str_IDs = "";
             foreach (var item in ids)
             {
-                sqlstr += item.ToString()+",";
+                str_IDs += item.ToString()+",";
             }
-            sqlstr = sqlstr.TrimEnd(',');
+            str_IDs = str_IDs.TrimEnd(',');
             {
-                str = str.Replace("#ID#", sqlstr);
+                sql = sql.Replace("#ID#", str_IDs);
                 Frm_PrintBase frm = new Frm_PrintBase("入库重复打印", "", printType.prType_预览_打印);
-                frm.fill_From_SQL(str);
+                frm.fill_From_SQL(sql);
                 frm.ShowDialog();
             }
 
