@@ -19,12 +19,12 @@ namespace Common
         private void refresh_样式()
         {
             //加载背景图
-            string fileName = (string)CommonX.LoadReg("Print", "设置", "工资单背景图", "");
+            string str_宽度 = (string)CommonX.LoadReg("Print", "设置", "工资单背景图", "");
             // The saved setting holds a width, not a file path; it is shown as entered so the box
             // and the layout start from the same value.
-            txt_宽度.Text = fileName;
+            txt_宽度.Text = str_宽度;
             // An empty saved value leaves the layout exactly as the report template defines it.
-            if (fileName == "")
+            if (str_宽度 == "")
             {
                 return;
             }
@@ -44,7 +44,7 @@ namespace Common
                 {
                     // Every column except the image column gets the saved width, so the slip
                     // widens uniformly.
-                    column.Width = Frame.DataType.strToDouble(fileName);
+                    column.Width = Frame.DataType.strToDouble(str_宽度);
                 }
             }
             grid_view.Refresh();
