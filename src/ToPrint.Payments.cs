@@ -208,8 +208,7 @@ namespace Common
                 return;
             }
             CustomerName = "";
-            int salID = oPiaoOut.SalID;
-            oCus = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(salID.ToString());
+            oCus = (Parameters.o_Customer)Parameters.Customer.Customer.GetValue(oPiaoOut.SalID.ToString());
             if (oCus == null) return;
             CustomerName = oCus.Name;
             pr = new Frm_PrintBase(Str(9174), Str(82294), printtype);

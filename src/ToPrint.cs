@@ -170,8 +170,7 @@ namespace Common
 
             frm.add_printStr("明细数", PiaoEdit_set.get_明细数(oPiaoEdit).ToString("0") + "项");
 
-            decimal decTax_全金额 = PiaoEdit_set.get_合计金额(oPiaoEdit);
-            string str_全金额 = decTax_全金额.ToString("0.00") + "（" + YZ.de_To_CNInteger(PiaoEdit_set.get_合计金额(oPiaoEdit), false) + "）";
+            string str_全金额 = PiaoEdit_set.get_合计金额(oPiaoEdit).ToString("0.00") + "（" + YZ.de_To_CNInteger(PiaoEdit_set.get_合计金额(oPiaoEdit), false) + "）";
 
             frm.add_printStr("全金额", str_全金额);
             frm.add_printStr("已付金额", PiaoEdit_set.get_已付金额(oPiaoEdit).ToString("0.00") + "元");
