@@ -187,8 +187,8 @@ namespace Common
                 return;
             }
 
-            string print_Sell_Order = "调库单样式(含税金额)6.2";
-            Frm_PrintBase this_ReportBase = new Frm_PrintBase(print_Sell_Order, "调库单", printtype);//大表打印
+            string reportName = "调库单样式(含税金额)6.2";
+            Frm_PrintBase this_ReportBase = new Frm_PrintBase(reportName, "调库单", printtype);//大表打印
 
             // Approved transfers read from v_Piao_ToSell with 计价量_调入 as Quantity; unapproved ones
             // are rewritten below to v_Piao_To_EditSell and 计价量. Rows are ordered by 计价位次 in both
