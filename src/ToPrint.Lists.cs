@@ -24,7 +24,7 @@ namespace Common
             string sql_出库明细 = "";
             DataSet ds;
             string sql_退货明细;
-            decimal icount;
+            decimal dec_出货总计;
             Frm_PrintBase frmMain;
 
             // "%" is rejected as well, so this value never reaches the SQL text.
@@ -94,7 +94,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                     }
                 }
             }
-            icount = 0;
+            dec_出货总计 = 0;
             // With no data from either query, nothing is shown.
             if (ds == null) { frmMain.Dispose(); return; }
 
@@ -114,14 +114,14 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                 {
                     // The shipped total is the sum of the quantity column over every row of every
                     // selected bill.
-                    icount = icount + base_Str.G_decimal(r[ParameterKey.商品数量].ToString());
+                    dec_出货总计 = dec_出货总计 + base_Str.G_decimal(r[ParameterKey.商品数量].ToString());
                     if (str_编号 != "'" + r[ParameterKey.单据编号].ToString() + "'")
                         str_编号 = str_编号 + "'" + r[ParameterKey.单据编号].ToString() + "',";
                 }
 
                 // "#.##" keeps at most two decimals, e.g. 12.456 becomes "12.46" and 12.5 becomes
                 // "12.5".
-                frmMain.setParameterValue(ParameterKey.出货总计, icount.ToString("#.##"));
+                frmMain.setParameterValue(ParameterKey.出货总计, dec_出货总计.ToString("#.##"));
 
                 frmMain.printData(ds.Tables[0]);
 
