@@ -351,12 +351,12 @@ namespace Common
 
         // The edit, layout, report and insert-section items hand their action to the designer by
         // name; the element inserts above go through PrepareInsertControl instead.
-        private void cancelMenuItem_Click(object sender, EventArgs e)
+        private void undoMenuItem_Click(object sender, EventArgs e)
         {
             axGRDesigner.DoAction("Undo");
         }
 
-        private void repeatMenuItem_Click(object sender, EventArgs e)
+        private void redoMenuItem_Click(object sender, EventArgs e)
         {
             axGRDesigner.DoAction("Redo");
         }
@@ -371,7 +371,7 @@ namespace Common
             axGRDesigner.DoAction("Copy");
         }
 
-        private void plasterMenuItem_Click(object sender, EventArgs e)
+        private void pasteMenuItem_Click(object sender, EventArgs e)
         {
             axGRDesigner.DoAction("Paste");
         }
@@ -619,12 +619,12 @@ namespace Common
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cancelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.repeatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.undoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.redoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.plasterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.selectAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -788,12 +788,12 @@ namespace Common
             // editMenu
             // 
             this.editMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cancelMenuItem,
-            this.repeatMenuItem,
+            this.undoMenuItem,
+            this.redoMenuItem,
             this.toolStripSeparator2,
             this.cutMenuItem,
             this.copyMenuItem,
-            this.plasterMenuItem,
+            this.pasteMenuItem,
             this.deleteMenuItem,
             this.selectAllMenuItem,
             this.toolStripSeparator3,
@@ -805,21 +805,21 @@ namespace Common
             this.editMenu.Size = new System.Drawing.Size(59, 21);
             this.editMenu.Text = "Edit";
             // 
-            // cancelMenuItem
+            // undoMenuItem
             // 
-            this.cancelMenuItem.Name = "cancelMenuItem";
-            this.cancelMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
-            this.cancelMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.cancelMenuItem.Text = "Undo";
-            this.cancelMenuItem.Click += new System.EventHandler(this.cancelMenuItem_Click);
+            this.undoMenuItem.Name = "undoMenuItem";
+            this.undoMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+            this.undoMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.undoMenuItem.Text = "Undo";
+            this.undoMenuItem.Click += new System.EventHandler(this.undoMenuItem_Click);
             // 
-            // repeatMenuItem
+            // redoMenuItem
             // 
-            this.repeatMenuItem.Name = "repeatMenuItem";
-            this.repeatMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
-            this.repeatMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.repeatMenuItem.Text = "Redo";
-            this.repeatMenuItem.Click += new System.EventHandler(this.repeatMenuItem_Click);
+            this.redoMenuItem.Name = "redoMenuItem";
+            this.redoMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
+            this.redoMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.redoMenuItem.Text = "Redo";
+            this.redoMenuItem.Click += new System.EventHandler(this.redoMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -842,13 +842,13 @@ namespace Common
             this.copyMenuItem.Text = "Copy";
             this.copyMenuItem.Click += new System.EventHandler(this.copyMenuItem_Click);
             // 
-            // plasterMenuItem
+            // pasteMenuItem
             // 
-            this.plasterMenuItem.Name = "plasterMenuItem";
-            this.plasterMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
-            this.plasterMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.plasterMenuItem.Text = "Paste";
-            this.plasterMenuItem.Click += new System.EventHandler(this.plasterMenuItem_Click);
+            this.pasteMenuItem.Name = "pasteMenuItem";
+            this.pasteMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+            this.pasteMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.pasteMenuItem.Text = "Paste";
+            this.pasteMenuItem.Click += new System.EventHandler(this.pasteMenuItem_Click);
             // 
             // deleteMenuItem
             // 
@@ -1553,12 +1553,12 @@ namespace Common
         private System.Windows.Forms.ToolStripMenuItem anotherSaveMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem cancelMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem repeatMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem undoMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem redoMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem cutMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem plasterMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
         private System.Windows.Forms.ToolStripMenuItem selectAllMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
