@@ -21,10 +21,10 @@ namespace Common
             // An empty ID list returns before any form or query is created.
             if (str_多票ID == "") return;
 
-            string str_编码 = "";
+            string sql_出库明细 = "";
             DataSet ds;
-            string str_条码;
-            decimal icount;
+            string sql_退货明细;
+            decimal dec_出货总计;
             Frm_PrintBase frmMain;
 
             // "%" is rejected as well, so this value never reaches the SQL text.
@@ -35,8 +35,8 @@ namespace Common
             string str_ID = (str_多票ID ?? "").Replace("'", "''");
             //主程序
             frmMain = new Frm_PrintBase("单据清单", "", printType.prType_预览_打印);
-            str_条码 = "";
-            str_编码 = @"
+            sql_退货明细 = "";
+            sql_出库明细 = @"
 select sh.ship_编码, u.unit_名称 as 往来单位名称, wl.wareLoc_名称 as 出库仓库 ,sh.ship_操作时间,m.empl_名称 as 操作员, sh.ship_类型 into #a
 from ship sh
 inner join unit u on sh.unit_ID = u.unit_ID 
@@ -66,9 +66,9 @@ left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
 left join goodsBrand c on b.goodsBrand_ID=c.goodsBrand_ID 
 left join goodsClass d on b.goodsClassChild_ID=d.goodsClass_ID
 left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
-            ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_编码);
+            ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_出库明细);
 
-            str_条码 = @"select a.*, b.goods_产地 as 产地简称,b.goods_名称 商品名称, e.goodsClass_名称 商品大类名称,c.goodsBrand_名称 商品品牌名称, d.goodsClass_名称 商品小类名称, g.goodsUnit_名称 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计  from #c a
+            sql_退货明细 = @"select a.*, b.goods_产地 as 产地简称,b.goods_名称 商品名称, e.goodsClass_名称 商品大类名称,c.goodsBrand_名称 商品品牌名称, d.goodsClass_名称 商品小类名称, g.goodsUnit_名称 规格名称,g.goodsUnit_换算,f.sd_子码, FORMAT(f.sd_成本价,'0.00') as 成本价, FORMAT(f.sd_销售价,'0.00') as 销售价,f.sd_数量,FORMAT(f.sd_成本价*f.sd_数量, '0.00') as 成本小计,FORMAT(f.sd_销售价*f.sd_数量,'0.00') as 销售小计  from #c a
 inner join info_ShipBill f on a.ship_编码=f.ship_编码 COLLATE Chinese_PRC_CS_AI
 left join goods b on f.goods_ID=b.goods_ID
 left join goodsClass e on b.goodsClass_ID=e.goodsClass_ID
@@ -80,12 +80,12 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             // table.
             if (ds == null)
             {
-                ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_条码);
+                ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_退货明细);
             }
             else
             {
                 DataSet ds1;
-                ds1 = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_条码);
+                ds1 = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_退货明细);
                 if (ds1 != null)
                 {
                     foreach (DataRow dr in ds1.Tables[0].Rows)
@@ -94,7 +94,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                     }
                 }
             }
-            icount = 0;
+            dec_出货总计 = 0;
             // With no data from either query, nothing is shown.
             if (ds == null) { frmMain.Dispose(); return; }
 
@@ -114,14 +114,14 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                 {
                     // The shipped total is the sum of the quantity column over every row of every
                     // selected bill.
-                    icount = icount + base_Str.G_decimal(r[ParameterKey.商品数量].ToString());
+                    dec_出货总计 = dec_出货总计 + base_Str.G_decimal(r[ParameterKey.商品数量].ToString());
                     if (str_编号 != "'" + r[ParameterKey.单据编号].ToString() + "'")
                         str_编号 = str_编号 + "'" + r[ParameterKey.单据编号].ToString() + "',";
                 }
 
                 // "#.##" keeps at most two decimals, e.g. 12.456 becomes "12.46" and 12.5 becomes
                 // "12.5".
-                frmMain.setParameterValue(ParameterKey.出货总计, icount.ToString("#.##"));
+                frmMain.setParameterValue(ParameterKey.出货总计, dec_出货总计.ToString("#.##"));
 
                 frmMain.printData(ds.Tables[0]);
 
@@ -153,7 +153,7 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
             }
 
             string repFileName = "RpSalary.frx";
-            string str_编码 = "";
+            string sql_工资 = "";
             Frm_Print_工资单 frmMain;
 
             long n_帐套ID, n_年, n_月;
@@ -163,9 +163,9 @@ left join goodsUnit g on f.goodsUnit_ID=g.goodsUnit_ID order by ship_ID";
                 return;
 
             frmMain = new Frm_Print_工资单(repFileName, "工资单", printType.prType_预览_打印);
-            str_编码 = @"select * from info_Sal
+            sql_工资 = @"select * from info_Sal
 where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_月=" + n_月 + " order by sal_员工ID asc";
-            DataSet ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), str_编码);
+            DataSet ds = base_Hz.getDs(Function_Print.appsetting_GetConnString(), sql_工资);
             if (ds == null) return;
 
             DataTable dt = new DataTable();
@@ -250,16 +250,16 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
             }
 
 
-            Dictionary<o_GoodsUnit, decimal> lst_b = new Dictionary<o_GoodsUnit, decimal>();
+            Dictionary<o_GoodsUnit, decimal> dic_价签 = new Dictionary<o_GoodsUnit, decimal>();
 
             o_GoodsUnit o_Goods_Unit;
-            decimal mCurrentStock;
+            decimal m销售数量;
             o_GoodsUnit objModel;
             o_Goods objModel_Root;
             foreach (DataGridViewRow r in dgv_Main.SelectedRows)
             {
                 o_Goods_Unit = new o_GoodsUnit();
-                mCurrentStock = 0;
+                m销售数量 = 0;
 
                 o_Goods_Unit.goodsUnit_dh = r.Cells["规格代号"].Value.ToString();
 
@@ -280,21 +280,21 @@ where  sal_工资账套ID=" + n_帐套ID + " and sal_年=" + n_年 + " and sal_�
                 if (dgv_Main.Columns.Contains("现有库存"))
                     o_Goods_Unit.goodsUnit_产地 = r.Cells["现有库存"].Value == DBNull.Value ? "" : r.Cells["现有库存"].Value.ToString();
                 // The sales quantity of the row is the value paired with this label entry.
-                mCurrentStock = G_decimal(r.Cells["销售数量"].Value.ToString());
+                m销售数量 = G_decimal(r.Cells["销售数量"].Value.ToString());
                 o_Goods_Unit.goodsUnit_包装 = r.Cells["规格名称"].Value.ToString();
 
 
                 // Each selected row adds a newly created object as its key, so every row gets its
                 // own entry.
-                lst_b.Add(o_Goods_Unit, mCurrentStock);
+                dic_价签.Add(o_Goods_Unit, m销售数量);
             }
-            if (lst_b.Count < 1)
+            if (dic_价签.Count < 1)
             {
                 return;
             }
 
             // The collected labels are handed to the overload that takes the dictionary.
-            print_价签(lst_b, true);
+            print_价签(dic_价签, true);
 
         }
 

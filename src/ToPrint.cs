@@ -39,17 +39,17 @@ namespace Common
         {
             if (null == ids || ids.Count ==0)
                 return;
-            string str = "入库单重复打印";
-            string sqlstr = "";
+            string sql = "入库单重复打印";
+            string str_IDs = "";
             foreach (var item in ids)
             {
-                sqlstr += item.ToString()+",";
+                str_IDs += item.ToString()+",";
             }
-            sqlstr = sqlstr.TrimEnd(',');
+            str_IDs = str_IDs.TrimEnd(',');
             {
-                str = str.Replace("#ID#", sqlstr);
+                sql = sql.Replace("#ID#", str_IDs);
                 Frm_PrintBase frm = new Frm_PrintBase("入库重复打印", "", printType.prType_预览_打印);
-                frm.fill_From_SQL(str);
+                frm.fill_From_SQL(sql);
                 frm.ShowDialog();
             }
 
@@ -170,8 +170,7 @@ namespace Common
 
             frm.add_printStr("明细数", PiaoEdit_set.get_明细数(oPiaoEdit).ToString("0") + "项");
 
-            decimal decTax_全金额 = PiaoEdit_set.get_合计金额(oPiaoEdit);
-            string str_全金额 = decTax_全金额.ToString("0.00") + "（" + YZ.de_To_CNInteger(PiaoEdit_set.get_合计金额(oPiaoEdit), false) + "）";
+            string str_全金额 = PiaoEdit_set.get_合计金额(oPiaoEdit).ToString("0.00") + "（" + YZ.de_To_CNInteger(PiaoEdit_set.get_合计金额(oPiaoEdit), false) + "）";
 
             frm.add_printStr("全金额", str_全金额);
             frm.add_printStr("已付金额", PiaoEdit_set.get_已付金额(oPiaoEdit).ToString("0.00") + "元");
