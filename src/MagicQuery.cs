@@ -285,17 +285,17 @@ namespace Common
         private string fun_检查值转换表(string columnName, string oldVal)
         {
             if (_ColumnValChange.Count < 1) return oldVal;
-            string tempStr1 = "";
-            string tempStr2 = "";
-            string tempStr3 = "";
+            string str_列名 = "";
+            string str_旧值 = "";
+            string str_新值 = "";
             foreach (var item in _ColumnValChange)
             {
-                tempStr1 = ((string)item).Split('|')[0];
-                tempStr2 = ((string)item).Split('|')[1];
-                tempStr3 = ((string)item).Split('|')[2];
-                if ((columnName == tempStr1) && (oldVal == tempStr2))
+                str_列名 = ((string)item).Split('|')[0];
+                str_旧值 = ((string)item).Split('|')[1];
+                str_新值 = ((string)item).Split('|')[2];
+                if ((columnName == str_列名) && (oldVal == str_旧值))
                 {
-                    return tempStr3;
+                    return str_新值;
                 }
             }
             return oldVal;
