@@ -489,12 +489,12 @@ namespace Common
             {
                 try
                 {
-                    string AddStr = "yyyy年MM月dd日";
+                    string dateFormat = "yyyy年MM月dd日";
 
                     if ((_Frm_新条件.format != "") && (_Frm_新条件.format != "yyyy年MM月dd日"))
-                        AddStr = "yyyy年MM月";
+                        dateFormat = "yyyy年MM月";
 
-                    _Frm_新条件.txt_条件值.Text = ((DateTime)_dgv_Using.Rows[ro].Cells[col].Value).ToString(AddStr);
+                    _Frm_新条件.txt_条件值.Text = ((DateTime)_dgv_Using.Rows[ro].Cells[col].Value).ToString(dateFormat);
                 }
                 catch { }
             }
