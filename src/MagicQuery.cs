@@ -322,7 +322,6 @@ namespace Common
             menu_增加条件.Items.Clear();
             ToolStripMenuItem item;
             columnMsg col;
-            ToolStripSeparator item2;
             for (int i = 0; i < _dgv_Using.ColumnCount; i++)
             {
                 if (!IsCanEditColumn(_dgv_Using.Columns[i].Name)) continue;
@@ -352,8 +351,7 @@ namespace Common
                 item.Tag = col;
                 menu_增加条件.Items.Add(item);
             }
-            item2 = new ToolStripSeparator();
-            menu_增加条件.Items.Add(item2);
+            menu_增加条件.Items.Add(new ToolStripSeparator());
             item = new ToolStripMenuItem();
             item.Name = "添加查询9999";
             item.Text = "添加当前单元格内容查询";
