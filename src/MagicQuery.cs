@@ -152,13 +152,11 @@ namespace Common
         /// </summary>      
         public string getWhere()
         {
-            string returnStr = getWhereOrHaving(false);
-            return returnStr;
+            return getWhereOrHaving(false);
         }
         public string getHaving()
         {
-            string returnStr = getWhereOrHaving(true);
-            return returnStr;
+            return getWhereOrHaving(true);
         }
         // 条件显示的符号在SQL中的运算符
         private static readonly System.Collections.Generic.Dictionary<string, string> SQL运算符 = new System.Collections.Generic.Dictionary<string, string>
@@ -244,7 +242,7 @@ namespace Common
             {
                 try
                 {
-                    decimal dd = decimal.Parse(value);
+                    decimal.Parse(value);
                 }
                 catch
                 {
@@ -369,8 +367,7 @@ namespace Common
             string[] col_NoShow = _NoShowColumns.Split(',');
             for (int i = 0; i < col_NoShow.Length; i++)
             {
-                string col = col_NoShow[i];
-                if (columnName == col) return false;
+                if (columnName == col_NoShow[i]) return false;
             }
             return true;
         }
