@@ -555,7 +555,7 @@ namespace Common
 
         private void magicCond_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)'\r')
+            if (e.KeyChar == '\r')
                 NewCondQuery_Active();
         }
 

@@ -193,7 +193,7 @@ namespace Common
         /// <returns></returns>
         public string getSelectText()
         {
-            return (string)this.myCombox.Text;
+            return this.myCombox.Text;
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace Common
         {
             // The label only mirrors the combo box text, so every path that changes the choice
             // must end here or the label will show a stale value.
-            this.txtBox.Text = (string)this.myCombox.Text;
+            this.txtBox.Text = this.myCombox.Text;
         }
 
 
