@@ -320,14 +320,14 @@ namespace Common
             {
                 try
                 {
-                    string text = @"^\d{4}-\d{1,2}-\d{1,2}$";
+                    string pattern = @"^\d{4}-\d{1,2}-\d{1,2}$";
                     if (format == "datetime" || format == "smalldatetime" || format == "datetime2")
                     {
                         // The time part requires hours and minutes, with seconds optional, e.g.
                         // "2020-1-5 8:30" or "2020-01-05 08:30:15"; a plain date is then rejected.
-                        text = @"^\d{4}-\d{1,2}-\d{1,2} \d{1,2}:\d{1,2}(:\d{1,2})?$";
+                        pattern = @"^\d{4}-\d{1,2}-\d{1,2} \d{1,2}:\d{1,2}(:\d{1,2})?$";
                     }
-                    if (!Regex.IsMatch(txt_条件值.Text, text))
+                    if (!Regex.IsMatch(txt_条件值.Text, pattern))
                     {
                         throw new Exception(@"[值]格式不正确");
                     }
