@@ -110,8 +110,7 @@ namespace Common
         {
             get
             {
-                DateTime d = dtp_From.Value;
-                return d.ToString("yyyy-MM-dd");
+                return dtp_From.Value.ToString("yyyy-MM-dd");
             }
         }
 
@@ -119,8 +118,7 @@ namespace Common
         {
             get
             {
-                DateTime d = dtp_To.Value;
-                return d.ToString("yyyy-MM-dd");
+                return dtp_To.Value.ToString("yyyy-MM-dd");
             }
         }
         #endregion
