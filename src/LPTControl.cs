@@ -36,9 +36,9 @@ namespace Common
 				throw new Exception("打开端口失败或没有打开…");
 			}
 			byte[] bytes = Encoding.Default.GetBytes(Mystring);
-			int num = 0;
+			int bytesWritten = 0;
 			LPTControl.OVERLAPPED overlapped = default(LPTControl.OVERLAPPED);
-			return LPTControl.WriteFile(this.iHandle, bytes, bytes.Length, ref num, ref overlapped);
+			return LPTControl.WriteFile(this.iHandle, bytes, bytes.Length, ref bytesWritten, ref overlapped);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,9 +48,9 @@ namespace Common
 			{
 				throw new Exception("打开端口失败或没有打开…");
 			}
-			int num = 0;
+			int bytesWritten = 0;
 			LPTControl.OVERLAPPED overlapped = default(LPTControl.OVERLAPPED);
-			return LPTControl.WriteFile(this.iHandle, mybyte, mybyte.Length, ref num, ref overlapped);
+			return LPTControl.WriteFile(this.iHandle, mybyte, mybyte.Length, ref bytesWritten, ref overlapped);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
