@@ -68,12 +68,12 @@ namespace Common
 			{
 				return false;
 			}
-			IntPtr intPtr = LPTControl._lopen(vFileName, 66);
-			if (intPtr.Equals(this.HFILE_ERROR))
+			IntPtr handle = LPTControl._lopen(vFileName, 66);
+			if (handle.Equals(this.HFILE_ERROR))
 			{
 				return true;
 			}
-			LPTControl.CloseHandle(intPtr);
+			LPTControl.CloseHandle(handle);
 			return false;
 		}
 
