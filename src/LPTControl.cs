@@ -68,7 +68,7 @@ namespace Common
 			{
 				return false;
 			}
-			IntPtr handle = LPTControl._lopen(vFileName, 66);
+			IntPtr handle = LPTControl._lopen(vFileName, OF_READWRITE | OF_SHARE_DENY_NONE);
 			if (handle.Equals(this.HFILE_ERROR))
 			{
 				return true;
