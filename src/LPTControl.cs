@@ -18,14 +18,11 @@ namespace Common
 		public bool Open(string PortName)
 		{
 			this.iHandle = LPTControl.CreateFile(PortName, 1073741824U, 0, 0, 3, 0, 0);
-			bool result;
 			if (this.iHandle != -1)
 			{
-				result = true;
-				return result;
+				return true;
 			}
-			result = false;
-			return result;
+			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
