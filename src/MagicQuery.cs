@@ -330,12 +330,12 @@ namespace Common
 
                 if (col.data_Type == null)
                 {
-                    DataGridViewCellStyle format = _dgv_Using.Columns[i].DefaultCellStyle;
-                    if (format != null)
+                    DataGridViewCellStyle style = _dgv_Using.Columns[i].DefaultCellStyle;
+                    if (style != null)
                     {
-                        if (format.Format.Contains("yy") || format.Format.Contains("YY") || format.Format.Contains("mm") || format.Format.Contains("dd"))
+                        if (style.Format.Contains("yy") || style.Format.Contains("YY") || style.Format.Contains("mm") || style.Format.Contains("dd"))
                             col.data_Type = typeof(DateTime);
-                        else if (format.Format.Length > 0)
+                        else if (style.Format.Length > 0)
                             col.data_Type = typeof(decimal);
                         else
                             col.data_Type = typeof(string);
