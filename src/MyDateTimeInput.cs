@@ -111,7 +111,7 @@ namespace Common
             this.dtp_日期.BackColor = System.Drawing.Color.Transparent;
             this.dtp_日期.BackgroundStyle.BackColor = System.Drawing.Color.WhiteSmoke;
             this.dtp_日期.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.SingleLine;
-            this.dtp_日期.BackgroundStyle.BorderBottomColor = System.Drawing.Color.FromArgb(0, 0, 255);
+            this.dtp_日期.BackgroundStyle.BorderBottomColor = System.Drawing.Color.Blue;
             this.dtp_日期.BackgroundStyle.BorderBottomWidth = 1;
             this.dtp_日期.BackgroundStyle.Class = "";
             this.dtp_日期.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
