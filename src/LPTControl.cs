@@ -18,14 +18,11 @@ namespace Common
 		public bool Open(string PortName)
 		{
 			this.iHandle = LPTControl.CreateFile(PortName, 1073741824U, 0, 0, 3, 0, 0);
-			bool result;
 			if (this.iHandle != -1)
 			{
-				result = true;
-				return result;
+				return true;
 			}
-			result = false;
-			return result;
+			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -36,9 +33,9 @@ namespace Common
 				throw new Exception("打开端口失败或没有打开…");
 			}
 			byte[] bytes = Encoding.Default.GetBytes(Mystring);
-			int num = 0;
+			int bytesWritten = 0;
 			LPTControl.OVERLAPPED overlapped = default(LPTControl.OVERLAPPED);
-			return LPTControl.WriteFile(this.iHandle, bytes, bytes.Length, ref num, ref overlapped);
+			return LPTControl.WriteFile(this.iHandle, bytes, bytes.Length, ref bytesWritten, ref overlapped);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,9 +45,9 @@ namespace Common
 			{
 				throw new Exception("打开端口失败或没有打开…");
 			}
-			int num = 0;
+			int bytesWritten = 0;
 			LPTControl.OVERLAPPED overlapped = default(LPTControl.OVERLAPPED);
-			return LPTControl.WriteFile(this.iHandle, mybyte, mybyte.Length, ref num, ref overlapped);
+			return LPTControl.WriteFile(this.iHandle, mybyte, mybyte.Length, ref bytesWritten, ref overlapped);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,12 +65,12 @@ namespace Common
 			{
 				return false;
 			}
-			IntPtr intPtr = LPTControl._lopen(vFileName, 66);
-			if (intPtr.Equals(this.HFILE_ERROR))
+			IntPtr handle = LPTControl._lopen(vFileName, OF_READWRITE | OF_SHARE_DENY_NONE);
+			if (handle.Equals(this.HFILE_ERROR))
 			{
 				return true;
 			}
-			LPTControl.CloseHandle(intPtr);
+			LPTControl.CloseHandle(handle);
 			return false;
 		}
 

@@ -152,13 +152,11 @@ namespace Common
         /// </summary>      
         public string getWhere()
         {
-            string returnStr = getWhereOrHaving(false);
-            return returnStr;
+            return getWhereOrHaving(false);
         }
         public string getHaving()
         {
-            string returnStr = getWhereOrHaving(true);
-            return returnStr;
+            return getWhereOrHaving(true);
         }
         // 条件显示的符号在SQL中的运算符
         private static readonly System.Collections.Generic.Dictionary<string, string> SQL运算符 = new System.Collections.Generic.Dictionary<string, string>
@@ -244,7 +242,7 @@ namespace Common
             {
                 try
                 {
-                    decimal dd = decimal.Parse(value);
+                    decimal.Parse(value);
                 }
                 catch
                 {
@@ -285,17 +283,17 @@ namespace Common
         private string fun_检查值转换表(string columnName, string oldVal)
         {
             if (_ColumnValChange.Count < 1) return oldVal;
-            string tempStr1 = "";
-            string tempStr2 = "";
-            string tempStr3 = "";
+            string str_列名 = "";
+            string str_旧值 = "";
+            string str_新值 = "";
             foreach (var item in _ColumnValChange)
             {
-                tempStr1 = ((string)item).Split('|')[0];
-                tempStr2 = ((string)item).Split('|')[1];
-                tempStr3 = ((string)item).Split('|')[2];
-                if ((columnName == tempStr1) && (oldVal == tempStr2))
+                str_列名 = ((string)item).Split('|')[0];
+                str_旧值 = ((string)item).Split('|')[1];
+                str_新值 = ((string)item).Split('|')[2];
+                if ((columnName == str_列名) && (oldVal == str_旧值))
                 {
-                    return tempStr3;
+                    return str_新值;
                 }
             }
             return oldVal;
@@ -322,7 +320,6 @@ namespace Common
             menu_增加条件.Items.Clear();
             ToolStripMenuItem item;
             columnMsg col;
-            ToolStripSeparator item2;
             for (int i = 0; i < _dgv_Using.ColumnCount; i++)
             {
                 if (!IsCanEditColumn(_dgv_Using.Columns[i].Name)) continue;
@@ -333,12 +330,12 @@ namespace Common
 
                 if (col.data_Type == null)
                 {
-                    DataGridViewCellStyle format = _dgv_Using.Columns[i].DefaultCellStyle;
-                    if (format != null)
+                    DataGridViewCellStyle style = _dgv_Using.Columns[i].DefaultCellStyle;
+                    if (style != null)
                     {
-                        if (format.Format.Contains("yy") || format.Format.Contains("YY") || format.Format.Contains("mm") || format.Format.Contains("dd"))
+                        if (style.Format.Contains("yy") || style.Format.Contains("YY") || style.Format.Contains("mm") || style.Format.Contains("dd"))
                             col.data_Type = typeof(DateTime);
-                        else if (format.Format.Length > 0)
+                        else if (style.Format.Length > 0)
                             col.data_Type = typeof(decimal);
                         else
                             col.data_Type = typeof(string);
@@ -352,8 +349,7 @@ namespace Common
                 item.Tag = col;
                 menu_增加条件.Items.Add(item);
             }
-            item2 = new ToolStripSeparator();
-            menu_增加条件.Items.Add(item2);
+            menu_增加条件.Items.Add(new ToolStripSeparator());
             item = new ToolStripMenuItem();
             item.Name = "添加查询9999";
             item.Text = "添加当前单元格内容查询";
@@ -371,8 +367,7 @@ namespace Common
             string[] col_NoShow = _NoShowColumns.Split(',');
             for (int i = 0; i < col_NoShow.Length; i++)
             {
-                string col = col_NoShow[i];
-                if (columnName == col) return false;
+                if (columnName == col_NoShow[i]) return false;
             }
             return true;
         }
@@ -489,12 +484,12 @@ namespace Common
             {
                 try
                 {
-                    string AddStr = "yyyy年MM月dd日";
+                    string dateFormat = "yyyy年MM月dd日";
 
                     if ((_Frm_新条件.format != "") && (_Frm_新条件.format != "yyyy年MM月dd日"))
-                        AddStr = "yyyy年MM月";
+                        dateFormat = "yyyy年MM月";
 
-                    _Frm_新条件.txt_条件值.Text = ((DateTime)_dgv_Using.Rows[ro].Cells[col].Value).ToString(AddStr);
+                    _Frm_新条件.txt_条件值.Text = ((DateTime)_dgv_Using.Rows[ro].Cells[col].Value).ToString(dateFormat);
                 }
                 catch { }
             }
@@ -560,7 +555,7 @@ namespace Common
 
         private void magicCond_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)'\r')
+            if (e.KeyChar == '\r')
                 NewCondQuery_Active();
         }
 
