@@ -318,8 +318,8 @@ namespace Common
                     return;
                 }
                 // The first record found is the picture shown on load.
-                int _int = Convert.ToInt32(os_pic.objs[0].ID);
-                if (biz_Picture.dele_商品图片(_int.ToString()) == false)
+                int _int_图片ID = Convert.ToInt32(os_pic.objs[0].ID);
+                if (biz_Picture.dele_商品图片(_int_图片ID.ToString()) == false)
                 {
                     MessageBox.Show("删除失败");
                     return;
