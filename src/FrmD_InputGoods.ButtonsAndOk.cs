@@ -20,16 +20,16 @@ namespace Common
 
             if (e.ColumnIndex == 12)//默认列，只能有一行为默认
             {
-                int mybz = 0;
+                int int_原默认 = 0;
                 // Read the clicked row's flag before every row is cleared, so clicking the current
                 // default turns it off (1 - 1 = 0) and clicking any other row makes it the only
                 // default (1 - 0 = 1); at most one row is ever marked.
-                mybz = Convert.ToInt32(dgv_GoodsUnit.Rows[e.RowIndex].Cells[12].Value);
+                int_原默认 = Convert.ToInt32(dgv_GoodsUnit.Rows[e.RowIndex].Cells[12].Value);
                 for (int i = 0; i < dgv_GoodsUnit.Rows.Count; i++)//将所有行的默认清空
                 {
                     dgv_GoodsUnit.Rows[i].Cells[12].Value = 0;
                 }
-                dgv_GoodsUnit.Rows[e.RowIndex].Cells[12].Value = 1 - mybz;
+                dgv_GoodsUnit.Rows[e.RowIndex].Cells[12].Value = 1 - int_原默认;
             }
 
             if (e.ColumnIndex == 9)//停用列
