@@ -231,17 +231,17 @@ namespace Common
 
                 // Stays 0 unless the basic save assigns an id; the unit rows are saved under the
                 // same id.
-                int myprouid = 0;//无图片使用0
+                int int_商品ID = 0;//无图片使用0
                 // Basic details and units are committed together; a non-empty message from either
                 // step is thrown so both are rolled back.
                 DbHelper.Current.BeginTrans();
                 try
                 {
-                    messageStr = save_基本商品资料填写(ref myprouid);//类已建
+                    messageStr = save_基本商品资料填写(ref int_商品ID);//类已建
                     if (messageStr != "")
                         throw new Exception(messageStr);
 
-                    messageStr = saveDgv_多单位管理相关(myprouid);//类已建
+                    messageStr = saveDgv_多单位管理相关(int_商品ID);//类已建
                     if (messageStr != "")
                         throw new Exception(messageStr);
 
@@ -256,7 +256,7 @@ namespace Common
 
                 // The picture is saved after the commit, outside the transaction, so a failure
                 // here leaves the goods saved but keeps the dialog open.
-                messageStr = SavePicture(myprouid);//图片补充填写
+                messageStr = SavePicture(int_商品ID);//图片补充填写
                 if (messageStr != "")
                 {
                     MessageBox.Show(messageStr);
