@@ -44,7 +44,7 @@ namespace Common
             for (int i = 0; i < this.dgv_GoodsUnit.Columns.Count; i++)
             {
                 // A null or missing Tag converts to false.
-                bool b = Convert.ToBoolean(this.dgv_GoodsUnit.Rows[rowIndex].Tag);
+                bool is_该单位已使用 = Convert.ToBoolean(this.dgv_GoodsUnit.Rows[rowIndex].Tag);
 
                 //启用的列不处理
                 if (this.dgv_GoodsUnit.Columns[i].Name == this.启用.Name)
@@ -78,7 +78,7 @@ namespace Common
 
                 // In an editable row whose Tag is true, the conversion factor keeps its current
                 // read-only state and colours.
-                if (this.dgv_GoodsUnit.Columns[i].Name == this.换算倍数.Name && b)
+                if (this.dgv_GoodsUnit.Columns[i].Name == this.换算倍数.Name && is_该单位已使用)
                 {
                     continue;
                 }
