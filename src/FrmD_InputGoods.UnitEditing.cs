@@ -202,24 +202,24 @@ namespace Common
                     return;
                 }
 
-                string int32 = value.ToString();
-                decimal d = decimal.Zero;
+                string factorText = value.ToString();
+                decimal factor = decimal.Zero;
                 // A factor that does not parse as a decimal, or is zero or negative, leaves the
                 // cell empty for manual entry.
-                if (!decimal.TryParse(int32, out d))
+                if (!decimal.TryParse(factorText, out factor))
                 {
                     return;
                 }
-                if (d <= decimal.Zero)
+                if (factor <= decimal.Zero)
                 {
                     return;
                 }
 
                 // Row 0 is treated as the base unit; if its factor is not exactly 1, or the cell
                 // is empty, Convert.ToInt32 yields a value other than 1 and nothing is filled.
-                int num = Convert.ToInt32(this.dgv_GoodsUnit.Rows[0].Cells[this.换算倍数.Name].Value);
+                int baseFactor = Convert.ToInt32(this.dgv_GoodsUnit.Rows[0].Cells[this.换算倍数.Name].Value);
                 decimal basePrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[0].Cells[priceColumn].Value);
-                if (num != 1)
+                if (baseFactor != 1)
                 {
                     return;
                 }
@@ -227,7 +227,7 @@ namespace Common
                 // Fills an empty price cell only when row 0 has factor 1: the unit price is this
                 // row's factor times the base price, e.g. factor 12 and base price 2.50 give
                 // 30.00.
-                decimal result = d * basePrice;
+                decimal result = factor * basePrice;
                 tb.Text = result.ToString("");
             }
         }
