@@ -47,7 +47,7 @@ namespace Common
         {
             // Row 0 holds the base unit. Every other row shows its name as the target of its
             // conversion, for example "1 box = 12 pcs".
-            string string_tmp = this.dgv_GoodsUnit.Rows[0].Cells[单位.DataPropertyName].Value.ToString(); //基本单位的内容
+            string string_基本单位 = this.dgv_GoodsUnit.Rows[0].Cells[单位.DataPropertyName].Value.ToString(); //基本单位的内容
 
             for (int i = 0; i < this.dgv_GoodsUnit.Rows.Count; i++)
             {
@@ -55,7 +55,7 @@ namespace Common
                 if (i == 0) continue;
 
                 // If the base unit cell is null, ToString above throws.
-                this.dgv_GoodsUnit.Rows[i].Cells[换算倍数_文字1.DataPropertyName].Value = string_tmp;
+                this.dgv_GoodsUnit.Rows[i].Cells[换算倍数_文字1.DataPropertyName].Value = string_基本单位;
             }
         }
 
