@@ -16,13 +16,13 @@ namespace Common
         /// </summary>
         void setDgv_初始化单位列表()
         {
-            os_doc_small_items vs = RealTime.GetObject(PubConstant.RootPath + "06_basic_info/076_doc_small_items/w8.ashx") as os_doc_small_items;
+            os_doc_small_items units = RealTime.GetObject(PubConstant.RootPath + "06_basic_info/076_doc_small_items/w8.ashx") as os_doc_small_items;
 
-            if (vs != null && vs.objs != null && vs.objs.Length > 0)
+            if (units != null && units.objs != null && units.objs.Length > 0)
             {
-                for (int i = 0; i < vs.objs.Length; i++)
+                for (int i = 0; i < units.objs.Length; i++)
                 {
-                    o_doc_small_items unit = vs.objs[i];
+                    o_doc_small_items unit = units.objs[i];
 
                     (this.dgv_GoodsUnit.Columns["单位"] as DataGridViewComboBoxColumn).Items.Add(unit);
                 }
