@@ -268,10 +268,10 @@ namespace Common
             this.Location = new Point(Frame.CommonX.LoadReg(_groupName, "位置", "X", this.Location.X), Frame.CommonX.LoadReg(_groupName, "位置", "Y", this.Location.Y));
             this.Size = new Size(Frame.CommonX.LoadReg(_groupName, "窗口", "宽度", this.Size.Width),
                                 Frame.CommonX.LoadReg(_groupName, "窗口", "高度", this.Size.Height));
-            int t = Frame.CommonX.LoadReg(_groupName, "位置", "透明度", (int)(this.Opacity * 10));
+            int 透明度 = Frame.CommonX.LoadReg(_groupName, "位置", "透明度", (int)(this.Opacity * 10));
             // The stored value is tenths of opacity, so a saved 8 restores 0.8; the current
             // opacity is the fallback when nothing is stored.
-            this.Opacity = t / 10.0;
+            this.Opacity = 透明度 / 10.0;
         }
         #endregion #保存设置和读取设置
 
