@@ -17,7 +17,7 @@ namespace Common
 
         private void FrmD_EditTiaoMa_Load(object sender, EventArgs e)
         {
-            string[] l_test;
+            string[] l_Codes;
             lst_Main.Items.Clear();
             if (txt_Hide.Text.Trim() == "")
             {
@@ -33,8 +33,8 @@ namespace Common
             {
                 txt_Hide.Text = txt_Hide.Text + ",";
             }
-            l_test = txt_Hide.Text.Split(',');
-            foreach (string l_Str in l_test)
+            l_Codes = txt_Hide.Text.Split(',');
+            foreach (string l_Str in l_Codes)
             {
                 if (l_Str.Trim().Length > 0)
                 {
