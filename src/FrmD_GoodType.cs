@@ -167,7 +167,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_GoodType";
             this.Text = "类别编辑窗体";
-            this.Load += new System.EventHandler(this.FrmI_GoodType_Load);
+            this.Load += new System.EventHandler(this.FrmD_GoodType_Load);
             this.Shown += new System.EventHandler(this.FrmD_GoodType_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_GoodType_KeyDown);
             this.panel_Bottom.ResumeLayout(false);
@@ -182,7 +182,7 @@ namespace Common
 		}
 		#endregion
 		//绑定
-		private void FrmI_GoodType_Load(object sender, System.EventArgs e)
+		private void FrmD_GoodType_Load(object sender, System.EventArgs e)
 		{
 			o_GoodsType oc=null;
 			if(!this._isNew)
