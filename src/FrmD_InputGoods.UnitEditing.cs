@@ -44,7 +44,7 @@ namespace Common
             for (int i = 0; i < this.dgv_GoodsUnit.Columns.Count; i++)
             {
                 // A null or missing Tag converts to false.
-                bool b = Convert.ToBoolean(this.dgv_GoodsUnit.Rows[rowIndex].Tag);
+                bool is_该单位已使用 = Convert.ToBoolean(this.dgv_GoodsUnit.Rows[rowIndex].Tag);
 
                 //启用的列不处理
                 if (this.dgv_GoodsUnit.Columns[i].Name == this.启用.Name)
@@ -78,7 +78,7 @@ namespace Common
 
                 // In an editable row whose Tag is true, the conversion factor keeps its current
                 // read-only state and colours.
-                if (this.dgv_GoodsUnit.Columns[i].Name == this.换算倍数.Name && b)
+                if (this.dgv_GoodsUnit.Columns[i].Name == this.换算倍数.Name && is_该单位已使用)
                 {
                     continue;
                 }
@@ -202,24 +202,24 @@ namespace Common
                     return;
                 }
 
-                string int32 = value.ToString();
-                decimal d = decimal.Zero;
+                string factorText = value.ToString();
+                decimal factor = decimal.Zero;
                 // A factor that does not parse as a decimal, or is zero or negative, leaves the
                 // cell empty for manual entry.
-                if (!decimal.TryParse(int32, out d))
+                if (!decimal.TryParse(factorText, out factor))
                 {
                     return;
                 }
-                if (d <= decimal.Zero)
+                if (factor <= decimal.Zero)
                 {
                     return;
                 }
 
                 // Row 0 is treated as the base unit; if its factor is not exactly 1, or the cell
                 // is empty, Convert.ToInt32 yields a value other than 1 and nothing is filled.
-                int num = Convert.ToInt32(this.dgv_GoodsUnit.Rows[0].Cells[this.换算倍数.Name].Value);
+                int baseFactor = Convert.ToInt32(this.dgv_GoodsUnit.Rows[0].Cells[this.换算倍数.Name].Value);
                 decimal basePrice = Convert.ToDecimal(this.dgv_GoodsUnit.Rows[0].Cells[priceColumn].Value);
-                if (num != 1)
+                if (baseFactor != 1)
                 {
                     return;
                 }
@@ -227,7 +227,7 @@ namespace Common
                 // Fills an empty price cell only when row 0 has factor 1: the unit price is this
                 // row's factor times the base price, e.g. factor 12 and base price 2.50 give
                 // 30.00.
-                decimal result = d * basePrice;
+                decimal result = factor * basePrice;
                 tb.Text = result.ToString("");
             }
         }

@@ -16,13 +16,13 @@ namespace Common
         /// </summary>
         void setDgv_初始化单位列表()
         {
-            os_doc_small_items vs = RealTime.GetObject(PubConstant.RootPath + "06_basic_info/076_doc_small_items/w8.ashx") as os_doc_small_items;
+            os_doc_small_items units = RealTime.GetObject(PubConstant.RootPath + "06_basic_info/076_doc_small_items/w8.ashx") as os_doc_small_items;
 
-            if (vs != null && vs.objs != null && vs.objs.Length > 0)
+            if (units != null && units.objs != null && units.objs.Length > 0)
             {
-                for (int i = 0; i < vs.objs.Length; i++)
+                for (int i = 0; i < units.objs.Length; i++)
                 {
-                    o_doc_small_items unit = vs.objs[i];
+                    o_doc_small_items unit = units.objs[i];
 
                     (this.dgv_GoodsUnit.Columns["单位"] as DataGridViewComboBoxColumn).Items.Add(unit);
                 }
@@ -47,7 +47,7 @@ namespace Common
         {
             // Row 0 holds the base unit. Every other row shows its name as the target of its
             // conversion, for example "1 box = 12 pcs".
-            string string_tmp = this.dgv_GoodsUnit.Rows[0].Cells[单位.DataPropertyName].Value.ToString(); //基本单位的内容
+            string string_基本单位 = this.dgv_GoodsUnit.Rows[0].Cells[单位.DataPropertyName].Value.ToString(); //基本单位的内容
 
             for (int i = 0; i < this.dgv_GoodsUnit.Rows.Count; i++)
             {
@@ -55,7 +55,7 @@ namespace Common
                 if (i == 0) continue;
 
                 // If the base unit cell is null, ToString above throws.
-                this.dgv_GoodsUnit.Rows[i].Cells[换算倍数_文字1.DataPropertyName].Value = string_tmp;
+                this.dgv_GoodsUnit.Rows[i].Cells[换算倍数_文字1.DataPropertyName].Value = string_基本单位;
             }
         }
 
