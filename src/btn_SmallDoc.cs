@@ -13,28 +13,28 @@ namespace Common
         private ButtonX btn_小资料;
         private Small_Class _showSmall_Class;
         private MyComboBox _myComboBox_Using;
-        private _after_下拉框绑定 t;
+        private _after_下拉框绑定 _after_下拉框绑定Handlers;
 
         public event _after_下拉框绑定 after_下拉框绑定
         {
             add
             {
-                _after_下拉框绑定 current = this.t;
+                _after_下拉框绑定 current = this._after_下拉框绑定Handlers;
                 _after_下拉框绑定 previous;
                 do
                 {
                     previous = current;
                     _after_下拉框绑定 combined = (_after_下拉框绑定)Delegate.Combine(previous, value);
-                    // This only swaps in the combined list if no other thread changed t since it
+                    // This only swaps in the combined list if no other thread changed the field since it
                     // was read. Otherwise the loop retries with the newer value, so no concurrent
                     // subscription is lost.
-                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this.t, combined, previous);
+                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this._after_下拉框绑定Handlers, combined, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove
             {
-                _after_下拉框绑定 current = this.t;
+                _after_下拉框绑定 current = this._after_下拉框绑定Handlers;
                 _after_下拉框绑定 previous;
                 do
                 {
@@ -42,7 +42,7 @@ namespace Common
                     _after_下拉框绑定 reduced = (_after_下拉框绑定)Delegate.Remove(previous, value);
                     // This uses the same compare-and-swap retry as add, so a concurrent add or
                     // remove is not overwritten.
-                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this.t, reduced, previous);
+                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this._after_下拉框绑定Handlers, reduced, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -143,9 +143,9 @@ namespace Common
             this._myComboBox_Using.Text = str2;
             // The event is raised only when there are subscribers. It fires even if the dialog was
             // cancelled.
-            if (this.t != null)
+            if (this._after_下拉框绑定Handlers != null)
             {
-                this.t();
+                this._after_下拉框绑定Handlers();
             }
         }
 
