@@ -124,23 +124,23 @@ namespace Common
                 return;
             }
             // One name serves as both the data class key and the dialog caption.
-            string text = this.getSmall_CalssName(this._showSmall_Class);
+            string strSmallClass = this.getSmall_CalssName(this._showSmall_Class);
             // The current text is captured before the dialog opens, because the rebind afterwards
             // would otherwise lose it.
-            string str2 = this._myComboBox_Using.Text;
+            string strComboText = this._myComboBox_Using.Text;
             Frm_小资料 _小资料 = new Frm_小资料();
-            _小资料._strSmallClass = text;
-            _小资料._strCaptionName = text;
+            _小资料._strSmallClass = strSmallClass;
+            _小资料._strCaptionName = strSmallClass;
             // The call is modal, so the refresh and the notification only run once the dialog has
             // closed.
             _小资料.ShowDialog();
             _小资料.Dispose();
             // Assigning option to the combo box re-fetches its list for this class, so edits made
             // in the dialog show up.
-            this._myComboBox_Using.option = text;
+            this._myComboBox_Using.option = strSmallClass;
             // The text is put back after the rebind so the user's selection survives the reload.
             // If the entry was deleted in the dialog, only the text remains.
-            this._myComboBox_Using.Text = str2;
+            this._myComboBox_Using.Text = strComboText;
             // The event is raised only when there are subscribers. It fires even if the dialog was
             // cancelled.
             if (this._after_下拉框绑定Handlers != null)
