@@ -154,8 +154,7 @@ namespace Common
         /// </summary>
         private string getSmall_CalssName(Small_Class smallClass)
         {
-            Small_Class class2 = smallClass;
-            switch (class2)
+            switch (smallClass)
             {
                 case Small_Class.单位:
                     return "往来单位";
