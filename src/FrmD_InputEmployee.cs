@@ -30,7 +30,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
             // The caller's store is preselected first; ShowTexts then overrides it with the
             // employee's own store when editing.
