@@ -131,14 +131,14 @@ namespace Common
 
                 strField = "生日";
                 // An empty date box becomes DateTime.MinValue instead of failing conversion.
-                _oCustomer.生日 = Convert.ToDateTime(dtp_生日.Text != "" ? (object)dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                _oCustomer.生日 = Convert.ToDateTime(dtp_生日.Text != "" ? dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
                 // A typed date before 1900-01-01 throws, and the catch reports it as a bad 生日
                 // entry.
                 if (_oCustomer.生日 < Convert.ToDateTime("1900-01-01") && dtp_生日.Text != "")
                     throw new Exception();
 
                 strField = "开户日期";
-                _oCustomer.开户日期 = Convert.ToDateTime(dtp_开户日期.Text != "" ? (object)dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                _oCustomer.开户日期 = Convert.ToDateTime(dtp_开户日期.Text != "" ? dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
                 if (_oCustomer.开户日期 < Convert.ToDateTime("1900-01-01") && dtp_开户日期.Text != "")
                     throw new Exception();
 

@@ -74,7 +74,7 @@ namespace Common
                 return;
             }
 
-            ((FrmBaseFrame)this).lb_Caption.Text = _strOperatorType + _strObjectName + "信息 .";
+            this.lb_Caption.Text = _strOperatorType + _strObjectName + "信息 .";
 
             if (_strOperatorType == CommandTable.MODIFY && _oEmployee == null)
             {

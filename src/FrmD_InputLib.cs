@@ -31,7 +31,7 @@ namespace Common
             {
                 // A NowLib row for this object name with this warehouse id means the record is in
                 // current use, so its store can no longer be changed.
-                os_NowLib os = (os_NowLib)biz_NowLib.Query_osByCond("where 操作机器名='" + _strObjectName + "' and 当前编号 = " + _oLib.仓库ID.ToString());
+                os_NowLib os = biz_NowLib.Query_osByCond("where 操作机器名='" + _strObjectName + "' and 当前编号 = " + _oLib.仓库ID.ToString());
                 if (os != null)
                 {
                     cb_门店.Enabled = false;
@@ -93,7 +93,7 @@ namespace Common
                 // parses and excludes nothing real.
                 strCond = strCond + " and 仓库ID <> " + ((str_仓库ID == "") ? int.MinValue.ToString() : str_仓库ID);
             }
-            os_Lib os = (os_Lib)biz_Lib.Query_osByCond(strCond);
+            os_Lib os = biz_Lib.Query_osByCond(strCond);
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 MessageBox.Show("仓库名称已存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -149,7 +149,7 @@ namespace Common
                 if (_oLib.已停用 == 1)
                 {
                     //停用前检查是否为当前使用的仓库
-                    os_NowLib os1 = (os_NowLib)biz_NowLib.Query_osByCond("where 操作机器名='仓库资料' and 当前编号 = " + _oLib.仓库ID);
+                    os_NowLib os1 = biz_NowLib.Query_osByCond("where 操作机器名='仓库资料' and 当前编号 = " + _oLib.仓库ID);
                     if (os1 != null && os1.objs != null && os1.objs.Length > 0)
                     {
                         MessageBox.Show("该仓库正在使用中，不能停用！");

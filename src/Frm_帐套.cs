@@ -53,8 +53,8 @@ namespace Common
 
         private bool Check_Connect()
         {
-            ((DBConnect)base_db.dbFunction).DbConnect1.Close();
-            return ((DBConnect)base_db.dbFunction).IniConnect(_conMsg);
+            base_db.dbFunction.DbConnect1.Close();
+            return base_db.dbFunction.IniConnect(_conMsg);
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
