@@ -221,11 +221,11 @@ namespace Common
                 return false;
             }
 
-            bool bl = false;
+            bool ok = false;
 
             if (_strOperatorType == CommandTable.NEW)
             {
-                bl = biz_Employee.Add(_oEmployee);
+                ok = biz_Employee.Add(_oEmployee);
             }
 
             if (_strOperatorType == CommandTable.MODIFY)
@@ -276,8 +276,8 @@ namespace Common
                         base_db.dbFunction.ExecuteSQL(sql);
                     }
 
-                    bl = biz_Employee.Modify(_oEmployee);
-                    if (!bl)
+                    ok = biz_Employee.Modify(_oEmployee);
+                    if (!ok)
                     {
                         // A false return is turned into an exception so the catch rolls back any
                         // ticket update already run.
@@ -285,18 +285,18 @@ namespace Common
                     }
 
                     base_db.dbFunction.Commit();
-                    bl = true;
+                    ok = true;
                 }
                 catch (Exception error)
                 {
                     base_db.dbFunction.RollBack(error);
-                    bl = false;
+                    ok = false;
                 }
             }
 
-            if (bl)
+            if (ok)
             {
-                return bl;
+                return ok;
             }
 
             System.Windows.Forms.MessageBox.Show(_strOperatorType + "失败！");

@@ -133,12 +133,12 @@ namespace Common
                 return false;
             }
 
-            bool boo = false;
+            bool ok = false;
 
             //增加
             if (_strOperatorType == "新增")
             {
-                boo = biz_Lib.Add(_oLib);
+                ok = biz_Lib.Add(_oLib);
 
             }
             else if (_strOperatorType == "修改")
@@ -156,16 +156,16 @@ namespace Common
                         return false;
                     }
                 }
-                boo = biz_Lib.Modify(_oLib);
+                ok = biz_Lib.Modify(_oLib);
             }
-            if (!boo)
+            if (!ok)
             {
                 MessageBox.Show(_strOperatorType + "失败！");
                 return false;
             }
-            // Only reached with boo true; an unknown operation type leaves boo false and shows the
+            // Only reached with ok true; an unknown operation type leaves ok false and shows the
             // failure message above.
-            return boo;
+            return ok;
         }
         #endregion
 
