@@ -450,15 +450,15 @@ namespace Common
         {
             // Any minus sign is removed here, so the box only ever holds a non-negative value.
             // Setting Text raises this handler again, which then sees no "-" and stops.
-            decimal s = Frame.DataType.decimal_from_obj(this.txt_折扣.Text);
-            if (s < 0)
+            decimal d折扣 = Frame.DataType.decimal_from_obj(this.txt_折扣.Text);
+            if (d折扣 < 0)
             {
                 this.txt_折扣.Text = "00.00?";
             }
             if (this.txt_折扣.Text.Contains("-"))
             {
-                s = -s;
-                this.txt_折扣.Text = s.ToString("0.##");
+                d折扣 = -d折扣;
+                this.txt_折扣.Text = d折扣.ToString("0.##");
             }
         }
 

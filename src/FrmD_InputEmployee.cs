@@ -320,14 +320,14 @@ namespace Common
         /// </summary>
         private void txt_折扣_TextChanged(object sender, EventArgs e)
         {
-            decimal dec;
-            dec = Frame.DataType.decimal_from_obj(txt_折扣.Text);
+            decimal d提成比例;
+            d提成比例 = Frame.DataType.decimal_from_obj(txt_折扣.Text);
 
-            if (dec > 100)
+            if (d提成比例 > 100)
             {
                 txt_折扣.Text = "100";
             }
-            if (dec < 0)
+            if (d提成比例 < 0)
             {
                 txt_折扣.Text = "0";
             }
@@ -335,8 +335,8 @@ namespace Common
             // "5.00".
             if (txt_折扣.Text.Contains("-"))
             {
-                dec = -dec;
-                txt_折扣.Text = dec.ToString("0.00#");
+                d提成比例 = -d提成比例;
+                txt_折扣.Text = d提成比例.ToString("0.00#");
             }
 
         }
