@@ -265,12 +265,12 @@ namespace Common
             {
                 return;
             }
-            int iTreeNumber = Convert.ToInt32(cb_顾客类型.SelectedValue);
+            int i顾客类型ID = Convert.ToInt32(cb_顾客类型.SelectedValue);
             // Type numbers below 1 skip the lookup and leave the previous discount text shown.
-            if (iTreeNumber < 1)
+            if (i顾客类型ID < 1)
                 return;
 
-            o_CustomerType oKHLB = (o_CustomerType)biz_CustomerType.GetModel(iTreeNumber.ToString());
+            o_CustomerType oKHLB = (o_CustomerType)biz_CustomerType.GetModel(i顾客类型ID.ToString());
 
             if (oKHLB == null)
             {

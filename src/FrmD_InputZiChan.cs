@@ -189,7 +189,7 @@ namespace Common
             string strName = this.txt_名称.Text;
 
             //系统字段
-            int iType = cb_系统字段.Checked ? 1 : 0;
+            int is系统类型 = cb_系统字段.Checked ? 1 : 0;
 
             //付款方式
             int is付款方式 = cb_付款方式.Checked ? 1 : 0;
@@ -249,7 +249,7 @@ namespace Common
 
                     // The system-field flag is passed only when adding; the edit call has no such
                     // argument.
-                    Parameters.Biz_FinanceManage.Do_资产分类_新增(strName, is付款方式, is收款方式, is快递, Remark, picName, iType, iOrder);
+                    Parameters.Biz_FinanceManage.Do_资产分类_新增(strName, is付款方式, is收款方式, is快递, Remark, picName, is系统类型, iOrder);
 
                     #endregion
                 }
