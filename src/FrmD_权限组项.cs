@@ -11,14 +11,14 @@ namespace Common
     public class FrmD_权限组项 : FrmBaseDialog
     {
         #region 变量、事件方法
-        Parameters.o_doc_small_items y;
+        Parameters.o_doc_small_items _选中的权限项;
         /// <summary>
         /// The item chosen with OK; it is set only when a row was selected.
         /// </summary>
         public Parameters.o_doc_small_items out_选中的权限项
         {
-            get { return y; }
-            set { y = value; }
+            get { return _选中的权限项; }
+            set { _选中的权限项 = value; }
         }
         /// <summary>
         /// The catalogue class name whose items this dialog lists.
