@@ -34,7 +34,7 @@ namespace Common
             strSql = "SELECT * FROM CD_Customer WHERE 顾客名称='" + txt_顾客名称.Text.Trim().Replace("'", "''") + "' ";
             // In modes 2 and 4 the record being edited is excluded from the duplicate check. An
             // empty ID becomes int.MinValue, which excludes no row.
-            if (_strOperatorType == "2" || _strOperatorType == "4")
+            if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                 strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
             oKH = (os_Customer)biz_Customer.GetModel(strSql);
             // A duplicate name is only a warning, and the user may still save. A duplicate barcode
@@ -52,7 +52,7 @@ namespace Common
             if (txt_联系电话.Text.Trim() != "")
             {
                 strSql = "SELECT * FROM CD_Customer WHERE 固定电话='" + txt_联系电话.Text.Trim().Replace("'", "''") + "' ";
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                     strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
                 oKH = (os_Customer)biz_Customer.GetModel(strSql);
                 if (oKH != null && oKH.objs != null && oKH.objs.Length > 0)
@@ -70,7 +70,7 @@ namespace Common
             {
                 // Barcode duplicates always block saving. There is no option to continue.
                 strSql = "SELECT * FROM CD_Customer WHERE 顾客条码='" + txt_条码.Text.Trim().Replace("'", "''") + "' ";
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                     strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
                 oKH = (os_Customer)biz_Customer.GetModel(strSql);
                 if (oKH != null && oKH.objs != null && oKH.objs.Length > 0)
@@ -105,7 +105,7 @@ namespace Common
             try
             {
                 _oCustomer.是否积分 = chk_是否积分.Checked ? 1 : 0;
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                 {
                     strField = "顾客ID";
                     // For edits the ID must parse. int.MinValue stands in when no ID was passed.
@@ -192,7 +192,7 @@ namespace Common
             // ok stays false for any operator type other than 1 to 4, so the dialog does not
             // close.
             ok = false;
-            if (_strOperatorType == "1" || _strOperatorType == "3")
+            if (_strOperatorType == MyOpType.AddView || _strOperatorType == MyOpType.Copy)
             {
                 // A new customer starts with receivable balance and debt both equal to the opening
                 // receivable.
@@ -210,7 +210,7 @@ namespace Common
                 _oCustomer.顾客ID = ID;
             }
 
-            if (_strOperatorType == "2" || _strOperatorType == "4")
+            if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
             {
                 ok = biz_Customer.Update(_oCustomer, "顾客ID");
                 if (!ok)
