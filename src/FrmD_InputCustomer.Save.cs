@@ -34,7 +34,7 @@ namespace Common
             strSql = "SELECT * FROM CD_Customer WHERE 顾客名称='" + txt_顾客名称.Text.Trim().Replace("'", "''") + "' ";
             // In modes 2 and 4 the record being edited is excluded from the duplicate check. An
             // empty ID becomes int.MinValue, which excludes no row.
-            if (_strOperatorType == "2" || _strOperatorType == "4")
+            if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                 strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
             oKH = (os_Customer)biz_Customer.GetModel(strSql);
             // A duplicate name is only a warning, and the user may still save. A duplicate barcode
@@ -52,7 +52,7 @@ namespace Common
             if (txt_联系电话.Text.Trim() != "")
             {
                 strSql = "SELECT * FROM CD_Customer WHERE 固定电话='" + txt_联系电话.Text.Trim().Replace("'", "''") + "' ";
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                     strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
                 oKH = (os_Customer)biz_Customer.GetModel(strSql);
                 if (oKH != null && oKH.objs != null && oKH.objs.Length > 0)
@@ -70,7 +70,7 @@ namespace Common
             {
                 // Barcode duplicates always block saving. There is no option to continue.
                 strSql = "SELECT * FROM CD_Customer WHERE 顾客条码='" + txt_条码.Text.Trim().Replace("'", "''") + "' ";
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                     strSql += " AND 顾客ID<>" + (_str顾客ID == "" ? int.MinValue.ToString() : _str顾客ID);
                 oKH = (os_Customer)biz_Customer.GetModel(strSql);
                 if (oKH != null && oKH.objs != null && oKH.objs.Length > 0)
@@ -105,7 +105,7 @@ namespace Common
             try
             {
                 _oCustomer.是否积分 = chk_是否积分.Checked ? 1 : 0;
-                if (_strOperatorType == "2" || _strOperatorType == "4")
+                if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
                 {
                     strField = "顾客ID";
                     // For edits the ID must parse. int.MinValue stands in when no ID was passed.
@@ -131,14 +131,14 @@ namespace Common
 
                 strField = "生日";
                 // An empty date box becomes DateTime.MinValue instead of failing conversion.
-                _oCustomer.生日 = Convert.ToDateTime(dtp_生日.Text != "" ? (object)dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                _oCustomer.生日 = Convert.ToDateTime(dtp_生日.Text != "" ? dtp_生日.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
                 // A typed date before 1900-01-01 throws, and the catch reports it as a bad 生日
                 // entry.
                 if (_oCustomer.生日 < Convert.ToDateTime("1900-01-01") && dtp_生日.Text != "")
                     throw new Exception();
 
                 strField = "开户日期";
-                _oCustomer.开户日期 = Convert.ToDateTime(dtp_开户日期.Text != "" ? (object)dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
+                _oCustomer.开户日期 = Convert.ToDateTime(dtp_开户日期.Text != "" ? dtp_开户日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
                 if (_oCustomer.开户日期 < Convert.ToDateTime("1900-01-01") && dtp_开户日期.Text != "")
                     throw new Exception();
 
@@ -192,7 +192,7 @@ namespace Common
             // ok stays false for any operator type other than 1 to 4, so the dialog does not
             // close.
             ok = false;
-            if (_strOperatorType == "1" || _strOperatorType == "3")
+            if (_strOperatorType == MyOpType.AddView || _strOperatorType == MyOpType.Copy)
             {
                 // A new customer starts with receivable balance and debt both equal to the opening
                 // receivable.
@@ -210,7 +210,7 @@ namespace Common
                 _oCustomer.顾客ID = ID;
             }
 
-            if (_strOperatorType == "2" || _strOperatorType == "4")
+            if (_strOperatorType == MyOpType.ModifyView || _strOperatorType == "4")
             {
                 ok = biz_Customer.Update(_oCustomer, "顾客ID");
                 if (!ok)
@@ -265,12 +265,12 @@ namespace Common
             {
                 return;
             }
-            int iTreeNumber = Convert.ToInt32(cb_顾客类型.SelectedValue);
+            int i顾客类型ID = Convert.ToInt32(cb_顾客类型.SelectedValue);
             // Type numbers below 1 skip the lookup and leave the previous discount text shown.
-            if (iTreeNumber < 1)
+            if (i顾客类型ID < 1)
                 return;
 
-            o_CustomerType oKHLB = (o_CustomerType)biz_CustomerType.GetModel(iTreeNumber.ToString());
+            o_CustomerType oKHLB = (o_CustomerType)biz_CustomerType.GetModel(i顾客类型ID.ToString());
 
             if (oKHLB == null)
             {

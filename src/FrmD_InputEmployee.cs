@@ -30,7 +30,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
             // The caller's store is preselected first; ShowTexts then overrides it with the
             // employee's own store when editing.
@@ -74,7 +74,7 @@ namespace Common
                 return;
             }
 
-            ((FrmBaseFrame)this).lb_Caption.Text = _strOperatorType + _strObjectName + "信息 .";
+            this.lb_Caption.Text = _strOperatorType + _strObjectName + "信息 .";
 
             if (_strOperatorType == CommandTable.MODIFY && _oEmployee == null)
             {
@@ -221,11 +221,11 @@ namespace Common
                 return false;
             }
 
-            bool bl = false;
+            bool ok = false;
 
             if (_strOperatorType == CommandTable.NEW)
             {
-                bl = biz_Employee.Add(_oEmployee);
+                ok = biz_Employee.Add(_oEmployee);
             }
 
             if (_strOperatorType == CommandTable.MODIFY)
@@ -276,8 +276,8 @@ namespace Common
                         base_db.dbFunction.ExecuteSQL(sql);
                     }
 
-                    bl = biz_Employee.Modify(_oEmployee);
-                    if (!bl)
+                    ok = biz_Employee.Modify(_oEmployee);
+                    if (!ok)
                     {
                         // A false return is turned into an exception so the catch rolls back any
                         // ticket update already run.
@@ -285,18 +285,18 @@ namespace Common
                     }
 
                     base_db.dbFunction.Commit();
-                    bl = true;
+                    ok = true;
                 }
                 catch (Exception error)
                 {
                     base_db.dbFunction.RollBack(error);
-                    bl = false;
+                    ok = false;
                 }
             }
 
-            if (bl)
+            if (ok)
             {
-                return bl;
+                return ok;
             }
 
             System.Windows.Forms.MessageBox.Show(_strOperatorType + "失败！");
@@ -320,14 +320,14 @@ namespace Common
         /// </summary>
         private void txt_折扣_TextChanged(object sender, EventArgs e)
         {
-            decimal dec;
-            dec = Frame.DataType.decimal_from_obj(txt_折扣.Text);
+            decimal d提成比例;
+            d提成比例 = Frame.DataType.decimal_from_obj(txt_折扣.Text);
 
-            if (dec > 100)
+            if (d提成比例 > 100)
             {
                 txt_折扣.Text = "100";
             }
-            if (dec < 0)
+            if (d提成比例 < 0)
             {
                 txt_折扣.Text = "0";
             }
@@ -335,8 +335,8 @@ namespace Common
             // "5.00".
             if (txt_折扣.Text.Contains("-"))
             {
-                dec = -dec;
-                txt_折扣.Text = dec.ToString("0.00#");
+                d提成比例 = -d提成比例;
+                txt_折扣.Text = d提成比例.ToString("0.00#");
             }
 
         }

@@ -13,28 +13,28 @@ namespace Common
         private ButtonX btn_小资料;
         private Small_Class _showSmall_Class;
         private MyComboBox _myComboBox_Using;
-        private _after_下拉框绑定 t;
+        private _after_下拉框绑定 _after_下拉框绑定Handlers;
 
         public event _after_下拉框绑定 after_下拉框绑定
         {
             add
             {
-                _after_下拉框绑定 current = this.t;
+                _after_下拉框绑定 current = this._after_下拉框绑定Handlers;
                 _after_下拉框绑定 previous;
                 do
                 {
                     previous = current;
                     _after_下拉框绑定 combined = (_after_下拉框绑定)Delegate.Combine(previous, value);
-                    // This only swaps in the combined list if no other thread changed t since it
+                    // This only swaps in the combined list if no other thread changed the field since it
                     // was read. Otherwise the loop retries with the newer value, so no concurrent
                     // subscription is lost.
-                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this.t, combined, previous);
+                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this._after_下拉框绑定Handlers, combined, previous);
                 }
                 while ((object)current != (object)previous);
             }
             remove
             {
-                _after_下拉框绑定 current = this.t;
+                _after_下拉框绑定 current = this._after_下拉框绑定Handlers;
                 _after_下拉框绑定 previous;
                 do
                 {
@@ -42,7 +42,7 @@ namespace Common
                     _after_下拉框绑定 reduced = (_after_下拉框绑定)Delegate.Remove(previous, value);
                     // This uses the same compare-and-swap retry as add, so a concurrent add or
                     // remove is not overwritten.
-                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this.t, reduced, previous);
+                    current = Interlocked.CompareExchange<_after_下拉框绑定>(ref this._after_下拉框绑定Handlers, reduced, previous);
                 }
                 while ((object)current != (object)previous);
             }
@@ -124,28 +124,28 @@ namespace Common
                 return;
             }
             // One name serves as both the data class key and the dialog caption.
-            string text = this.getSmall_CalssName(this._showSmall_Class);
+            string strSmallClass = this.getSmall_CalssName(this._showSmall_Class);
             // The current text is captured before the dialog opens, because the rebind afterwards
             // would otherwise lose it.
-            string str2 = this._myComboBox_Using.Text;
+            string strComboText = this._myComboBox_Using.Text;
             Frm_小资料 _小资料 = new Frm_小资料();
-            _小资料._strSmallClass = text;
-            _小资料._strCaptionName = text;
+            _小资料._strSmallClass = strSmallClass;
+            _小资料._strCaptionName = strSmallClass;
             // The call is modal, so the refresh and the notification only run once the dialog has
             // closed.
             _小资料.ShowDialog();
             _小资料.Dispose();
             // Assigning option to the combo box re-fetches its list for this class, so edits made
             // in the dialog show up.
-            this._myComboBox_Using.option = text;
+            this._myComboBox_Using.option = strSmallClass;
             // The text is put back after the rebind so the user's selection survives the reload.
             // If the entry was deleted in the dialog, only the text remains.
-            this._myComboBox_Using.Text = str2;
+            this._myComboBox_Using.Text = strComboText;
             // The event is raised only when there are subscribers. It fires even if the dialog was
             // cancelled.
-            if (this.t != null)
+            if (this._after_下拉框绑定Handlers != null)
             {
-                this.t();
+                this._after_下拉框绑定Handlers();
             }
         }
 
@@ -154,8 +154,7 @@ namespace Common
         /// </summary>
         private string getSmall_CalssName(Small_Class smallClass)
         {
-            Small_Class class2 = smallClass;
-            switch (class2)
+            switch (smallClass)
             {
                 case Small_Class.单位:
                     return "往来单位";
