@@ -68,7 +68,7 @@ namespace Common.Tests
             int line = Id("insert into dbo.t_Work_Line (Work_Line_Name) values ('一号线') returning Work_Line_ID");
             Id("insert into dbo.t_Warehouse_Bit (work_line_id, Warehouse_Bit_Name) values (@p0, 'A-01') returning Warehouse_Bit_ID", line);
             Id("insert into dbo.T_BomMaster_Process_Sure (BomMaster_ProcessID, ProcessName) values (@p0, '冲压'), (@p0, '复核') returning ID", 900 + order);
-            int goods = Goods("螺丝", "T5-" + order, 1);
+            int goods = Goods("螺丝", "PO-" + order, 1);
             Id("insert into dbo.t_Piao_In_Order_Line (Piao_In_Order_ID, 商品ID, Quantity, Price, work_line_line_id, Process_ID) values (@p0, @p1, 10, 4.5, @p2, @p3), (@p0, @p1, 2, 1, 0, 0) returning 1", order, goods, line, 900 + order);
 
             Shown s = Print(() => ToPrint.print_采购订单打印(order));
@@ -89,7 +89,7 @@ namespace Common.Tests
             int customer = Id("insert into CD_Customer (顾客名称, 顾客条码, 联系人) values ('城西超市', 'KH9', '李店长') returning 顾客ID");
             int list = Id("insert into dbo.t_tmpFormpiaList (CUstomer_ID) values (@p0) returning tmpFormpiaList_ID", customer);
             int order = Id("insert into dbo.t_Piao_Out_Order (Customer_ID, PiaoOutOrderCode) values (@p0, 'XS-1') returning PiaoOutOrderID", customer);
-            int goods = Goods("螺母", "T6-" + order, 1);
+            int goods = Goods("螺母", "SO-" + order, 1);
             Id("insert into dbo.t_Piao_Out_Order_Line (PiaoOutOrderID, tmpFormpiaList_ID, 商品ID, Quantity, Price, PiaoOutLineInsertTime) values (@p0, @p1, @p2, 1, 3, '2024-01-02'), (@p0, @p1, @p2, 2, 3, '2024-01-01') returning 1", order, list, goods);
 
             Shown s = Print(() => ToPrint.print_销售订单打印(order));
@@ -133,19 +133,19 @@ namespace Common.Tests
             int customer = Id("insert into CD_Customer (顾客名称) values ('往来甲') returning 顾客ID");
             int lib = Id("insert into Lib (仓库名称) values ('总仓') returning 仓库ID");
             int empl = Id("insert into Employee (姓名) values ('吴十') returning 员工ID");
-            int goods = Goods("螺丝", "T11-" + customer, 1);
+            int goods = Goods("螺丝", "SL-" + customer, 1);
             int[] bills = new int[3];
             string[] tables = { "ship", "ship", "shipRetsale" };
             for (int i = 0; i < 3; i++)
             {
                 bills[i] = Id("insert into " + tables[i] + " (ship_编码, unit_ID, wareLoc_ID, empl_ID, ship_类型) values (@p0, @p1, @p2, @p3, @p4) returning ship_ID",
-                    "T11-" + customer + "-" + i, customer, lib, empl, tables[i]);
+                    "SL-" + customer + "-" + i, customer, lib, empl, tables[i]);
                 Id("insert into info_ShipBill (ship_ID, ship_编码, goods_ID, goodsUnit_ID, sd_成本价, sd_销售价, sd_数量) values (@p0, @p1, @p2, (select 多单位ID from GoodsUnit where 商品ID = @p2), 0.4, 0.5, @p3) returning sd_ID",
-                    bills[i], "T11-" + customer + "-" + i, goods, 2.5m + i);
+                    bills[i], "SL-" + customer + "-" + i, goods, 2.5m + i);
             }
 
             Shown s = Print(() => ToPrint.print_销售清单打印("," + bills[0] + "," + bills[2] + ","));
-            Assert.Equal(new[] { "T11-" + customer + "-0", "T11-" + customer + "-2" }, s.Column("ship_编码"));
+            Assert.Equal(new[] { "SL-" + customer + "-0", "SL-" + customer + "-2" }, s.Column("ship_编码"));
             Assert.Equal(new[] { "往来甲", "往来甲" }, s.Column("往来单位名称"));
             Assert.Equal(new[] { "1.25", "2.25" }, s.Column("销售小计"));
             Assert.Equal("7", s.Params["出货总计"]);
@@ -156,7 +156,7 @@ namespace Common.Tests
         [Fact]
         public void print_价签_price_labels_print_one_per_selected_unit_times_its_quantity()
         {
-            int goods = Goods("价签品", "T13-" + Guid.NewGuid().ToString("N").Substring(0, 8), 45);
+            int goods = Goods("价签品", "LB-" + Guid.NewGuid().ToString("N").Substring(0, 8), 45);
             o_GoodsUnit unit = biz_GoodsUnit.Query_oByCond("商品ID = @p0", goods);
             DataGridView dgv = new DataGridView { AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             foreach (string c in new[] { "规格代号", "规格名称", "零售价", "原价", "规格转换", "销售数量" }) dgv.Columns.Add(c, c);
@@ -183,7 +183,7 @@ namespace Common.Tests
         [Fact]
         public void print_收入支出打印_income_expense_slip_titles_by_kind_and_writes_the_amount_in_words()
         {
-            string id = "T14-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string id = "FR-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Id("insert into Finance_Record (费用记录ID, 录单人, 录单日期, 金额, 类型) values (@p0, '郑一', '2024-07-01', 1005.5, '支出'), (@p0 || 'b', '郑一', '2024-07-01', 100, '收入') returning 1", id);
 
             Shown s = Print(() => ToPrint.print_收入支出打印(id));
@@ -197,7 +197,7 @@ namespace Common.Tests
         [Fact]
         public void print_生产计划单_production_plan_shows_the_plan_and_the_materials_it_needs()
         {
-            int product = Goods("成品", "T15-" + Guid.NewGuid().ToString("N").Substring(0, 8), 1);
+            int product = Goods("成品", "PP-" + Guid.NewGuid().ToString("N").Substring(0, 8), 1);
             string plan = "JH" + product;
             Id("insert into ProducePlan (产品计划ID, 成品颜色, 生产数) values (@p0, '银色', 20) returning 1", plan);
             Id("insert into ProducePlan_Material (产品计划ID, 商品ID, 单位用量) values (@p0, @p1, 4) returning ID", plan, product);
